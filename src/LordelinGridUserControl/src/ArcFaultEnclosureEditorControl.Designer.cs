@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+using LORDELIN.Utility;
+using LordelinGridView;
+using LORDELIN.Utility.CommandInterface.System;
+
+namespace ZaltaNia
+{
+    partial class LORDELINArcFaultEnclosureEditorControl
+    {
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,824 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using LordelinCommon;
+using LordelinGridView;
+
+namespace ZaltaNia
+{
+    public partial class LORDELINArcFaultEnclosureEditorControl : LORDELINGridUserControl
+    {
+        #region Event handlers
+
+        private void m_EnclosureGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1 && e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)
+            {
+                DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (rdv == null)
+                {
+                    return;
+                }
+                string sEnclosureType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
+                if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                {
+                    DataGridViewComboBoxCell enclosureIDCell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+                    if (null != enclosureIDCell)
+                    {
+                        if (!String.IsNullOrEmpty(comboxEditingValue))
+                        {
+                            if ( ! enclosureIDCell.Items.Contains( comboxEditingValue ))
+                            {
+                                enclosureIDCell.Items.Add(comboxEditingValue);
+                            }
+                            enclosureIDCell.Value = comboxEditingValue;
+                        }
+                    }
+                }
+            }
+        }
+
+
+        private void m_EnclosureGrid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null)
+            {
+                return;
+            }
+            int iCol = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex;
+            int iRow = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex;
+            if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID ||
+                iCol == (int)ArcFaultScenarioSettingCols.CER_PHASE_A ||
+                iCol == (int)ArcFaultScenarioSettingCols.PRESSURE_RELIEF_DEVICES)
+            {
+                if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.GetType() != typeof(ExDataGridViewComboBoxCell))
+                {
+                    return;
+                }
+                
+                DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[iRow].DataBoundItem as DataRowView;
+                if (rdv == null)
+                {
+                    return;
+                }
+                if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID && string.IsNullOrEmpty(rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string))
+                {
+                    return;
+                }
+                DataGridViewComboBoxEditingControl dataCombo;
+                dataCombo = e.Control as DataGridViewComboBoxEditingControl;
+                if (dataCombo == null)
+                {
+                    return;
+                }
+                
+                if (iCol == (int)ArcFaultScenarioSettingCols.CER_PHASE_A)
+                {
+                    m_CurrentCpmboBoxEditCtrl = dataCombo;
+                    dataCombo.DropDownClosed -= new EventHandler(m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed);
+                    dataCombo.DropDownClosed += new EventHandler(m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed);
+                }
+                else
+                {
+                    List<String> listItems = this.GetEnclosureGridComboCellsItems(iRow, iCol);
+                    if (listItems == null || listItems.Count == 0)
+                    {
+                        dataCombo.Items.Clear();
+                        dataCombo.SelectedIndex = -1;
+                    }
+                    else
+                    { 
+                        foreach (String item in listItems)
+                        {
+                            if (!dataCombo.Items.Contains(item))
+                            {
+                                int nInsertIndex = -1;
+                                for (int index = 0; index < dataCombo.Items.Count; index++)
+                                {
+                                    if (StringTools.NorritixStringCompare(item, dataCombo.Items[index]) < 0)
+                                    {
+                                        nInsertIndex = index;
+                                        break;
+                                    }
+                                }
+                                if (nInsertIndex == -1 || String.IsNullOrEmpty(item))
+                                {
+                                    dataCombo.Items.Add(item);
+                                }
+                                else
+                                {
+                                    dataCombo.Items.Insert(nInsertIndex, item);
+                                }
+                            }
+                        }
+
+                        for (int index = dataCombo.Items.Count - 1; index >= 0; index--)
+                        {
+                            if (!((IEnumerable<object>)listItems).Contains(dataCombo.Items[index]))
+                            {
+                                dataCombo.Items.RemoveAt(index);
+                            }
+                        }
+                    }
+                }
+
+                if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID && (dataCombo as DataGridViewComboBoxEditingControl) != null)
+                {
+                    string sType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    if (Array.IndexOf(m_EnclosureTypesNames, sType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    {
+                        (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDown;
+                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged += ( s, ev ) =>
+                        {
+                            comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;
+                        };
+
+                        if (!dataCombo.Items.Contains(string.Empty))
+                        {
+                            dataCombo.Items.Insert(0, string.Empty);
+                        }
+                        string sFacilityID = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_ID] as string;
+                        if (sFacilityID == null)
+                        {
+                            sFacilityID = String.Empty;
+                        } else
+                        {
+                            sFacilityID = sFacilityID.Trim();
+                        }
+                        if (!dataCombo.Items.Contains(sFacilityID))
+                        {
+                            dataCombo.Items.Add(sFacilityID);
+                        }
+                    }
+                    else
+                    {
+                       (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDownList;
+                    }
+                }
+            }
+			
+        }
+
+
+        private void m_EnclosureGrid_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.Cancel = true;
+            e.ThrowException = false;
+        }
+		
+		
+        private void m_EnclosureGrid_Leave(object sender, EventArgs e)
+        {
+        }
+
+
+        private void m_EnclosureGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null ||
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).IsCurrentCellInEditMode == false ||
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).IsCurrentCellDirty == false)
+            {
+                return;
+            }
+
+            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex > -1 &&
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount &&
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex > -1 &&
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).ColumnCount)
+            {
+                if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewComboBoxColumn ||
+                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewCheckBoxColumn)
+                {
+                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                    {
+                        
+                        DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex].DataBoundItem as DataRowView;
+                        if (rdv != null)
+                        {
+                            string sEnclosureType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                            int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
+                            if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                            {
+                                return;    // User can type in a new item name in the ComboBox
+                            }
+                        }
+                    }
+                    else if ( ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE)
+                    {
+                        m_EnclosureTypeChangeWithinPD = false;
+                        string oldValue = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
+                        string newValue = null;
+                        if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                        {
+                            newValue = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                        }
+                        if (!string.IsNullOrEmpty(oldValue) && !string.IsNullOrEmpty(newValue) )
+                        {
+                            if ( ( oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD2] && newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD1]) ||
+                                 ( newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD2] && oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD1]))
+                            {
+                                m_EnclosureTypeChangeWithinPD = true;
+                            }
+                        }
+                    }
+                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CommitEdit(DataGridViewDataErrorContexts.Commit);
+                }
+            }
+        }
+        
+
+        private void m_EnclosureGrid_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+
+        }
+
+
+        private void m_EnclosureGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            e.Cancel = this.m_EnclosureGridCellValidating(sender, e.RowIndex, e.ColumnIndex);
+            if (e.Cancel)
+            {
+                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CancelEdit();
+            }
+        }
+        
+
+        private bool m_EnclosureGridCellValidating(object sender, int RowIndex, int ColumnIndex)
+        {
+            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null || ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.IsInEditMode == false)
+            {
+                return false;
+            }
+            if (RowIndex > -1)
+            {
+                if ( ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENVPREFIX)   // FacilityID
+                {
+                    string oldID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
+                    string newID = null;
+                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                    {
+                        newID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                    }
+                    if (string.IsNullOrEmpty(newID))
+                    {
+                        return true;
+                    }
+                    if (oldID == newID)
+                    {
+                        return false;
+                    }
+                    else if (null != m_Callback && m_Callback.IsEnclosureIDUsed(newID))
+                    {
+                        return true;
+                    }
+
+                    if (null != m_Callback)
+                    {
+                        m_Callback.RemoveEnclosureID(oldID);
+                        m_Callback.AddNewEnclosureID(newID);
+                    }
+                } else if (ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                {
+                    ExDataGridViewComboBoxCell cell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[ColumnIndex, RowIndex] as ExDataGridViewComboBoxCell;
+                    if (null == cell)
+                    {
+                        return false;
+                    }
+                    string sEnclosureType = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE].Value as string;
+                    int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    {
+                        string newEnclosureID = null;
+                        if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                        {
+                            newEnclosureID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                        }
+                        if (!string.IsNullOrEmpty(newEnclosureID) && !cell.Items.Contains(newEnclosureID))
+                        {
+                            if (null != m_Callback && m_Callback.IsElementName(newEnclosureID))
+                            {
+                                return true;
+                            }
+                            cell.Items.Add(newEnclosureID);
+                            cell.Value = newEnclosureID;
+                        }
+                        
+                    }
+                    
+                } 
+            }
+            return false;
+        }
+
+
+        private void m_EnclosureGrid_GridLeaveCellValidating(object sender, ExDataGridViewCellValidatingEventArgs e)
+        {
+            e.Cancel = this.m_EnclosureGridCellValidating(sender, e.RowIndex, e.ColumnIndex);
+        }
+
+
+        private void m_EnclosureGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (m_InSetEnclosure)
+            {
+                return;
+            }
+
+            if (m_EnclosureGridCellValueChanged)
+            {
+                return;
+            }
+            m_EnclosureGridCellValueChanged = true;
+
+            if (e.RowIndex > -1 && e.RowIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount)
+            {
+                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if ( enclosuresdv == null)
+                {
+                    return;
+                }
+                UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureSettingField.BUS_ID]);
+
+                if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE)    // Enclosure Type
+                {
+                    if (! m_EnclosureTypeChangeWithinPD )
+                    {
+                        if (!string.IsNullOrEmpty(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string))
+                        {
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                        }
+                    }
+                    else
+                    {
+                        m_EnclosureTypeChangeWithinPD = false;
+                    }
+                    ArcFaultBusSuggestRatingType ratingType = GetBusRatingType(busID);
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    int typeIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
+                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ELECTRODE_CONFIGURATION] as string;
+                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.OpenEndElectrodeConfiguration] as string;
+                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+
+                    // If Type is 'LV Switchgear" and the Electrode Configuration and Open End Electrode Configuration are the same then clear the Open End Electrode cell.
+                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_LV_SWITCHGEAR ||
+                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1)
+                    {
+                        if (ratingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
+                        {
+                            if (openConfig == config)
+                            {
+                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                            }
+                        }
+                        else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
+                        {
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                        }
+                    }
+                    else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
+                    {
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                    }
+
+                    int[] cols = { (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID, 
+                                   (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG, 
+                                   (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
+                    this.PopulateEnclosureGridComboCellsItems(busID, cols);
+                    this.SetEnclosureGridCellsUI(busID);
+                }
+                else if ( e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSELECTRODE_CONFIG )   // Electrode Configuration
+                {
+                    ArcFaultBusSuggestRatingType ratingType = GetBusRatingType(busID);
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    int typeIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
+                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ELECTRODE_CONFIGURATION] as string;
+                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.OpenEndElectrodeConfiguration] as string;
+                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+
+                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_LV_SWITCHGEAR ||
+                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1)
+                    {
+                        if (ratingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
+                        {
+                            if (openConfig == config)
+                            {
+                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = String.Empty;
+                            }
+                        }
+                        else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
+                        {
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                        }
+                    }
+                    else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
+                    {
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = String.Empty;
+                    }
+
+                    int[] cols = { (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG };
+                    this.PopulateEnclosureGridComboCellsItems(busID, cols);
+                }
+                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
+                    e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
+                    e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT )   // Enclosure Width, Height and Gap to Conductors
+                {
+                    float volume = Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS].Value) *
+                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT].Value) *
+                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH].Value) /
+                                   1000000000.0f;
+                    if (null != m_Callback)
+                    {
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME].Value = m_Callback.FormatCubicMeterValue(volume);
+                    }
+                    else
+                    {
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME].Value = String.Empty;
+                    }
+                }
+                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_IN_A_BOX ||
+                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUPPORT_BARRIERS ||
+                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ARRANGEMENT)
+                {
+                    if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_IN_A_BOX)
+                    {
+                        int[] cols = { (int)ArcFaultScenarioSettingCols.PRESSURE_RELIEF_DEVICES };
+                        this.PopulateEnclosureGridComboCellsItems(busID, cols);
+                    }
+                    this.SetEnclosureGridCellsUI(busID);
+                }
+                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                {
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
+                    int[] cols;
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1 ||
+                        nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD2)
+                    {
+                        String facilityID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string;
+                        if (string.IsNullOrEmpty(facilityID))
+                        {
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                        }
+                        else
+                        {
+                            if (m_Callback != null)
+                            {
+                                List<string> pds = m_Callback.GetBusConnectedSeriedPDs(busID, facilityID);
+                                int nCount = 0;
+                                if (pds != null && pds.Count > 0)
+                                {
+                                    foreach (string pd in pds)
+                                    {
+                                        if (pd != facilityID)
+                                        {
+                                            nCount = nCount + 1;
+                                            if (nCount == 1)
+                                            {
+                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = pd;
+                                            }
+                                            else if (nCount == 2)
+                                            {
+                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = pd;
+                                            }
+                                            else
+                                            {
+                                                break;
+                                            }
+                                        }
+                                    }
+                                }
+                                if (nCount == 0)
+                                {
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                                }
+                                else if (nCount == 1)
+                                {
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                                }
+                            }
+                        }
+                    } if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    {
+                        String partID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string;
+                        if ( ! string.IsNullOrEmpty(partID) && m_Callback != null)
+                        {
+                            float nominalVoltage = m_Callback.InstrumentationkVDefaultValue(busID, partID);
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE].Value = m_Callback.FormatBusNominalkV(nominalVoltage);
+                        }
+                    }
+
+                    cols = new int[] { (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    {
+                        cols = new int[] { (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID, (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
+                    }
+
+                    this.PopulateEnclosureGridComboCellsItems(busID, cols);
+                    this.SetEnclosureGridCellsUI(busID);
+                }
+                DataRow rc = this.m_BusDataTable.Rows.Find(busID);
+                if (rc != null)
+                {
+                    if (! Convert.ToBoolean(rc[(int)ArcFaultBusSettingField.STUDY_SETTING]) )
+                    {
+                        this.m_BusDataBindingSource.RaiseListChangedEvents = false;
+                        rc.BeginEdit();
+                        rc[(int)ArcFaultBusSettingField.STUDY_SETTING] = true;
+                        rc.EndEdit();
+                        this.m_BusDataTable.AcceptChanges();
+                        this.m_BusDataBindingSource.RaiseListChangedEvents = true;
+                    }
+                }
+            }
+            this.m_EnclosureGridCellValueChanged = false;
+
+            return;
+        }
+
+
+        private void m_EnclosureGrid_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            try
+            {
+                if (m_Callback == null)
+                {
+                    return;
+                }
+
+                if (e.ColumnIndex < 0 || e.ColumnIndex >= ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).ColumnCount ||
+                    e.RowIndex < 0 || e.RowIndex >= ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount)
+                {
+                    return;
+                }
+
+                ExDataGridViewTextBoxColumn col = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[e.ColumnIndex] as ExDataGridViewTextBoxColumn;
+                if (null == col || col.AllowText == true)
+                {
+                    return;
+                }
+
+                bool bHandled = false;
+                double dblValue = Double.NaN;
+                try
+                {
+                    dblValue = Convert.ToDouble(e.Value);
+                }
+                catch (Exception ex)
+                {
+                    string dbgMsg = ex.Message;
+                    dblValue = Double.NaN;
+                }
+
+                if (Double.IsNaN(dblValue))
+                {
+                    e.Value = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    e.ParsingApplied = true;
+                    return;
+                }
+
+                if (bHandled == false)
+                {
+                    if (col.MaxValue != float.MaxValue && dblValue > col.MaxValue)
+                    {
+                        bHandled = true;
+                        dblValue = col.MaxValue;
+                    }
+                    else if (col.MinValue != float.MinValue && dblValue < col.MinValue)
+                    {
+                        bHandled = true;
+                        dblValue = col.MinValue;
+                    } 
+                    else
+                    {
+                        bHandled = true;
+                    }
+                }
+
+                if (bHandled)
+                {
+                    if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
+                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
+                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT ||
+                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_EQUIV_GAP )
+                    {
+                        e.Value = m_Callback.FormatInchMmValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSCALC_PARAMS_WORKING_DIST ||
+                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_WORKING_DISTANCE ||
+                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_BASE_GAP_HV)
+                    {
+                        e.Value = m_Callback.FormatInchCmValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSDEBOUNCING_PERCENT)
+                    {
+                        e.Value = m_Callback.FormatPercentValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_OPEN ||
+                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_CLEAR)
+                    {
+                        e.Value = m_Callback.FormatTimeValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_CURR_KA)
+                    {
+                        e.Value = m_Callback.FormatkAValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_FLASH_INCIDENT_ENERGY)
+                    {
+                        e.Value = m_Callback.FormatAFIEValue((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE)
+                    {
+                        e.Value = m_Callback.FormatBusNominalkV((float)dblValue);
+                    }
+                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUGGEST_WORKING_DIST_NONE_GROUND)
+                    {
+                        e.Value = m_Callback.FormatFtMtrsValue((float)dblValue);
+                    }
+                    else
+                    {
+                        e.Value = dblValue;
+                    }
+
+                    e.ParsingApplied = true;
+                }
+            }
+            catch (Exception e1)
+            {
+                string dbgMsg = e1.Message;
+                return;
+            }
+        }
+
+
+        private void m_EnclosureGrid_NORRITIXFilteringCompletedEvent(object sender, EventArgs e)
+        {
+            if (m_InClearFiltering)
+            {
+                return;
+            }
+
+            this.PopulateEnclosureGridComboCellsItems();
+            this.SetEnclosureGridCellsUI();
+            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Refresh();
+        }
+
+
+        private void m_EnclosureGrid_NORRITIXSortingCompletedEvent(object sender, EventArgs e)
+        {
+            this.PopulateEnclosureGridComboCellsItems();
+            this.SetEnclosureGridCellsUI();
+            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Refresh();
+        }
+
+
+        private void m_EnclosureGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (m_InSetEnclosure)
+            {
+                return;
+            }
+
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
+                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT ||
+                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
+                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME)
+            {
+                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (enclosuresdv != null)
+                {
+                    UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureSettingField.BUS_ID]);
+                    if (this.GetBusRatingType(busID) == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
+                    {
+                        e.Value = string.Empty;
+                        e.FormattingApplied = true;
+                        return;
+                    }
+                }
+            }
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSDEBOUNCING_PERCENT)
+            {
+                e.Value = string.Empty;
+                e.FormattingApplied = true;
+                return;
+            }
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE)
+            {
+                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (enclosuresdv != null)
+                {
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
+                    String facilityID = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_ID] as string;  // ID
+                    if (nIndex != (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED || string.IsNullOrEmpty(facilityID))
+                    {
+                        e.Value = string.Empty;
+                        e.FormattingApplied = true;
+                        return;
+                    }
+                }
+            }
+            
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_OPEN)
+            {
+                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (enclosuresdv != null)
+                {
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
+                    String protectionDevice = Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.PROTECTION_DEVICE]);
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED || String.IsNullOrEmpty(protectionDevice) ||
+                            Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.CER_PER_PHASE_ASSEMBLY]) == m_CheckboxYesNo[(int)CheckboxStatus.YES])
+                    {
+                        e.Value = string.Empty;
+                        e.FormattingApplied = true;
+                        return;
+                    }
+                }
+            }
+
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_FLASH_INCIDENT_ENERGY ||
+                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUGGEST_WORKING_DIST_NONE_GROUND)
+            {
+                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                if (enclosuresdv != null)
+                {
+                    if (Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.ARC_IN_A_BOX]) == m_CheckboxYesNo[(int)CheckboxStatus.NO])
+                    {
+                        e.Value = string.Empty;
+                        e.FormattingApplied = true;
+                        return;
+                    }
+                }
+            }
+
+            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_WORKING_DISTANCE ||
+                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_BASE_GAP_HV)
+            {
+                e.Value = string.Empty;
+                e.FormattingApplied = true;
+            }
+        }
+
+        void m_EnclosureGrid_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if ( e.ColumnIndex > -1 && e.ColumnIndex < m_EnclosureGrid.ColumnCount && m_Callback != null)
+                {
+                    String hlp = m_Callback.GetEnclosureGridHelpLine(e.ColumnIndex);
+                    if (string.IsNullOrEmpty(hlp))
+                    {
+                        hlp = string.Empty;
+                    }
+                    m_Callback.UpdateStatusText(hlp);
+                }
+            } catch (Exception)
+            {
+
+            }
+        }
+
+        private void m_EnclosureGrid_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.ColumnIndex > -1 && e.ColumnIndex < m_EnclosureGrid.ColumnCount && m_Callback != null)
+                {
+                    m_Callback.UpdateStatusText(string.Empty);
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        private void m_GetTemplateComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetButtonGetTemplateStatus();
+        }
+
+
+        private void m_SetTemplateTextBox_TextChanged(object sender, EventArgs e)
+        {
+            SetButtonSetTemplateStatus();
+        }
+
+        #endregion
+    }        
+}
