@@ -42,7 +42,7 @@ namespace ZaltaNia
                 return;
             }
 
-            if ((e.ColumnIndex == (int)PhaseColumns.PLOT && 0 <= e.RowIndex && e.RowIndex < starzPDSelectionGrid.RowCount)
+            if ((e.ColumnIndex == (int)StarZPDSelectDataColumns.COLUMN_CHECKED && 0 <= e.RowIndex && e.RowIndex < starzPDSelectionGrid.RowCount)
                 || (starzPDSelectionGrid.Rows[e.RowIndex].Cells[e.ColumnIndex] != null && !starzPDSelectionGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly))
             {
                 bool isChecked = false;
@@ -64,7 +64,7 @@ namespace ZaltaNia
             {
                 if (starzPDSelectionGrid.CurrentCell != null && starzPDSelectionGrid.CurrentCell.RowIndex > -1)
                 { // See if the current cell is the plot check box
-                    if ((int)PhaseColumns.PLOT == starzPDSelectionGrid.CurrentCell.ColumnIndex)
+                    if ((int)StarZPDSelectDataColumns.COLUMN_CHECKED == starzPDSelectionGrid.CurrentCell.ColumnIndex)
                     {
                         starzPDSelectionGrid.CommitEdit(DataGridViewDataErrorContexts.Commit); // This commits the check box so we can grab the new value
                     }

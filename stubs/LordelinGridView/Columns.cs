@@ -1,0 +1,100 @@
+// Stand-in for the maker's LordelinGridView columns and cells, written from what the ZaltaNia
+// controls call. Each Ex column's cell template is its Ex cell, so callers may compare GetType().
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace LordelinGridView
+{
+    public class ExDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        public ExDataGridViewTextBoxColumn()
+        {
+            CellTemplate = new ExDataGridViewTextBoxCell();
+        }
+
+        public byte DecLen { get; set; }
+        public bool AllowText { get; set; } = true;
+        public bool IntegerOnly { get; set; }
+        /// <summary>float.MinValue when unset: no lower limit.</summary>
+        public float MinValue { get; set; } = float.MinValue;
+        /// <summary>float.MaxValue when unset: no upper limit.</summary>
+        public float MaxValue { get; set; } = float.MaxValue;
+        public bool FilteringEnabled { get; set; } = true;
+        public bool AutomaticSortingEnabled { get; set; } = true;
+    }
+
+    public class DataGridViewAutoFilterTextBoxColumn : ExDataGridViewTextBoxColumn
+    {
+    }
+
+    public class ExDataGridViewComboBoxColumn : DataGridViewComboBoxColumn
+    {
+        public ExDataGridViewComboBoxColumn()
+        {
+            CellTemplate = new ExDataGridViewComboBoxCell();
+        }
+
+        public bool FilteringEnabled { get; set; } = true;
+        public bool AutomaticSortingEnabled { get; set; } = true;
+    }
+
+    public class ExDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn
+    {
+        public bool FilteringEnabled { get; set; } = true;
+        public bool AutomaticSortingEnabled { get; set; } = true;
+    }
+
+    public class ExDataGridViewCheckBoxColumnFault : ExDataGridViewCheckBoxColumn
+    {
+    }
+
+    public class ExDataGridViewTextBoxCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            DataGridViewCellParsingEventArgs e = CellParsing.Raise(this, formattedValue, cellStyle);
+            if (e != null && e.ParsingApplied)
+                return e.Value;
+            return base.ParseFormattedValue(e != null ? e.Value : formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
+    public class ExDataGridViewComboBoxCell : DataGridViewComboBoxCell
+    {
+        public override Type EditType
+        {
+            get { return typeof(ExDataGridViewComboBoxEditingControl); }
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            DataGridViewCellParsingEventArgs e = CellParsing.Raise(this, formattedValue, cellStyle);
+            if (e != null && e.ParsingApplied)
+                return e.Value;
+            return base.ParseFormattedValue(e != null ? e.Value : formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
+    public class ExDataGridViewComboBoxEditingControl : DataGridViewComboBoxEditingControl
+    {
+    }
+
+    // Mono's DataGridView never raises CellParsing (.NET's cells raise it from ParseFormattedValue):
+    // the Ex cells raise it here so that the controls' own CellParsing handlers run.
+    internal static class CellParsing
+    {
+        internal static DataGridViewCellParsingEventArgs Raise(DataGridViewCell cell, object formattedValue, DataGridViewCellStyle cellStyle)
+        {
+            ExDataGridView grid = cell.DataGridView as ExDataGridView;
+            if (grid == null || cell.RowIndex < 0)
+                return null;
+            DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(cell.RowIndex, cell.ColumnIndex,
+                formattedValue, cell.ValueType ?? typeof(object), cellStyle);
+            grid.RaiseCellParsing(e);
+            return e;
+        }
+    }
+}

@@ -1,0 +1,216 @@
+// Stand-in for the maker's LordelinGridView.ExDataGridView, written from what the ZaltaNia
+// controls call: column layout, read-only colouring, row numbers, scaling, value setters and the
+// sorting / filtering notifications. The maker's header filter drop-down UI is not rebuilt.
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace LordelinGridView
+{
+    public delegate void GridLeaveCellValidatingHandler(object sender, ExDataGridViewCellValidatingEventArgs e);
+
+    public class ExDataGridViewCellValidatingEventArgs : EventArgs
+    {
+        public ExDataGridViewCellValidatingEventArgs(int rowIndex, int columnIndex)
+        {
+            RowIndex = rowIndex;
+            ColumnIndex = columnIndex;
+        }
+
+        public int RowIndex { get; private set; }
+        public int ColumnIndex { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class ExDataGridView : DataGridView
+    {
+        public delegate void NORRITIXFilteringCompletedEventHandler(object sender, EventArgs e);
+        public delegate void NORRITIXSortingCompletedEventHandler(object sender, EventArgs e);
+
+        public event NORRITIXFilteringCompletedEventHandler NORRITIXFilteringCompletedEvent;
+        public event NORRITIXSortingCompletedEventHandler NORRITIXSortingCompletedEvent;
+        public event GridLeaveCellValidatingHandler GridLeaveCellValidating;
+
+        private bool m_InSetCellValue;
+
+        public Color ReadOnlyColor { get; set; } = SystemColors.Control;
+        public Color VerifyColor { get; set; } = Color.Red;
+        public bool ShowColumnHeaderReadOnlyColor { get; set; }
+        public bool ShowRowNo { get; set; }
+        public bool FilteringEnabled { get; set; }
+        public bool AutomaticSortingEnabled { get; set; } = true;
+        public uint StackColumnHeaderDivider { get; set; }
+        public int DoubleLineColumn { get; set; }
+
+        /// <summary>Column widths as "w|w|...", in display order of the columns.</summary>
+        public string ColumnsLayout
+        {
+            get { return string.Join("|", Columns.Cast<DataGridViewColumn>().Select(c => c.Width.ToString())); }
+            set
+            {
+                string[] widths = (value ?? string.Empty).Split('|');
+                for (int i = 0; i < widths.Length && i < Columns.Count; i++)
+                {
+                    int width;
+                    if (int.TryParse(widths[i], out width) && width > 0)
+                        Columns[i].Width = width;
+                }
+            }
+        }
+
+        public void ScaleColumnsRows(float scale)
+        {
+            if (scale <= 0 || scale == 1f)
+                return;
+            foreach (DataGridViewColumn column in Columns)
+                column.Width = (int)(column.Width * scale);
+            RowTemplate.Height = (int)(RowTemplate.Height * scale);
+        }
+
+        // Mono: DataGridViewCellCollection's setter inserts the cell instead of replacing it, so
+        // grid[col, row] = cell would shift the row's cells one column right. Replace it here.
+        public new DataGridViewCell this[int columnIndex, int rowIndex]
+        {
+            get { return Rows[rowIndex].Cells[columnIndex]; }
+            set
+            {
+                DataGridViewCellCollection cells = Rows[rowIndex].Cells;
+                cells.RemoveAt(columnIndex);
+                cells.Insert(columnIndex, value);
+                InvalidateCell(columnIndex, rowIndex);
+            }
+        }
+
+        public new DataGridViewCell this[string columnName, int rowIndex]
+        {
+            get { return base[columnName, rowIndex]; }
+            set { this[Columns[columnName].Index, rowIndex] = value; }
+        }
+
+        /// <summary>Sets a cell's value without CellValueChanged: the callers raise their own callbacks.</summary>
+        public void SetCellValue(int columnIndex, int rowIndex, object value)
+        {
+            m_InSetCellValue = true;
+            try
+            {
+                Rows[rowIndex].Cells[columnIndex].Value = value;
+            }
+            finally
+            {
+                m_InSetCellValue = false;
+            }
+        }
+
+        public void SetComboxBoxCellItems(int rowIndex, int columnIndex, IList items)
+        {
+            DataGridViewComboBoxCell cell = Rows[rowIndex].Cells[columnIndex] as DataGridViewComboBoxCell;
+            if (cell == null)
+                return;
+            cell.Items.Clear();
+            foreach (object item in items)
+                cell.Items.Add(item);
+        }
+
+        public void InitializeFilters()
+        {
+            ClearAllFilters();
+        }
+
+        public void ClearFilter(int columnIndex)
+        {
+            BindingSource source = DataSource as BindingSource;
+            if (source != null && source.SupportsFiltering)
+                source.RemoveFilter();
+            OnFilteringCompleted();
+        }
+
+        public void ClearAllFilters()
+        {
+            for (int i = 0; i < ColumnCount; i++)
+                ClearFilter(i);
+        }
+
+        public void ClearAllSortings()
+        {
+            BindingSource source = DataSource as BindingSource;
+            if (source != null && source.SupportsSorting)
+                source.RemoveSort();
+            foreach (DataGridViewColumn column in Columns)
+                column.HeaderCell.SortGlyphDirection = SortOrder.None;
+        }
+
+        protected virtual void OnFilteringCompleted()
+        {
+            if (NORRITIXFilteringCompletedEvent != null)
+                NORRITIXFilteringCompletedEvent(this, EventArgs.Empty);
+        }
+
+        protected override void OnSorted(EventArgs e)
+        {
+            base.OnSorted(e);
+            if (NORRITIXSortingCompletedEvent != null)
+                NORRITIXSortingCompletedEvent(this, EventArgs.Empty);
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (!m_InSetCellValue)
+                base.OnCellValueChanged(e);
+        }
+
+        // Mono's DataGridView never raises CellParsing; the Ex cells call this while they parse an
+        // edited value, as .NET's cells do, so that the controls' CellParsing handlers run.
+        internal void RaiseCellParsing(DataGridViewCellParsingEventArgs e)
+        {
+            OnCellParsing(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (GridLeaveCellValidating != null && cell != null && IsCurrentCellInEditMode)
+            {
+                ExDataGridViewCellValidatingEventArgs args = new ExDataGridViewCellValidatingEventArgs(cell.RowIndex, cell.ColumnIndex);
+                GridLeaveCellValidating(this, args);
+                if (args.Cancel)
+                    CancelEdit();
+            }
+            base.OnLeave(e);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+                e.CellStyle.BackColor = ReadOnlyColor;
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            if (ShowColumnHeaderReadOnlyColor && e.RowIndex == -1 && e.ColumnIndex >= 0 && Columns[e.ColumnIndex].ReadOnly)
+                e.CellStyle.BackColor = ReadOnlyColor;
+            base.OnCellPainting(e);
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (!ShowRowNo || !RowHeadersVisible)
+                return;
+            Rectangle header = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), Font, header, RowHeadersDefaultCellStyle.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+    }
+
+    public class LordelinDataTbl : ExDataGridView
+    {
+        public int CurSel { get; set; } = -1;
+    }
+
+    public class LoadingCategoryGridView : ExDataGridView
+    {
+    }
+}
