@@ -242,7 +242,6 @@ namespace ZaltaNia
             // 
             this.rodType.AutomaticSortingEnabled = false;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            dataGridViewCellStyle12.Format = "N2";
             dataGridViewCellStyle12.NullValue = null;
             this.rodType.DefaultCellStyle = dataGridViewCellStyle12;
             this.rodType.FilteringEnabled = false;

@@ -41,6 +41,11 @@ namespace LordelinGridView
 
     public class ExDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn
     {
+        public ExDataGridViewCheckBoxColumn()
+        {
+            CellTemplate = new ExDataGridViewCheckBoxCell();
+        }
+
         public bool FilteringEnabled { get; set; } = true;
         public bool AutomaticSortingEnabled { get; set; } = true;
     }
@@ -78,8 +83,41 @@ namespace LordelinGridView
         }
     }
 
+    // Mono's check box cell toggles on a click or the space key without telling the grid that the
+    // current cell is dirty: tell the Ex grid, as .NET's cell tells its grid.
+    public class ExDataGridViewCheckBoxCell : DataGridViewCheckBoxCell
+    {
+        protected override void OnContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnContentClick(e);
+            NotifyDirty();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
+        {
+            base.OnKeyUp(e, rowIndex);
+            if (e.KeyCode == Keys.Space)
+                NotifyDirty();
+        }
+
+        private void NotifyDirty()
+        {
+            ExDataGridView grid = DataGridView as ExDataGridView;
+            if (grid != null && IsInEditMode && EditingCellValueChanged)
+                grid.NotifyCurrentCellDirty(true);
+        }
+    }
+
     public class ExDataGridViewComboBoxEditingControl : DataGridViewComboBoxEditingControl
     {
+        // A picked item makes the current cell dirty, as in .NET (see ExDataGridView.NotifyCurrentCellDirty).
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ExDataGridView grid = EditingControlDataGridView as ExDataGridView;
+            if (grid != null && SelectedIndex != -1)
+                grid.NotifyCurrentCellDirty(true);
+        }
     }
 
     // Mono's DataGridView never raises CellParsing (.NET's cells raise it from ParseFormattedValue):

@@ -34,6 +34,8 @@ namespace LordelinGridView
         public event GridLeaveCellValidatingHandler GridLeaveCellValidating;
 
         private bool m_InSetCellValue;
+        private bool m_CurrentCellDirty;
+        private bool m_BeginningEdit;
 
         public Color ReadOnlyColor { get; set; } = SystemColors.Control;
         public Color VerifyColor { get; set; } = Color.Red;
@@ -154,10 +156,49 @@ namespace LordelinGridView
                 NORRITIXSortingCompletedEvent(this, EventArgs.Empty);
         }
 
+        // Mono's DataGridView keeps no dirty state for the current cell and never raises
+        // CurrentCellDirtyStateChanged (its NotifyCurrentCellDirty only repaints), so the controls that
+        // commit a tick or a picked item at once never hear of it. The Ex grid keeps that state, as
+        // .NET's does: set by the Ex cells' edits, cleared by a commit or the end of the edit.
+        public new bool IsCurrentCellDirty
+        {
+            get { return m_CurrentCellDirty; }
+        }
+
+        public new void NotifyCurrentCellDirty(bool dirty)
+        {
+            base.NotifyCurrentCellDirty(dirty);
+            if (m_BeginningEdit || m_CurrentCellDirty == dirty)
+                return;
+            m_CurrentCellDirty = dirty;
+            OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+        }
+
+        public override bool BeginEdit(bool selectAll)
+        {
+            m_BeginningEdit = true;
+            try
+            {
+                return base.BeginEdit(selectAll);
+            }
+            finally
+            {
+                m_BeginningEdit = false;
+            }
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            NotifyCurrentCellDirty(false);
+            base.OnCellEndEdit(e);
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             if (!m_InSetCellValue)
                 base.OnCellValueChanged(e);
+            if (CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+                NotifyCurrentCellDirty(false);
         }
 
         // Mono's DataGridView never raises CellParsing; the Ex cells call this while they parse an
@@ -178,6 +219,37 @@ namespace LordelinGridView
                     CancelEdit();
             }
             base.OnLeave(e);
+        }
+
+        // Mono's Delete key removes the selected rows without raising UserDeletingRow / UserDeletedRow,
+        // so a control could not cancel it: raise them here as .NET does, and keep a cancelled row.
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || SelectedRows.Count == 0 || IsCurrentCellInEditMode)
+                return base.ProcessDataGridViewKey(e);
+            foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().ToList())
+            {
+                if (row.IsNewRow)
+                    continue;
+                DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(deleting);
+                if (deleting.Cancel)
+                    continue;
+                if (DataSource != null)
+                    BindingContext[DataSource, DataMember].RemoveAt(row.Index);
+                else
+                    Rows.Remove(row);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
+        }
+
+        // Mono rebinds even an unbound grid when its BindingContext first appears (a combo cell asks
+        // for it as its edit begins), which moves the current cell off the cell being edited.
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            if (DataSource != null)
+                base.OnBindingContextChanged(e);
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -1,0 +1,79 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The tests drive the controls as a user does, in a shown form (under Xvfb in CI); the grids
+// are not thread-safe, so no test runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZaltaNia.Tests
+{
+    internal static class Ui
+    {
+        public static Form Show(Control control)
+        {
+            Form form = new Form { Width = 1000, Height = 700 };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Call(Control control, string method, params object[] args)
+        {
+            Type type = control.GetType();
+            MethodInfo info = null;
+            while (info == null && type != null)
+            {
+                info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                type = type.BaseType;
+            }
+            info.Invoke(control, args);
+        }
+
+        /// <summary>A left click in the middle of a cell, through the grid's own mouse handling.</summary>
+        public static void Click(DataGridView grid, int col, int row, int clicks = 1)
+        {
+            Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Call(grid, "OnMouseDown", e);
+            Call(grid, "OnMouseUp", e);
+            Call(grid, "OnMouseClick", e);
+            if (clicks == 2)
+                Call(grid, "OnMouseDoubleClick", e);
+            Application.DoEvents();
+        }
+
+        /// <summary>Types text into a cell and ends the edit, as Enter does.</summary>
+        public static void Type(DataGridView grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid[col, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks an item of a combo cell's drop-down.</summary>
+        public static void Pick(DataGridView grid, int col, int row, string item)
+        {
+            grid.CurrentCell = grid[col, row];
+            grid.BeginEdit(true);
+            ComboBox combo = (ComboBox)grid.EditingControl;
+            combo.SelectedIndex = combo.Items.IndexOf(item);
+            Application.DoEvents();
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        public static void Key(Control control, Keys key)
+        {
+            Call(control, "ProcessDataGridViewKey", new KeyEventArgs(key));
+            Application.DoEvents();
+        }
+    }
+}
