@@ -21,6 +21,8 @@ namespace ZaltaNia
         public StarzRelaySelectionGrid()
         {
             InitializeComponent();
+            // Mono's BindingSource drops a DataMember set before the DataSet holds the table.
+            this.BindingSource.DataMember = this.CategoryTable.TableName;
             this.starzRelaySelectionGrid.ScaleColumnsRows(m_ScaleFactor);
         }
 

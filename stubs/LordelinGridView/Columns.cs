@@ -2,6 +2,7 @@
 // controls call. Each Ex column's cell template is its Ex cell, so callers may compare GetType().
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace LordelinGridView
@@ -56,6 +57,23 @@ namespace LordelinGridView
 
     public class ExDataGridViewTextBoxCell : DataGridViewTextBoxCell
     {
+        // Mono places a text cell's content at its left edge whatever the alignment, so a click on
+        // centred or right-aligned text misses it and CellContentClick never comes: place it as drawn.
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            Rectangle bounds = base.GetContentBounds(graphics, cellStyle, rowIndex);
+            if (OwningColumn == null || cellStyle == null)
+                return bounds;
+            int free = OwningColumn.Width - bounds.Width;
+            const DataGridViewContentAlignment Centre = DataGridViewContentAlignment.TopCenter | DataGridViewContentAlignment.MiddleCenter | DataGridViewContentAlignment.BottomCenter;
+            const DataGridViewContentAlignment Right = DataGridViewContentAlignment.TopRight | DataGridViewContentAlignment.MiddleRight | DataGridViewContentAlignment.BottomRight;
+            if ((cellStyle.Alignment & Centre) != 0)
+                bounds.X = free / 2;
+            else if ((cellStyle.Alignment & Right) != 0)
+                bounds.X = free;
+            return bounds;
+        }
+
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
             TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {

@@ -221,6 +221,18 @@ namespace LordelinGridView
             base.OnLeave(e);
         }
 
+        // Mono never raises CellContentDoubleClick: raise it for a double click on a cell's content.
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.Cell)
+                return;
+            Rectangle cell = GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
+            if (this[hit.ColumnIndex, hit.RowIndex].GetContentBounds(hit.RowIndex).Contains(e.X - cell.X, e.Y - cell.Y))
+                OnCellContentDoubleClick(new DataGridViewCellEventArgs(hit.ColumnIndex, hit.RowIndex));
+        }
+
         // Mono's Delete key removes the selected rows without raising UserDeletingRow / UserDeletedRow,
         // so a control could not cancel it: raise them here as .NET does, and keep a cancelled row.
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)

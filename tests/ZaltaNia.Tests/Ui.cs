@@ -34,11 +34,12 @@ namespace ZaltaNia.Tests
             info.Invoke(control, args);
         }
 
-        /// <summary>A left click in the middle of a cell, through the grid's own mouse handling.</summary>
+        /// <summary>A left click on the middle of a cell's content, through the grid's own mouse handling.</summary>
         public static void Click(DataGridView grid, int col, int row, int clicks = 1)
         {
             Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Rectangle content = grid[col, row].GetContentBounds(row);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, clicks, r.X + content.X + content.Width / 2, r.Y + r.Height / 2, 0);
             Call(grid, "OnMouseDown", e);
             Call(grid, "OnMouseUp", e);
             Call(grid, "OnMouseClick", e);
@@ -58,13 +59,14 @@ namespace ZaltaNia.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Picks an item of a combo cell's drop-down.</summary>
+        /// <summary>Picks an item of a combo cell's drop-down, as a user does.</summary>
         public static void Pick(DataGridView grid, int col, int row, string item)
         {
             grid.CurrentCell = grid[col, row];
             grid.BeginEdit(true);
             ComboBox combo = (ComboBox)grid.EditingControl;
             combo.SelectedIndex = combo.Items.IndexOf(item);
+            Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
             Application.DoEvents();
             grid.EndEdit();
             Application.DoEvents();

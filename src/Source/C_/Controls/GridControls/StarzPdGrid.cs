@@ -20,6 +20,8 @@ namespace ZaltaNia
         public StarzPdGrid()
         {
             InitializeComponent();
+            // Mono's BindingSource drops a DataMember set before the DataSet holds the table.
+            this.BindingSource.DataMember = this.CategoryTable.TableName;
             this.starzPDSelectionGrid.InitializeFilters();
             this.starzPDSelectionGrid.ScaleColumnsRows(m_ScaleFactor);
         }
