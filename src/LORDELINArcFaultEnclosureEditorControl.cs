@@ -82,7 +82,7 @@ namespace ZaltaNia
                             if (string.IsNullOrEmpty(Convert.ToString(rowView[19])) == false)
                             {
                                 rowView.BeginEdit();
-                                rowView[19] = m_AFRelayTypesNames[(int)(ArcFaultIncomingRelayTypes.AF_RELAY_NONE)];
+                                rowView[19] = m_AFRelayTypesNames[(int)(ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)];
                                 rowView.EndEdit();
                             }
                             if (m_EnclosureGrid[19, j].ReadOnly == false)
@@ -387,14 +387,14 @@ namespace ZaltaNia
                 ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
                 if (busRatingType == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                 {
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_OPEN]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_HOA]);
+                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VOA]);
+                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HOA]);
                 }
                 else
                 {
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_VCB]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_VCBB]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_HCB]);
+                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB]);
+                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB]);
+                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB]);
                 }
             }
             else if (columnIndex == 7)
@@ -402,24 +402,24 @@ namespace ZaltaNia
                 ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
                 string strEncOption = rowView[5] as string;
                 int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, strEncOption);
-                if (encTypeIdx == (int)ArcFaultEnclosureTypes.AF_MODEL_MCC_BUCKET || encTypeIdx == (int)ArcFaultEnclosureTypes.AF_MODEL_PANELBOARD)
+                if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS || encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                 {//only MCC and Panel Board
                     if (busRatingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                     {//not for open air
                         items.Add(String.Empty);
                         strEncOption = rowView[6] as string;
-                        int curMountingIdx = Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption) == -1 ? (int)ArcFaultMountingLocations.AF_MOUNTING_OTHER : Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption);
-                        if (curMountingIdx !=  (int)ArcFaultMountingLocations.AF_MOUNTING_VCB)
+                        int curMountingIdx = Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption) == -1 ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption);
+                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB)
                         {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_VCB]);
+                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB]);
                         }
-                        if (curMountingIdx !=  (int)ArcFaultMountingLocations.AF_MOUNTING_VCBB)
+                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB)
                         {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_VCBB]);
+                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB]);
                         }
-                        if (curMountingIdx !=  (int)ArcFaultMountingLocations.AF_MOUNTING_HCB)
+                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB)
                         {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultMountingLocations.AF_MOUNTING_HCB]);
+                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB]);
                         }
                     }
                     else
@@ -448,7 +448,7 @@ namespace ZaltaNia
 
                 switch (encTypeIdx)
                 {
-                    case (int)ArcFaultEnclosureTypes.AF_MODEL_MCC_BUCKET:
+                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS:
                         {
                             string strCurDevName = rowView[0] as string;
                             permitedValues = new HashSet<string>();
@@ -456,7 +456,7 @@ namespace ZaltaNia
                             notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
                         }
                         break;
-                    case (int)ArcFaultEnclosureTypes.AF_MODEL_PANELBOARD:
+                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD:
                         {
                             if (m_Callback != null)
                             {
@@ -465,7 +465,7 @@ namespace ZaltaNia
                             notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
                         }
                         break;
-                    case (int)ArcFaultEnclosureTypes.AF_MODEL_SWITCHGEAR:
+                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE:
                         {
                             if (m_Callback != null)
                             {
@@ -474,7 +474,7 @@ namespace ZaltaNia
                             notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
                         }
                         break;
-                    case (int)ArcFaultEnclosureTypes.AF_MODEL_MCC_CELL:
+                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_TERM:
                         {
                             if (m_Callback != null)
                             {
@@ -483,7 +483,7 @@ namespace ZaltaNia
                             notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
                         }
                         break;
-                    case (int)ArcFaultEnclosureTypes.AF_MODEL_OTHER:
+                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION:
                         {
                             if (m_Callback != null)
                             {
@@ -507,7 +507,7 @@ namespace ZaltaNia
 
                 if (String.IsNullOrEmpty(strCellItem) == false && items.Contains(strCellItem) == false)
                 {
-                    if (m_Callback != null && encTypeIdx == (int)ArcFaultEnclosureTypes.AF_MODEL_OTHER)
+                    if (m_Callback != null && encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
                         if (!m_Callback.IsElementName(strCellItem))
                         {
@@ -528,14 +528,14 @@ namespace ZaltaNia
             else if (columnIndex == 21)
             {
                 string strCurValue = rowView[19] as string;
-                int relayTypeIdx = Array.IndexOf(m_AFRelayTypesNames, strCurValue) == -1 ? (int)ArcFaultIncomingRelayTypes.AF_RELAY_NONE : Array.IndexOf(m_AFRelayTypesNames, strCurValue);
+                int relayTypeIdx = Array.IndexOf(m_AFRelayTypesNames, strCurValue) == -1 ? (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK : Array.IndexOf(m_AFRelayTypesNames, strCurValue);
                 HashSet<string> devNames = null;
-                if (relayTypeIdx == (int)ArcFaultIncomingRelayTypes.AF_RELAY_NONE)//AF_RELAY_NONE
+                if (relayTypeIdx == (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)//AF_RELAY_NONE
                 {//source bus with load type: none
                     return items;
                 }
                 int nTypeIdx = 0;//default is source
-                if (relayTypeIdx != (int)ArcFaultIncomingRelayTypes.AF_RELAY_SOURCE)
+                if (relayTypeIdx != (int)ArcFaultRelayTypes.AF_RELAY_SOURCE)
                 {//load
                     nTypeIdx = 1;
                 }
@@ -624,8 +624,8 @@ namespace ZaltaNia
                 }
                 else
                 {
-                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.AF_MODEL_PANELBOARD]);
-                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.AF_MODEL_SWITCHGEAR]);
+                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD]);
+                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE]);
                 }
             }
             return items;
@@ -664,7 +664,7 @@ namespace ZaltaNia
             {
                 if (i <= 13)
                 {
-                    if (m_CurTab == ArcFaultEnclosureEditorTabPages.tab_Setting)
+                    if (m_CurTab == ArcFaultEnclosureEditorTabPages.tab_Config)
                     {
                         m_EnclosureGrid.Columns[i].Visible = true;
                     }

@@ -6,6 +6,12 @@ namespace ZaltaNia
     public enum ArcFaultElectrodeConfigurations
     {
         /// <summary>
+        /// No configuration chosen: below every valid one.
+        /// </summary>
+        [System.Xml.Serialization.XmlEnum(Name = "Unspecified")]
+        ELECTRODE_CONFIG_UNSPECIFIED = -1,
+
+        /// <summary>
         /// Enumuerate VCB.
         /// </summary>
         [System.Xml.Serialization.XmlEnum(Name = "VCB")]

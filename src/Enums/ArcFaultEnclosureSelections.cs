@@ -24,6 +24,10 @@ namespace ZaltaNia
         /// <summary>
         /// Count.
         /// </summary>
-        ENCLOSURE_OPT_COUNT
+        ENCLOSURE_OPT_COUNT,
+        /// <summary>
+        /// The selection that includes all the others: load terminals (with the bus and its PDs).
+        /// </summary>
+        AF_ENCLOSURE_INCLUDE_ALL = ENCLOSURE_OPT_LOAD_TERM
     }
 }

@@ -15,16 +15,16 @@ namespace ZaltaNia
 
         private void m_EnclosureGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex > -1 && e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)
+            if (e.RowIndex > -1 && e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)
             {
                 DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (rdv == null)
                 {
                     return;
                 }
-                string sEnclosureType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                string sEnclosureType = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                 int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
-                if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                 {
                     DataGridViewComboBoxCell enclosureIDCell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
                     if (null != enclosureIDCell)
@@ -51,9 +51,9 @@ namespace ZaltaNia
             }
             int iCol = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex;
             int iRow = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex;
-            if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID ||
-                iCol == (int)ArcFaultScenarioSettingCols.CER_PHASE_A ||
-                iCol == (int)ArcFaultScenarioSettingCols.PRESSURE_RELIEF_DEVICES)
+            if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 ||
+                iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK ||
+                iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD)
             {
                 if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.GetType() != typeof(ExDataGridViewComboBoxCell))
                 {
@@ -65,7 +65,7 @@ namespace ZaltaNia
                 {
                     return;
                 }
-                if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID && string.IsNullOrEmpty(rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string))
+                if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 && string.IsNullOrEmpty(rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string))
                 {
                     return;
                 }
@@ -76,7 +76,7 @@ namespace ZaltaNia
                     return;
                 }
                 
-                if (iCol == (int)ArcFaultScenarioSettingCols.CER_PHASE_A)
+                if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK)
                 {
                     m_CurrentCpmboBoxEditCtrl = dataCombo;
                     dataCombo.DropDownClosed -= new EventHandler(m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed);
@@ -126,10 +126,10 @@ namespace ZaltaNia
                     }
                 }
 
-                if (iCol == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID && (dataCombo as DataGridViewComboBoxEditingControl) != null)
+                if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 && (dataCombo as DataGridViewComboBoxEditingControl) != null)
                 {
-                    string sType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
-                    if (Array.IndexOf(m_EnclosureTypesNames, sType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    string sType = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
+                    if (Array.IndexOf(m_EnclosureTypesNames, sType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
                         (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDown;
                         (dataCombo as DataGridViewComboBoxEditingControl).TextChanged += ( s, ev ) =>
@@ -141,7 +141,7 @@ namespace ZaltaNia
                         {
                             dataCombo.Items.Insert(0, string.Empty);
                         }
-                        string sFacilityID = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_ID] as string;
+                        string sFacilityID = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;
                         if (sFacilityID == null)
                         {
                             sFacilityID = String.Empty;
@@ -193,21 +193,21 @@ namespace ZaltaNia
                 if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewComboBoxColumn ||
                     ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewCheckBoxColumn)
                 {
-                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
                     {
                         
                         DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex].DataBoundItem as DataRowView;
                         if (rdv != null)
                         {
-                            string sEnclosureType = rdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                            string sEnclosureType = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                             int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
-                            if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                            if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                             {
                                 return;    // User can type in a new item name in the ComboBox
                             }
                         }
                     }
-                    else if ( ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE)
+                    else if ( ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)
                     {
                         m_EnclosureTypeChangeWithinPD = false;
                         string oldValue = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
@@ -218,8 +218,8 @@ namespace ZaltaNia
                         }
                         if (!string.IsNullOrEmpty(oldValue) && !string.IsNullOrEmpty(newValue) )
                         {
-                            if ( ( oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD2] && newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD1]) ||
-                                 ( newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD2] && oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_PD1]))
+                            if ( ( oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE] && newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD]) ||
+                                 ( newValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE] && oldValue == m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD]))
                             {
                                 m_EnclosureTypeChangeWithinPD = true;
                             }
@@ -255,7 +255,7 @@ namespace ZaltaNia
             }
             if (RowIndex > -1)
             {
-                if ( ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENVPREFIX)   // FacilityID
+                if ( ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID)   // FacilityID
                 {
                     string oldID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
                     string newID = null;
@@ -281,16 +281,16 @@ namespace ZaltaNia
                         m_Callback.RemoveEnclosureID(oldID);
                         m_Callback.AddNewEnclosureID(newID);
                     }
-                } else if (ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                } else if (ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
                 {
                     ExDataGridViewComboBoxCell cell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[ColumnIndex, RowIndex] as ExDataGridViewComboBoxCell;
                     if (null == cell)
                     {
                         return false;
                     }
-                    string sEnclosureType = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE].Value as string;
+                    string sEnclosureType = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE].Value as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
-                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
                         string newEnclosureID = null;
                         if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
@@ -341,17 +341,17 @@ namespace ZaltaNia
                 {
                     return;
                 }
-                UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureSettingField.BUS_ID]);
+                UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
 
-                if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_TYPE)    // Enclosure Type
+                if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)    // Enclosure Type
                 {
                     if (! m_EnclosureTypeChangeWithinPD )
                     {
-                        if (!string.IsNullOrEmpty(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string))
+                        if (!string.IsNullOrEmpty(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string))
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                         }
                     }
                     else
@@ -359,114 +359,114 @@ namespace ZaltaNia
                         m_EnclosureTypeChangeWithinPD = false;
                     }
                     ArcFaultBusSuggestRatingType ratingType = GetBusRatingType(busID);
-                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int typeIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
-                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ELECTRODE_CONFIGURATION] as string;
-                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
-                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.OpenEndElectrodeConfiguration] as string;
-                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] as string;
+                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] as string;
+                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
 
                     // If Type is 'LV Switchgear" and the Electrode Configuration and Open End Electrode Configuration are the same then clear the Open End Electrode cell.
-                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_LV_SWITCHGEAR ||
-                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1)
+                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS ||
+                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                     {
                         if (ratingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                         {
                             if (openConfig == config)
                             {
-                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                             }
                         }
                         else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                         }
                     }
                     else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                     }
 
-                    int[] cols = { (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID, 
-                                   (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG, 
-                                   (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
+                    int[] cols = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1, 
+                                   (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, 
+                                   (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK };
                     this.PopulateEnclosureGridComboCellsItems(busID, cols);
                     this.SetEnclosureGridCellsUI(busID);
                 }
-                else if ( e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSELECTRODE_CONFIG )   // Electrode Configuration
+                else if ( e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG )   // Electrode Configuration
                 {
                     ArcFaultBusSuggestRatingType ratingType = GetBusRatingType(busID);
-                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int typeIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
-                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ELECTRODE_CONFIGURATION] as string;
-                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
-                    sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.OpenEndElectrodeConfiguration] as string;
-                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] as string;
+                    ArcFaultElectrodeConfigurations config = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
+                    sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] as string;
+                    ArcFaultElectrodeConfigurations openConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, sType) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, sType));
 
-                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_LV_SWITCHGEAR ||
-                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1)
+                    if (typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS ||
+                        typeIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                     {
                         if (ratingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                         {
                             if (openConfig == config)
                             {
-                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = String.Empty;
+                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
                             }
                         }
                         else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                         }
                     }
                     else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG].Value = String.Empty;
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
                     }
 
-                    int[] cols = { (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ELECTRODE_CONFIG };
+                    int[] cols = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2 };
                     this.PopulateEnclosureGridComboCellsItems(busID, cols);
                 }
-                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
-                    e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
-                    e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT )   // Enclosure Width, Height and Gap to Conductors
+                else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH ||
+                    e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH ||
+                    e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT )   // Enclosure Width, Height and Gap to Conductors
                 {
-                    float volume = Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS].Value) *
-                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT].Value) *
-                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH].Value) /
+                    float volume = Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH].Value) *
+                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT].Value) *
+                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH].Value) /
                                    1000000000.0f;
                     if (null != m_Callback)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME].Value = m_Callback.FormatCubicMeterValue(volume);
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = m_Callback.FormatCubicMeterValue(volume);
                     }
                     else
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME].Value = String.Empty;
+                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = String.Empty;
                     }
                 }
-                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_IN_A_BOX ||
-                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUPPORT_BARRIERS ||
-                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_ARRANGEMENT)
+                else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE ||
+                        e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT ||
+                        e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE)
                 {
-                    if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_IN_A_BOX)
+                    if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE)
                     {
-                        int[] cols = { (int)ArcFaultScenarioSettingCols.PRESSURE_RELIEF_DEVICES };
+                        int[] cols = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD };
                         this.PopulateEnclosureGridComboCellsItems(busID, cols);
                     }
                     this.SetEnclosureGridCellsUI(busID);
                 }
-                else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID)  // AFSEnclosureID
+                else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
                 {
-                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
                     int[] cols;
-                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD1 ||
-                        nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_PD2)
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD ||
+                        nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)
                     {
-                        String facilityID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string;
+                        String facilityID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
                         if (string.IsNullOrEmpty(facilityID))
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                         }
                         else
                         {
@@ -483,11 +483,11 @@ namespace ZaltaNia
                                             nCount = nCount + 1;
                                             if (nCount == 1)
                                             {
-                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = pd;
+                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = pd;
                                             }
                                             else if (nCount == 2)
                                             {
-                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = pd;
+                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = pd;
                                             }
                                             else
                                             {
@@ -498,29 +498,29 @@ namespace ZaltaNia
                                 }
                                 if (nCount == 0)
                                 {
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSLVCONNECTED_PD].Value = string.Empty;
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                                 }
                                 else if (nCount == 1)
                                 {
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSHVCONNECTED_PD].Value = string.Empty;
+                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                                 }
                             }
                         }
-                    } if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    } if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
-                        String partID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSENCLOSUREID].Value as string;
+                        String partID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
                         if ( ! string.IsNullOrEmpty(partID) && m_Callback != null)
                         {
                             float nominalVoltage = m_Callback.InstrumentationkVDefaultValue(busID, partID);
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE].Value = m_Callback.FormatBusNominalkV(nominalVoltage);
+                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV].Value = m_Callback.FormatBusNominalkV(nominalVoltage);
                         }
                     }
 
-                    cols = new int[] { (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
-                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED)
+                    cols = new int[] { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK };
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
-                        cols = new int[] { (int)ArcFaultScenarioSettingCols.AFSENCLOSUREID, (int)ArcFaultScenarioSettingCols.CER_PHASE_A };
+                        cols = new int[] { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK };
                     }
 
                     this.PopulateEnclosureGridComboCellsItems(busID, cols);
@@ -529,11 +529,11 @@ namespace ZaltaNia
                 DataRow rc = this.m_BusDataTable.Rows.Find(busID);
                 if (rc != null)
                 {
-                    if (! Convert.ToBoolean(rc[(int)ArcFaultBusSettingField.STUDY_SETTING]) )
+                    if (! Convert.ToBoolean(rc[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]) )
                     {
                         this.m_BusDataBindingSource.RaiseListChangedEvents = false;
                         rc.BeginEdit();
-                        rc[(int)ArcFaultBusSettingField.STUDY_SETTING] = true;
+                        rc[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = true;
                         rc.EndEdit();
                         this.m_BusDataTable.AcceptChanges();
                         this.m_BusDataBindingSource.RaiseListChangedEvents = true;
@@ -606,41 +606,41 @@ namespace ZaltaNia
 
                 if (bHandled)
                 {
-                    if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
-                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
-                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT ||
-                        e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_EQUIV_GAP )
+                    if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH ||
+                        e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH ||
+                        e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT ||
+                        e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP )
                     {
                         e.Value = m_Callback.FormatInchMmValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSCALC_PARAMS_WORKING_DIST ||
-                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_WORKING_DISTANCE ||
-                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_BASE_GAP_HV)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD1 ||
+                             e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD2 ||
+                             e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD3)
                     {
                         e.Value = m_Callback.FormatInchCmValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSDEBOUNCING_PERCENT)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP_TOL)
                     {
                         e.Value = m_Callback.FormatPercentValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_OPEN ||
-                             e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_CLEAR)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY ||
+                             e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_FCT)
                     {
                         e.Value = m_Callback.FormatTimeValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_CURR_KA)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IBF)
                     {
                         e.Value = m_Callback.FormatkAValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_FLASH_INCIDENT_ENERGY)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE)
                     {
                         e.Value = m_Callback.FormatAFIEValue((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV)
                     {
                         e.Value = m_Callback.FormatBusNominalkV((float)dblValue);
                     }
-                    else if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUGGEST_WORKING_DIST_NONE_GROUND)
+                    else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB)
                     {
                         e.Value = m_Callback.FormatFtMtrsValue((float)dblValue);
                     }
@@ -693,15 +693,15 @@ namespace ZaltaNia
                 return;
             }
 
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_WIDTH ||
-                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_HEIGHT ||
-                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSGAP_BETWEEN_CONDUCTORS ||
-                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSENCLOSURE_VOLUME)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH ||
+                e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT ||
+                e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH ||
+                e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME)
             {
                 DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
-                    UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureSettingField.BUS_ID]);
+                    UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
                     if (this.GetBusRatingType(busID) == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                     {
                         e.Value = string.Empty;
@@ -710,21 +710,21 @@ namespace ZaltaNia
                     }
                 }
             }
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSDEBOUNCING_PERCENT)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP_TOL)
             {
                 e.Value = string.Empty;
                 e.FormattingApplied = true;
                 return;
             }
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSNOMINAL_VOLTAGE)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV)
             {
                 DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
-                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
-                    String facilityID = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_ID] as string;  // ID
-                    if (nIndex != (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED || string.IsNullOrEmpty(facilityID))
+                    String facilityID = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;  // ID
+                    if (nIndex != (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION || string.IsNullOrEmpty(facilityID))
                     {
                         e.Value = string.Empty;
                         e.FormattingApplied = true;
@@ -733,16 +733,16 @@ namespace ZaltaNia
                 }
             }
             
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSTIME_TO_OPEN)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY)
             {
                 DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
-                    string sType = enclosuresdv[(int)ArcFaultEnclosureSettingField.ENCLOSURE_TYPE] as string;
+                    string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
-                    String protectionDevice = Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.PROTECTION_DEVICE]);
-                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_USER_DEFINED || String.IsNullOrEmpty(protectionDevice) ||
-                            Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.CER_PER_PHASE_ASSEMBLY]) == m_CheckboxYesNo[(int)CheckboxStatus.YES])
+                    String protectionDevice = Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD]);
+                    if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION || String.IsNullOrEmpty(protectionDevice) ||
+                            Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT]) == m_CheckboxYesNo[0])
                     {
                         e.Value = string.Empty;
                         e.FormattingApplied = true;
@@ -751,13 +751,13 @@ namespace ZaltaNia
                 }
             }
 
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSARC_FLASH_INCIDENT_ENERGY ||
-                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSSUGGEST_WORKING_DIST_NONE_GROUND)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE ||
+                e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB)
             {
                 DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
-                    if (Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureSettingField.ARC_IN_A_BOX]) == m_CheckboxYesNo[(int)CheckboxStatus.NO])
+                    if (Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE]) == m_CheckboxYesNo[1])
                     {
                         e.Value = string.Empty;
                         e.FormattingApplied = true;
@@ -766,8 +766,8 @@ namespace ZaltaNia
                 }
             }
 
-            if (e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_WORKING_DISTANCE ||
-                e.ColumnIndex == (int)ArcFaultScenarioSettingCols.AFSOPEN_END_BASE_GAP_HV)
+            if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD2 ||
+                e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD3)
             {
                 e.Value = string.Empty;
                 e.FormattingApplied = true;

@@ -36,6 +36,7 @@ namespace LordelinGridView
         private bool m_InSetCellValue;
         private bool m_CurrentCellDirty;
         private bool m_BeginningEdit;
+        private bool m_Disposing;
 
         public Color ReadOnlyColor { get; set; } = SystemColors.Control;
         public Color VerifyColor { get; set; } = Color.Red;
@@ -254,6 +255,20 @@ namespace LordelinGridView
                 OnUserDeletedRow(new DataGridViewRowEventArgs(row));
             }
             return true;
+        }
+
+        // Mono's Dispose clears the rows and raises SelectionChanged while the form is being torn
+        // down, so a control's handler would reach grids already disposed.
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (!m_Disposing)
+                base.OnSelectionChanged(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            m_Disposing = true;
+            base.Dispose(disposing);
         }
 
         // Mono rebinds even an unbound grid when its BindingContext first appears (a combo cell asks

@@ -433,7 +433,7 @@ namespace ZaltaNia
                             dataRow[14] = this.m_Callback.FormatInchCmValue(enclosureTypicalData.WD);
                             dataRow[17] = m_Callback.FormatInchMmValue(enclosureTypicalData.Gap);
 
-                            if (enclosureTypicalData.ElectrodeConfig < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_END &&
+                            if (enclosureTypicalData.ElectrodeConfig < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                                 enclosureTypicalData.ElectrodeConfig > ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_UNSPECIFIED)
                             {
                                 dataRow[6] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig];
@@ -443,7 +443,7 @@ namespace ZaltaNia
                                 dataRow[6] = string.Empty;
                             }
 
-                            if (enclosureTypicalData.ElectrodeConfig2 < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_END &&
+                            if (enclosureTypicalData.ElectrodeConfig2 < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                                 enclosureTypicalData.ElectrodeConfig2 > ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_UNSPECIFIED)
                             {
                                 dataRow[7] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig2];
@@ -525,12 +525,12 @@ namespace ZaltaNia
                         return;
                     }
                         
-                    if (this.m_EnclosureGrid[(int)EnclosureDataColumnIndex.m_PDQuickSelect, e.RowIndex].ReadOnly)
+                    if (this.m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, e.RowIndex].ReadOnly)
                     {
                         return;
                     }
 
-                    int[] rowIndexes = { (int)EnclosureDataColumnIndex.m_PDQuickSelect };
+                    int[] rowIndexes = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD };
                     this.PopulateEnclosureGridRowComboCellsItems(e.RowIndex, rowIndexes);
                 }
             }

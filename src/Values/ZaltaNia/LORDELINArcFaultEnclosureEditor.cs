@@ -29,7 +29,10 @@ namespace ZaltaNia
         [XmlEnum("Instrumentation")]
         ENCLOSURE_TYPE_INSTRUMENTATION,
         [XmlEnum("")]
-        ENCLOSURE_TYPE_COUNT
+        ENCLOSURE_TYPE_COUNT,
+        // Not among the editor's type names: no enclosure row has this type.
+        [XmlEnum("Source Side")]
+        ENCLOSURE_TYPE_SOURCE_SIDE
     }
 
     public enum ArcFaultRelayTypes
@@ -43,7 +46,13 @@ namespace ZaltaNia
         [XmlEnum("Pressure")]
         AF_RELAY_TYPE_PRESSURE,
         [XmlEnum("")]
-        AF_RELAY_TYPE_COUNT
+        AF_RELAY_TYPE_COUNT,
+        // The relay type of a name the editor does not know: fuse or breaker, no arc-flash relay.
+        [XmlEnum("Fuse/CB")]
+        FuseCB,
+        // The relay type whose protective devices are the bus's source devices.
+        [XmlEnum("Source")]
+        AF_RELAY_SOURCE = AF_RELAY_TYPE_OCR
     }
 
     #region Arc Fault Enclosure Editor Callback Interface

@@ -151,6 +151,9 @@ namespace ZaltaNia
         {
             m_Callback = null;
             InitializeComponent();
+            // Mono's BindingSource drops a DataMember set before the DataSet holds the table.
+            m_BusDataBindingSource.DataMember = m_BusDataTable.TableName;
+            m_EnclosureBindingSource.DataMember = m_EnclosureTable.TableName;
             m_BusGrid.ScaleColumnsRows(base.m_ScaleFactor);
             m_EnclosureGrid.ScaleColumnsRows(base.m_ScaleFactor);
             m_EnclosureGrid.GridLeaveCellValidating += new GridLeaveCellValidatingHandler(this.m_EnclosureGrid_GridLeaveCellValidating);
@@ -166,12 +169,12 @@ namespace ZaltaNia
 
         public void CreateTabPages(string[] pagesNames)
         {
-            if (pagesNames == null || pagesNames.Length < (int)ArcFaultEnclosureEditorTabPages.tab_count)
+            if (pagesNames == null || pagesNames.Length < (int)ArcFaultEnclosureEditorTabPages.tab_Count)
             {
                 return;
             }
 
-            for (int i = 0; i < (int)ArcFaultEnclosureEditorTabPages.tab_count; i++)
+            for (int i = 0; i < (int)ArcFaultEnclosureEditorTabPages.tab_Count; i++)
             {
                 if (i < m_TabControl.TabCount)
                 {
@@ -238,12 +241,12 @@ namespace ZaltaNia
         public void SetBusTypesName(string[] busTypesNames)
         {
             m_BusTypesName = null;
-            if (busTypesNames == null || busTypesNames.Length < (int)ArcFaultEnclosureBusTypes.AF_ENCLOSURE_BUS_COUNT)
+            if (busTypesNames == null || busTypesNames.Length < (int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT)
             {
                 return;
             }
-            m_BusTypesName = new string[(int)ArcFaultEnclosureBusTypes.AF_ENCLOSURE_BUS_COUNT];
-            for (int i = 0; i < (int)ArcFaultEnclosureBusTypes.AF_ENCLOSURE_BUS_COUNT; i++)
+            m_BusTypesName = new string[(int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT; i++)
             {
                 m_BusTypesName[i] = busTypesNames[i];
             }
@@ -252,12 +255,12 @@ namespace ZaltaNia
         public void SetEnclosureTypesNames(string[] enclosureTypesNames)
         {
             m_EnclosureTypesNames = null;
-            if (enclosureTypesNames == null || enclosureTypesNames.Length < (int)ArcFaultEnclosureTypes.LORDELIN_AF_ENCLOSURE_COUNT)
+            if (enclosureTypesNames == null || enclosureTypesNames.Length < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT)
             {
                 return;
             }
-            m_EnclosureTypesNames = new string[(int)ArcFaultEnclosureTypes.LORDELIN_AF_ENCLOSURE_COUNT];
-            for (int i = 0; i < (int)ArcFaultEnclosureTypes.LORDELIN_AF_ENCLOSURE_COUNT; i++)
+            m_EnclosureTypesNames = new string[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT; i++)
             {
                 m_EnclosureTypesNames[i] = enclosureTypesNames[i];
             }
@@ -266,12 +269,12 @@ namespace ZaltaNia
         public void SetElectrodeConfigurationsNames(string[] electrodeConfigNames)
         {
             m_ElectrodeConfigurationsNames = null;
-            if (electrodeConfigNames == null || electrodeConfigNames.Length < (int)ArcFaultEnclosureElectrodeConfigurations.LORDELIN_AF_ENCLOSURE_ELECTRODE_CONFIGURATION_COUNT)
+            if (electrodeConfigNames == null || electrodeConfigNames.Length < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
             {
                 return;
             }
-            m_ElectrodeConfigurationsNames = new string[(int)ArcFaultEnclosureElectrodeConfigurations.LORDELIN_AF_ENCLOSURE_ELECTRODE_CONFIGURATION_COUNT];
-            for (int i = 0; i < (int)ArcFaultEnclosureElectrodeConfigurations.LORDELIN_AF_ENCLOSURE_ELECTRODE_CONFIGURATION_COUNT; i++)
+            m_ElectrodeConfigurationsNames = new string[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT];
+            for (int i = 0; i < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT; i++)
             {
                 m_ElectrodeConfigurationsNames[i] = electrodeConfigNames[i];
             }
@@ -280,11 +283,11 @@ namespace ZaltaNia
         public void SetEnclosureSelections(string[] enclosureSelections)
         {
             m_EnclosureSelectionComboBox.Items.Clear();
-            if (enclosureSelections.Length < (int)ArcFaultEnclosureSelections.AF_ENCLOSURE_SELECTION_COUNT)
+            if (enclosureSelections.Length < (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_COUNT)
             {
                 return;
             }
-            for (int i = 0; i < (int)ArcFaultEnclosureSelections.AF_ENCLOSURE_SELECTION_COUNT; i++)
+            for (int i = 0; i < (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_COUNT; i++)
             {
                 m_EnclosureSelectionComboBox.Items.Add(enclosureSelections[i]);
             }
@@ -294,12 +297,12 @@ namespace ZaltaNia
         public void SetArcFaultRelayTypes(string[] afRelayTypes)
         {
             m_AFRelayTypesNames = null;
-            if (afRelayTypes == null || afRelayTypes.Length < (int)ArcFaultEnclosureRelayTypes.AF_ENCLOSURE_RELAY_TYPE_COUNT)
+            if (afRelayTypes == null || afRelayTypes.Length < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT)
             {
                 return;
             }
-            m_AFRelayTypesNames = new string[(int)ArcFaultEnclosureRelayTypes.AF_ENCLOSURE_RELAY_TYPE_COUNT];
-            for (int i = 0; i < (int)ArcFaultEnclosureRelayTypes.AF_ENCLOSURE_RELAY_TYPE_COUNT; i++)
+            m_AFRelayTypesNames = new string[(int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT; i++)
             {
                 m_AFRelayTypesNames[i] = afRelayTypes[i];
             }
@@ -341,27 +344,27 @@ namespace ZaltaNia
             for (int i = 0; i < busesList.Count; i++)
             {
                 DataRow dataRow = m_BusDataTable.NewRow();
-                dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_BUS_ID_INDEX] = busesList[i].BusID;
-                if (busesList[i].BusType < (uint)ArcFaultEnclosureBusTypes.AF_ENCLOSURE_BUS_COUNT)
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_ID] = busesList[i].BusID;
+                if (busesList[i].BusType < (uint)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT)
                 {
-                    dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_BUS_TYPE_INDEX] = m_BusTypesName[busesList[i].BusType];
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_TYPE] = m_BusTypesName[busesList[i].BusType];
                 }
                 else
                 {
-                    dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_BUS_TYPE_INDEX] = string.Empty;
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_TYPE] = string.Empty;
                 }
                 if (m_Callback != null)
                 {
-                    dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_KV_INDEX] = m_Callback.FormatBusNominalkV(busesList[i].BusNominalkV);
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_KV] = m_Callback.FormatBusNominalkV(busesList[i].BusNominalkV);
                 }
                 else
                 {
-                    dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_KV_INDEX] = string.Empty;
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_KV] = string.Empty;
                 }
-                dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_IS_NODE_INDEX] = busesList[i].IsNode;
-                dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_IID_INDEX] = busesList[i].BusIID;
-                dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_LOAD_FLAG_INDEX] = busesList[i].BusEnclosureDataLoaded;
-                dataRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_DIRTY_FLAG_INDEX] = busesList[i].BusEnclosureDataDirty;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_NODE] = busesList[i].IsNode;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_IID] = busesList[i].BusIID;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD] = busesList[i].BusEnclosureDataLoaded;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = busesList[i].BusEnclosureDataDirty;
                 m_BusDataTable.Rows.Add(dataRow);
             }
             BusGridFilteringHandle(false);
@@ -383,13 +386,13 @@ namespace ZaltaNia
             int rowIndex = 0;
             for (int i = 0; i < m_BusGrid.RowCount; i++)
             {
-                if (busID == m_BusGrid.Rows[i].Cells[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_BUS_ID_INDEX].Value.ToString())
+                if (busID == m_BusGrid.Rows[i].Cells[(int)ArcFaultBusDataColumns.BUS_COL_ID].Value.ToString())
                 {
                     rowIndex = i;
                     break;
                 }
             }
-            m_BusGrid.CurrentCell = m_BusGrid.Rows[rowIndex].Cells[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_BUS_ID_INDEX];
+            m_BusGrid.CurrentCell = m_BusGrid.Rows[rowIndex].Cells[(int)ArcFaultBusDataColumns.BUS_COL_ID];
             m_BusGrid.Rows[rowIndex].Selected = true;
         }
 
@@ -427,9 +430,9 @@ namespace ZaltaNia
             HashSet<uint> buslIIdsAll = new HashSet<uint>();
             foreach (DataRow busRow in m_BusDataTable.Rows)
             {
-                uint busIId = Convert.ToUInt32(busRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_IID_INDEX]);
+                uint busIId = Convert.ToUInt32(busRow[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
                 buslIIdsAll.Add(busIId);
-                if (Convert.ToBoolean(busRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_DIRTY_FLAG_INDEX]))
+                if (Convert.ToBoolean(busRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
                 {
                     busIIdsSet.Add(busIId);
                 }
@@ -479,18 +482,18 @@ namespace ZaltaNia
                 DataRow curEnclosureRow = m_EnclosureTable.Rows[i];
                 if (curEnclosureRow != null)
                 {
-                    uint busIID = Convert.ToUInt32(curEnclosureRow[(int)ArcFaultEnclosureEditorEnclosureColumns.ENCLOSURE_DATA_COLUMN_BUS_IID_INDEX]);
+                    uint busIID = Convert.ToUInt32(curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
 
                     // if IID is 0, get those enclosures with type of PD or load side protecting devices.
                     if (busIID == IID || (IID == 0 && (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD
                         || enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)))
                     {
-                        string curEncloseType = curEnclosureRow[(int)ArcFaultEnclosureEditorEnclosureColumns.ENCLOSURE_COLUMN_ENCLOSURE_TYPE_INDEX] as string;
+                        string curEncloseType = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                         if ((byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)enclosureType
                             || (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD && (byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_SOURCE_SIDE)
                             || (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE && (byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION))
                         {
-                            string elementID = curEnclosureRow[(int)ArcFaultEnclosureEditorEnclosureColumns.ENCLOSURE_COLUMN_ELEMENT_INDEX_1] as string;
+                            string elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
                             if (!string.IsNullOrEmpty(elementID))
                             {
                                 usedElements.Add(elementID);
@@ -512,12 +515,12 @@ namespace ZaltaNia
                                         }
                                     }
                                 }
-                                elementID = curEnclosureRow[(int)ArcFaultEnclosureEditorEnclosureColumns.ENCLOSURE_COLUMN_ELEMENT_INDEX_2] as string;
+                                elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2] as string;
                                 if (!string.IsNullOrEmpty(elementID) && !usedElements.Contains(elementID))
                                 {
                                     usedElements.Add(elementID);
                                 }
-                                elementID = curEnclosureRow[(int)ArcFaultEnclosureEditorEnclosureColumns.ENCLOSURE_COLUMN_ELEMENT_INDEX_3] as string;
+                                elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3] as string;
                                 if (!string.IsNullOrEmpty(elementID) && !usedElements.Contains(elementID))
                                 {
                                     usedElements.Add(elementID);
@@ -567,7 +570,7 @@ namespace ZaltaNia
             DataRow row = m_BusDataTable.Rows.Find(IID);
             if (row != null)
             {
-                bLoaded = Convert.ToBoolean(row[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_LOAD_FLAG_INDEX]);
+                bLoaded = Convert.ToBoolean(row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD]);
             }
 
             return bLoaded;
@@ -584,13 +587,13 @@ namespace ZaltaNia
             bool bBusDataLoadChanged = false;
             foreach (DataRow row in m_BusDataTable.Rows)
             {
-                uint IID = Convert.ToUInt32(row[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_IID_INDEX]);
-                bool bLoaded = Convert.ToBoolean(row[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_LOAD_FLAG_INDEX]);
+                uint IID = Convert.ToUInt32(row[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
+                bool bLoaded = Convert.ToBoolean(row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD]);
                 if (!bLoaded && busesEnclosureDataLoad.ContainsKey(IID) && busesEnclosureDataLoad[IID])
                 {
                     bBusDataLoadChanged = true;
                     row.BeginEdit();
-                    row[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_LOAD_FLAG_INDEX] = true;
+                    row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD] = true;
                     row.EndEdit();
                 }
             }
@@ -659,7 +662,7 @@ namespace ZaltaNia
                 for (int i = 0; i < m_BusDataTable.Rows.Count; i++)
                 {
                     DataRow curBusRow = m_BusDataTable.Rows[i];
-                    if (curBusRow != null && Convert.ToBoolean(curBusRow[(int)ArcFaultEnclosureBusDataColumns.BUS_COLUMN_DATA_DIRTY_FLAG_INDEX]))
+                    if (curBusRow != null && Convert.ToBoolean(curBusRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
                     {
                         bRet = true;
                         break;

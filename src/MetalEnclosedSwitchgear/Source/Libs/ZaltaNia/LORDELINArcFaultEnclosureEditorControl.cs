@@ -20,17 +20,17 @@ namespace ZaltaNia
             dataTableRow[1] = enclosure.EnclosureID;
             dataTableRow[30] = enclosure.EnclosureIID;
 
-            if ((int)enclosure.EnclosureType < (int)ArcFaultEnclosureTypes.None &&
+            if ((int)enclosure.EnclosureType < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT &&
                 (int)enclosure.EnclosureType > -1)
                 dataTableRow[5] = m_EnclosureTypesNames[(int)enclosure.EnclosureType];
             else
                 dataTableRow[5] = String.Empty;
-            if ((int)enclosure.ElectrodeConfig < (int)ArcFaultElectrodeConfigurations.None &&
+            if ((int)enclosure.ElectrodeConfig < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                 (int)enclosure.ElectrodeConfig > -1)
                 dataTableRow[6] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig];
             else
                 dataTableRow[6] = String.Empty;
-            if ((int)enclosure.ElectrodeConfig2 < (int)ArcFaultElectrodeConfigurations.None &&
+            if ((int)enclosure.ElectrodeConfig2 < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                 (int)enclosure.ElectrodeConfig2 > -1)
                 dataTableRow[7] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig2];
             else
@@ -75,7 +75,7 @@ namespace ZaltaNia
                 dataTableRow[26] = String.Empty;
             }
             dataTableRow[12] = enclosure.EnclosureIsolation ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
-            if ((int)enclosure.AFRelayType < (int)ArcFaultRelayTypes.None &&
+            if ((int)enclosure.AFRelayType < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT &&
                 (int)enclosure.AFRelayType > -1)
                 dataTableRow[19] = m_AFRelayTypesNames[(int)enclosure.AFRelayType];
             else
@@ -102,11 +102,11 @@ namespace ZaltaNia
             enclosureData.EnclosureID = row[1] as string;
             enclosureData.EnclosureIID = row[30] as string;
             string itemValue = row[5] as string;
-            enclosureData.EnclosureType = (ArcFaultEnclosureTypes)((Array.IndexOf(m_EnclosureTypesNames, itemValue) == -1) ? (int)ArcFaultEnclosureTypes.None : Array.IndexOf(m_EnclosureTypesNames, itemValue));
+            enclosureData.EnclosureType = (ArcFaultEnclosureTypes)((Array.IndexOf(m_EnclosureTypesNames, itemValue) == -1) ? (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT : Array.IndexOf(m_EnclosureTypesNames, itemValue));
             itemValue = row[6] as string;
-            enclosureData.ElectrodeConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.None : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
+            enclosureData.ElectrodeConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
             itemValue = row[7] as string;
-            enclosureData.ElectrodeConfig2 = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.None : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
+            enclosureData.ElectrodeConfig2 = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
             enclosureData.Element1 = row[2] as string;
             enclosureData.Element2 = row[3] as string;
             enclosureData.Element3 = row[4] as string;
