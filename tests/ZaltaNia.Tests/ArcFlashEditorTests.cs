@@ -67,6 +67,12 @@ namespace ZaltaNia.Tests
                 Assert.True(editor.BusEnclosureDataLoad(2u));
                 Assert.False(editor.BusEnclosureDataLoad(4u));
 
+                Assert.True(enclosures.Columns[5].Visible);
+                Find<TabControl>(editor, "m_TabControl").SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.False(enclosures.Columns[5].Visible);
+                Assert.True(enclosures.Columns[14].Visible);
+
                 Find<CheckBox>(editor, "m_SkipNodesCheckBox").Checked = false;
                 Application.DoEvents();
                 Assert.Contains("Node3", Column(buses, 0));
