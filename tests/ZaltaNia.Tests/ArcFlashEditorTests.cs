@@ -95,5 +95,35 @@ namespace ZaltaNia.Tests
                 Assert.Equal(new object[] { 2u }, dirty.Keys.Cast<object>());
             }
         }
+    
+        [Fact]
+        public void SetTemplateWritesTheSelectedEnclosuresAndGetTemplateImportsThem()
+        {
+            string program = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zaltania-" + System.Guid.NewGuid().ToString("N"));
+            LORDELINArcFaultEnclosureEditorControl editor = new LORDELINArcFaultEnclosureEditorControl();
+            editor.NORRITIXProgramPath = program;
+            ExDataGridView enclosures = Find<ExDataGridView>(editor, "m_EnclosureGrid");
+            using (Ui.Show(editor))
+            {
+                ArcFlashHost.Fill(editor, new ArcFlashHost());
+                enclosures.Rows[0].Selected = true;
+                Find<TextBox>(editor, "m_SetTemplateTextBox").Text = "T1";
+                Ui.AnsweringMessageBoxes(() => Find<Button>(editor, "m_ButtonSetTemplate").PerformClick());
+                string file = System.IO.Path.Combine(program, "Enclosures", "T1.xml");
+                Assert.True(System.IO.File.Exists(file));
+                Assert.Contains("<EnclosureID>Bus1-E1</EnclosureID>", System.IO.File.ReadAllText(file));
+
+                editor.SetCurrentBus("MCC2");
+                Application.DoEvents();
+                ComboBox templates = Find<ComboBox>(editor, "m_GetTemplateComboBox");
+                Assert.Equal(new object[] { "T1" }, templates.Items.Cast<object>());
+                templates.SelectedItem = "T1";
+                Ui.AnsweringMessageBoxes(() => Find<Button>(editor, "m_ButtonGetTemplate").PerformClick());
+                List<LORDELINArcFaultEnclosureEditorEnclosureData> mcc = (List<LORDELINArcFaultEnclosureEditorEnclosureData>)editor.GetBusEnclosureData(false)[2u];
+                Assert.Equal(2, mcc.Count);
+                Assert.Equal(508f, mcc.Single(x => x.EnclosureID == "ENC-1").Height);
+            }
+            System.IO.Directory.Delete(program, true);
+        }
     }
 }

@@ -77,5 +77,36 @@ namespace ZaltaNia.Tests
             Call(control, "ProcessDataGridViewKey", new KeyEventArgs(key));
             Application.DoEvents();
         }
+    
+        /// <summary>Answers each message box that the action shows with its first button (Yes / OK).</summary>
+        public static void AnsweringMessageBoxes(Action action)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal && form.Text == "Enclosure Editor")
+                    {
+                        Button first = null;
+                        foreach (Control c in form.Controls)
+                            if (c is Button && (first == null || c.Left < first.Left))
+                                first = (Button)c;
+                        if (first != null)
+                            first.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace ZaltaNia
             {
                 return;
             }
-            string enclosureTemplateFilePath = enclosureTemplateFolderPath + @"\" + this.m_SetTemplateTextBox.Text + ".xml";
+            string enclosureTemplateFilePath = enclosureTemplateFolderPath + System.IO.Path.DirectorySeparatorChar + this.m_SetTemplateTextBox.Text + ".xml";
             string msg = null;
             if (System.IO.File.Exists(enclosureTemplateFilePath))
             {
@@ -112,7 +112,7 @@ namespace ZaltaNia
             {
                 return;
             }
-            string enclosureTemplateFilePath = enclosureTemplateFolderPath + @"\" + templateName + ".xml";
+            string enclosureTemplateFilePath = enclosureTemplateFolderPath + System.IO.Path.DirectorySeparatorChar + templateName + ".xml";
             if (!System.IO.File.Exists(enclosureTemplateFilePath))
             {
                 return;

@@ -186,8 +186,8 @@ namespace ZaltaNia
             get
             {
                 string folderPath = string.Copy(m_NORRITIXProgramPath);
-                if (folderPath.Substring(folderPath.Length - 1, 1) != @"\")
-                    folderPath += @"\";
+                if (folderPath.Substring(folderPath.Length - 1, 1) != System.IO.Path.DirectorySeparatorChar.ToString())
+                    folderPath += System.IO.Path.DirectorySeparatorChar;
                 folderPath += @"Enclosures";
                 return folderPath;
             }
