@@ -77,10 +77,8 @@ namespace LordelinGridView
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
             TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            DataGridViewCellParsingEventArgs e = CellParsing.Raise(this, formattedValue, cellStyle);
-            if (e != null && e.ParsingApplied)
-                return e.Value;
-            return base.ParseFormattedValue(e != null ? e.Value : formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            return CellParsing.Parse(this, formattedValue, cellStyle,
+                value => base.ParseFormattedValue(value, cellStyle, formattedValueTypeConverter, valueTypeConverter));
         }
     }
 
@@ -94,10 +92,8 @@ namespace LordelinGridView
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
             TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            DataGridViewCellParsingEventArgs e = CellParsing.Raise(this, formattedValue, cellStyle);
-            if (e != null && e.ParsingApplied)
-                return e.Value;
-            return base.ParseFormattedValue(e != null ? e.Value : formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            return CellParsing.Parse(this, formattedValue, cellStyle,
+                value => base.ParseFormattedValue(value, cellStyle, formattedValueTypeConverter, valueTypeConverter));
         }
     }
 
@@ -142,15 +138,15 @@ namespace LordelinGridView
     // the Ex cells raise it here so that the controls' own CellParsing handlers run.
     internal static class CellParsing
     {
-        internal static DataGridViewCellParsingEventArgs Raise(DataGridViewCell cell, object formattedValue, DataGridViewCellStyle cellStyle)
+        internal static object Parse(DataGridViewCell cell, object formattedValue, DataGridViewCellStyle cellStyle, Func<object, object> baseParse)
         {
             ExDataGridView grid = cell.DataGridView as ExDataGridView;
             if (grid == null || cell.RowIndex < 0)
-                return null;
+                return baseParse(formattedValue);
             DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(cell.RowIndex, cell.ColumnIndex,
                 formattedValue, cell.ValueType ?? typeof(object), cellStyle);
             grid.RaiseCellParsing(e);
-            return e;
+            return e.ParsingApplied ? e.Value : baseParse(e.Value);
         }
     }
 }

@@ -10,11 +10,6 @@ namespace ZaltaNia.Tests
 {
     public class ArcFlashEditorTests
     {
-        private static T Find<T>(Control control, string name) where T : Control
-        {
-            return (T)control.Controls.Find(name, true)[0];
-        }
-
         private static IEnumerable<string> Column(DataGridView grid, int col)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[col].Value));
@@ -24,8 +19,8 @@ namespace ZaltaNia.Tests
         public void LoadsBusesAndEnclosuresAndReadsThemBack()
         {
             LORDELINArcFaultEnclosureEditorControl editor = new LORDELINArcFaultEnclosureEditorControl();
-            ExDataGridView buses = Find<ExDataGridView>(editor, "m_BusGrid");
-            ExDataGridView enclosures = Find<ExDataGridView>(editor, "m_EnclosureGrid");
+            ExDataGridView buses = Ui.Find<ExDataGridView>(editor, "m_BusGrid");
+            ExDataGridView enclosures = Ui.Find<ExDataGridView>(editor, "m_EnclosureGrid");
             using (Ui.Show(editor))
             {
                 ArcFlashHost.Fill(editor, new ArcFlashHost());
@@ -52,8 +47,8 @@ namespace ZaltaNia.Tests
         public void SelectedBusesDecideTheEnclosuresAndSkipNodesHidesNodes()
         {
             LORDELINArcFaultEnclosureEditorControl editor = new LORDELINArcFaultEnclosureEditorControl();
-            ExDataGridView buses = Find<ExDataGridView>(editor, "m_BusGrid");
-            ExDataGridView enclosures = Find<ExDataGridView>(editor, "m_EnclosureGrid");
+            ExDataGridView buses = Ui.Find<ExDataGridView>(editor, "m_BusGrid");
+            ExDataGridView enclosures = Ui.Find<ExDataGridView>(editor, "m_EnclosureGrid");
             using (Ui.Show(editor))
             {
                 ArcFlashHost.Fill(editor, new ArcFlashHost());
@@ -68,12 +63,12 @@ namespace ZaltaNia.Tests
                 Assert.False(editor.BusEnclosureDataLoad(4u));
 
                 Assert.True(enclosures.Columns[5].Visible);
-                Find<TabControl>(editor, "m_TabControl").SelectedIndex = 1;
+                Ui.Find<TabControl>(editor, "m_TabControl").SelectedIndex = 1;
                 Application.DoEvents();
                 Assert.False(enclosures.Columns[5].Visible);
                 Assert.True(enclosures.Columns[14].Visible);
 
-                Find<CheckBox>(editor, "m_SkipNodesCheckBox").Checked = false;
+                Ui.Find<CheckBox>(editor, "m_SkipNodesCheckBox").Checked = false;
                 Application.DoEvents();
                 Assert.Contains("Node3", Column(buses, 0));
             }
@@ -102,23 +97,23 @@ namespace ZaltaNia.Tests
             string program = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zaltania-" + System.Guid.NewGuid().ToString("N"));
             LORDELINArcFaultEnclosureEditorControl editor = new LORDELINArcFaultEnclosureEditorControl();
             editor.NORRITIXProgramPath = program;
-            ExDataGridView enclosures = Find<ExDataGridView>(editor, "m_EnclosureGrid");
+            ExDataGridView enclosures = Ui.Find<ExDataGridView>(editor, "m_EnclosureGrid");
             using (Ui.Show(editor))
             {
                 ArcFlashHost.Fill(editor, new ArcFlashHost());
                 enclosures.Rows[0].Selected = true;
-                Find<TextBox>(editor, "m_SetTemplateTextBox").Text = "T1";
-                Ui.AnsweringMessageBoxes(() => Find<Button>(editor, "m_ButtonSetTemplate").PerformClick());
+                Ui.Find<TextBox>(editor, "m_SetTemplateTextBox").Text = "T1";
+                Ui.AnsweringMessageBoxes(() => Ui.Find<Button>(editor, "m_ButtonSetTemplate").PerformClick());
                 string file = System.IO.Path.Combine(program, "Enclosures", "T1.xml");
                 Assert.True(System.IO.File.Exists(file));
                 Assert.Contains("<EnclosureID>Bus1-E1</EnclosureID>", System.IO.File.ReadAllText(file));
 
                 editor.SetCurrentBus("MCC2");
                 Application.DoEvents();
-                ComboBox templates = Find<ComboBox>(editor, "m_GetTemplateComboBox");
+                ComboBox templates = Ui.Find<ComboBox>(editor, "m_GetTemplateComboBox");
                 Assert.Equal(new object[] { "T1" }, templates.Items.Cast<object>());
                 templates.SelectedItem = "T1";
-                Ui.AnsweringMessageBoxes(() => Find<Button>(editor, "m_ButtonGetTemplate").PerformClick());
+                Ui.AnsweringMessageBoxes(() => Ui.Find<Button>(editor, "m_ButtonGetTemplate").PerformClick());
                 List<LORDELINArcFaultEnclosureEditorEnclosureData> mcc = (List<LORDELINArcFaultEnclosureEditorEnclosureData>)editor.GetBusEnclosureData(false)[2u];
                 Assert.Equal(2, mcc.Count);
                 Assert.Equal(508f, mcc.Single(x => x.EnclosureID == "ENC-1").Height);

@@ -10,11 +10,6 @@ namespace ZaltaNia.Tests
 {
     public class RelayGridTests
     {
-        private static T Find<T>(Control control, string name) where T : Control
-        {
-            return (T)control.Controls.Find(name, true)[0];
-        }
-
         private static DbidAndName Choices(params string[] names)
         {
             DbidAndName choices = new DbidAndName { idName = new List<IdName>() };
@@ -36,7 +31,7 @@ namespace ZaltaNia.Tests
                 new RelaySelectionData(false, new DBID(2), "R-22", "GE", "D60", Choices("Line3"), "Line3", Choices("Bus2", "Bus3")),
             };
             control.SetSelectedRelays(relays);
-            ExDataGridView grid = Find<ExDataGridView>(control, "gridViewRelaySelection");
+            ExDataGridView grid = Ui.Find<ExDataGridView>(control, "gridViewRelaySelection");
             using (Ui.Show(control))
             {
                 Assert.IsType<ExDataGridViewComboBoxCell>(grid[4, 0]);
@@ -61,7 +56,7 @@ namespace ZaltaNia.Tests
 
                 Ui.Click(grid, 2, 1);
                 Assert.Equal(new[] { "R-21", "R-22" }, control.getSelectedRelays());
-                Find<Button>(control, "buttonUnselectAll").PerformClick();
+                Ui.Find<Button>(control, "buttonUnselectAll").PerformClick();
                 Assert.Empty(control.getSelectedRelays());
             }
         }
@@ -83,7 +78,7 @@ namespace ZaltaNia.Tests
         {
             Calls calls = new Calls();
             StarZProtectionElementSelectionControl control = Elements(calls);
-            ExDataGridView grid = Find<ExDataGridView>(control, "ProtectEleDGV");
+            ExDataGridView grid = Ui.Find<ExDataGridView>(control, "ProtectEleDGV");
             using (Ui.Show(control))
             {
                 Assert.IsType<ExDataGridViewComboBoxCell>(grid[0, 0]);
@@ -97,10 +92,10 @@ namespace ZaltaNia.Tests
                 Ui.Pick(grid, 0, 0, "Ground");
                 Assert.Contains("PlotTypeChange(0, Ground)", calls);
 
-                Find<Button>(control, "buttonSelectDefault").PerformClick();
+                Ui.Find<Button>(control, "buttonSelectDefault").PerformClick();
                 Assert.Contains("ResetPlotChrToDefault()", calls);
 
-                Button unselect = Find<Button>(control, "buttonUnselectAll");
+                Button unselect = Ui.Find<Button>(control, "buttonUnselectAll");
                 unselect.Focus();
                 Application.DoEvents();
                 Assert.Contains("UpdateStatusText(" + unselect.AccessibleDescription + ")", calls);
@@ -113,7 +108,7 @@ namespace ZaltaNia.Tests
         {
             Calls calls = new Calls();
             StarZProtectionElementSelectionControl control = Elements(calls);
-            ExDataGridView grid = Find<ExDataGridView>(control, "ProtectEleDGV");
+            ExDataGridView grid = Ui.Find<ExDataGridView>(control, "ProtectEleDGV");
             using (Ui.Show(control))
             {
                 Assert.Equal(false, grid[6, 1].Value);
@@ -126,7 +121,7 @@ namespace ZaltaNia.Tests
                 Assert.Contains("PlotImpedanceChanged(Z1P, True)", calls);
 
                 calls.Clear();
-                Find<Button>(control, "buttonUnselectAll").PerformClick();
+                Ui.Find<Button>(control, "buttonUnselectAll").PerformClick();
                 Assert.Equal(new[] { "PlotCharacteristicChanged(Z1P, False)", "PlotImpedanceChanged(Z1P, False)", "PlotImpedanceChanged(Z2G, False)" }, calls);
                 Assert.Equal(false, grid[5, 0].Value);
                 Assert.Equal(false, grid[6, 1].Value);
@@ -163,7 +158,7 @@ namespace ZaltaNia.Tests
                 row.ItemArray = new object[] { false, id, "North", "Line1", "Bus1", "SEL", "421" };
                 control.SetSelectedRelays(row);
             }
-            DataGridView grid = Find<DataGridView>(control, "starzRelaySelectionGrid");
+            DataGridView grid = Ui.Find<DataGridView>(control, "starzRelaySelectionGrid");
             using (Ui.Show(control))
             {
                 Assert.Equal(2, grid.RowCount);
@@ -188,7 +183,7 @@ namespace ZaltaNia.Tests
                 row.ItemArray = new object[] { false, id, "Breaker", "Zone 1" };
                 control.SetSelectedRelays(row);
             }
-            DataGridView grid = Find<DataGridView>(control, "starzPDSelectionGrid");
+            DataGridView grid = Ui.Find<DataGridView>(control, "starzPDSelectionGrid");
             using (Ui.Show(control))
             {
                 Assert.Equal(2, grid.RowCount);

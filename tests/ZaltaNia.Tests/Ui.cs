@@ -22,6 +22,11 @@ namespace ZaltaNia.Tests
             return form;
         }
 
+        public static T Find<T>(Control control, string name) where T : Control
+        {
+            return (T)control.Controls.Find(name, true)[0];
+        }
+
         private static void Call(Control control, string method, params object[] args)
         {
             Type type = control.GetType();
