@@ -20,6 +20,7 @@ namespace ZaltaNiaExample
         };
 
         private readonly HashSet<string> m_EnclosureIDs = new HashSet<string>();
+        private LORDELINArcFaultEnclosureEditorControl m_Editor;
         private int m_NextEnclosure = 1;
 
         private static void Print(string name, params object[] args)
@@ -32,8 +33,9 @@ namespace ZaltaNiaExample
             return value.ToString("0.##", CultureInfo.InvariantCulture);
         }
 
-        public static void Fill(LORDELINArcFaultEnclosureEditorControl editor, IOTIArcFaultEnclosureEditorCallback host)
+        public static void Fill(LORDELINArcFaultEnclosureEditorControl editor, ArcFlashHost host)
         {
+            host.m_Editor = editor;
             editor.SetCallbackObject(host);
             editor.CreateTabPages(new[] { "Configuration", "Parameters" });
             editor.SetBusTypesName(new[] { "Other", "MCC", "Switchgear", "Switchboard", "Switchrack", "Panelboard", "Cable Bus", "Open Air" });
@@ -75,7 +77,22 @@ namespace ZaltaNiaExample
         public HashSet<string> GetBusConnectedMtrStls(uint IID) { Print("GetBusConnectedMtrStls", IID); return new HashSet<string> { "Mtr" + IID + "1", "Mtr" + IID + "2" }; }
         public HashSet<string> GetBusConnectedInstruments(uint IID) { Print("GetBusConnectedInstruments", IID); return new HashSet<string> { "PT" + IID, "CT" + IID }; }
         public HashSet<string> GetBusSourcePDs(uint IID, int afRelayType) { Print("GetBusSourcePDs", IID, afRelayType); return new HashSet<string> { "CB" + IID + "-Main", "CB" + IID + "-Tie" }; }
-        public int AddBusEnclosures(uint IID) { Print("AddBusEnclosures", IID); return 0; }
+        public int AddBusEnclosures(uint IID)
+        {
+            Print("AddBusEnclosures", IID, m_Editor.EnclosureSelection, m_Editor.UDEnclosureQuality);
+            object[] bus = Array.Find(Buses, b => (uint)b[0] == IID);
+            ArcFaultEnclosureTypes[] types = { ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS, ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD, ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_TERM, ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION };
+            int count = m_Editor.EnclosureSelection == ArcFaultEnclosureSelections.ENCLOSURE_OPT_USER_DEFINED ? m_Editor.UDEnclosureQuality : 1;
+            List<LORDELINArcFaultEnclosureEditorEnclosureData> added = new List<LORDELINArcFaultEnclosureEditorEnclosureData>();
+            for (int i = 0; i < count; i++)
+            {
+                string id = GetNewEnclosureID(IID);
+                AddNewEnclosureID(id);
+                added.Add(new LORDELINArcFaultEnclosureEditorEnclosureData { BusIID = IID, BusID = (string)bus[1], EnclosureID = id, EnclosureIID = GetNewEnclosureIID(), EnclosureType = types[(int)m_Editor.EnclosureSelection], ElectrodeConfig = ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT, ElectrodeConfig2 = ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT, ProtectiveDevice = "", HyperLink = "" });
+            }
+            m_Editor.SetBusEnclosureData(added);
+            return added.Count;
+        }
         public bool IsEnclosureIDUsed(string enclosureID) { Print("IsEnclosureIDUsed", enclosureID); return m_EnclosureIDs.Contains(enclosureID); }
         public string GetNewEnclosureID(uint IID) { Print("GetNewEnclosureID", IID); return "ENC-" + (m_NextEnclosure++); }
         public string GetNewEnclosureIID() { Print("GetNewEnclosureIID"); return Guid.NewGuid().ToString(); }

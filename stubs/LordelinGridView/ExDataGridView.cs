@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace LordelinGridView
@@ -34,7 +35,6 @@ namespace LordelinGridView
         public event GridLeaveCellValidatingHandler GridLeaveCellValidating;
 
         private bool m_InSetCellValue;
-        private bool m_CurrentCellDirty;
         private bool m_BeginningEdit;
         private bool m_Disposing;
 
@@ -157,21 +157,18 @@ namespace LordelinGridView
                 NORRITIXSortingCompletedEvent(this, EventArgs.Empty);
         }
 
-        // Mono's DataGridView keeps no dirty state for the current cell and never raises
+        // Mono's DataGridView never sets the current cell's dirty state nor raises
         // CurrentCellDirtyStateChanged (its NotifyCurrentCellDirty only repaints), so the controls that
-        // commit a tick or a picked item at once never hear of it. The Ex grid keeps that state, as
-        // .NET's does: set by the Ex cells' edits, cleared by a commit or the end of the edit.
-        public new bool IsCurrentCellDirty
-        {
-            get { return m_CurrentCellDirty; }
-        }
+        // commit a tick or a picked item at once never hear of it. The Ex cells' edits notify here,
+        // and the grid keeps the state in Mono's own field, as .NET's grid does in its own.
+        private static readonly FieldInfo MonoCurrentCellDirty = typeof(DataGridView).GetField("isCurrentCellDirty", BindingFlags.Instance | BindingFlags.NonPublic);
 
         public new void NotifyCurrentCellDirty(bool dirty)
         {
             base.NotifyCurrentCellDirty(dirty);
-            if (m_BeginningEdit || m_CurrentCellDirty == dirty)
+            if (MonoCurrentCellDirty == null || m_BeginningEdit || IsCurrentCellDirty == dirty)
                 return;
-            m_CurrentCellDirty = dirty;
+            MonoCurrentCellDirty.SetValue(this, dirty);
             OnCurrentCellDirtyStateChanged(EventArgs.Empty);
         }
 
