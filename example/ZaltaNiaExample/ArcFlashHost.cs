@@ -115,7 +115,11 @@ namespace ZaltaNiaExample
         public void UpdateStatusText(string text) { Print("UpdateStatusText", text); }
         public string GetBusGridHelpLine(int columnIndex) { return "Bus column " + columnIndex; }
         public string GetEnclosureGridHelpLine(int columnIndex) { return "Enclosure column " + columnIndex; }
-        public bool IsElementName(string eleName) { return !string.IsNullOrEmpty(eleName); }
+        public bool IsElementName(string eleName)
+        {
+            // The sample network's element names: buses, breakers, fuses, motors and instruments.
+            return Array.Exists(Buses, b => (string)b[1] == eleName) || System.Text.RegularExpressions.Regex.IsMatch(eleName ?? "", "^(CB|F|Mtr|PT|CT)[0-9]");
+        }
         public List<string> GetElementHyperlinks(string eleName) { return new List<string> { eleName + " data sheet", eleName + " one-line" }; }
         public void GoToElementHyperlinkURL(string eleName, string displayString) { Print("GoToElementHyperlinkURL", eleName, displayString); }
         public float InstrumentationkVDefaultValue(uint busIID, string element1) { Print("InstrumentationkVDefaultValue", busIID, element1); return 0.12f; }

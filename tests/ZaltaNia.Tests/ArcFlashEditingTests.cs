@@ -152,18 +152,59 @@ namespace ZaltaNia.Tests
         {
             Ui.Find<TabControl>(m_Editor, "m_TabControl").SelectedIndex = (int)ArcFaultEnclosureEditorTabPages.tab_Parameter;
             Application.DoEvents();
+            const int Pd = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD;
+            Assert.True(m_Enclosures[Pd, 0].ReadOnly);
             Ui.Pick(m_Enclosures, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, 0, "Light");
+            Assert.False(m_Enclosures[Pd, 0].ReadOnly);
             Assert.Contains("GetBusSourcePDs(1, 2)", Calls);
             DataGridViewComboBoxCell pd = (DataGridViewComboBoxCell)m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, 0];
             Assert.Contains("CB1-Main", pd.Items.Cast<object>());
         }
 
         [Fact]
+        public void InstrumentationTakesFreeTextElementsAndTheirDefaultKv()
+        {
+            const int Kv = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV;
+            Ui.Pick(m_Enclosures, Type, 0, "Instrumentation");
+            Assert.True(m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, 0].ReadOnly);
+            Assert.True(m_Enclosures[Kv, 0].ReadOnly);
+
+            Ui.Type(m_Enclosures, Element1, 0, "MCC2");
+            Assert.Equal("", m_Enclosures[Element1, 0].Value);
+            Ui.Type(m_Enclosures, Element1, 0, "Panel-X");
+            Assert.Equal("Panel-X", m_Enclosures[Element1, 0].Value);
+            Assert.Contains("InstrumentationkVDefaultValue(1, Panel-X)", Calls);
+            Assert.Equal("0.12", m_Enclosures[Kv, 0].Value);
+            Assert.False(m_Enclosures[Kv, 0].ReadOnly);
+        }
+
+        [Fact]
+        public void ElectrodeConfigurationsFollowTheBus()
+        {
+            const int Config = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG;
+            const int Config2 = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2;
+            Assert.Equal(new object[] { "VCB", "VCBB", "HCB" }, ((DataGridViewComboBoxCell)m_Enclosures[Config, 0]).Items.Cast<object>());
+            Assert.Equal(new object[] { "", "VCBB", "HCB" }, ((DataGridViewComboBoxCell)m_Enclosures[Config2, 0]).Items.Cast<object>());
+
+            m_Editor.SetCurrentBus("Yard4");
+            Application.DoEvents();
+            Assert.Equal(new object[] { "VOA", "HOA" }, ((DataGridViewComboBoxCell)m_Enclosures[Config, 0]).Items.Cast<object>());
+        }
+
+        [Fact]
         public void HyperlinkAndHelpLinesCallTheHost()
         {
-            m_Enclosures.CurrentCell = m_Enclosures[Type, 0];
+            Ui.Find<TabControl>(m_Editor, "m_TabControl").SelectedIndex = (int)ArcFaultEnclosureEditorTabPages.tab_Parameter;
             Application.DoEvents();
-            Assert.Contains("UpdateStatusText(Enclosure column " + Type + ")", Calls);
+            Ui.Pick(m_Enclosures, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK, 0, "Bus1 one-line");
+            Assert.Contains("GoToElementHyperlinkURL(Bus1, Bus1 one-line)", Calls);
+
+            m_Enclosures.CurrentCell = m_Enclosures[Id, 0];
+            Application.DoEvents();
+            Assert.Contains("UpdateStatusText(Enclosure column " + Id + ")", Calls);
+            Ui.Find<Button>(m_Editor, "m_AddButton").Focus();
+            Application.DoEvents();
+            Assert.Contains("UpdateStatusText(" + Ui.Find<Button>(m_Editor, "m_AddButton").AccessibleDescription + ")", Calls);
         }
     }
 }

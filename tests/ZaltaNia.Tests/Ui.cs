@@ -72,6 +72,7 @@ namespace ZaltaNia.Tests
             ComboBox combo = (ComboBox)grid.EditingControl;
             combo.SelectedIndex = combo.Items.IndexOf(item);
             Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Call(combo, "OnDropDownClosed", EventArgs.Empty);
             Application.DoEvents();
             grid.EndEdit();
             Application.DoEvents();
