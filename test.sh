@@ -5,7 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/ZaltaNia.Tests/ZaltaNia.Tests.csproj -nologo -v q
 dotnet build example/ZaltaNiaExample/ZaltaNiaExample.csproj -nologo -v q
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 run=(mono "$runner" tests/ZaltaNia.Tests/bin/Debug/net48/ZaltaNia.Tests.dll -parallel none -noshadow "$@")
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
 set +e
