@@ -86,12 +86,6 @@ namespace LordelinGridView
             }
         }
 
-        public new DataGridViewCell this[string columnName, int rowIndex]
-        {
-            get { return base[columnName, rowIndex]; }
-            set { this[Columns[columnName].Index, rowIndex] = value; }
-        }
-
         /// <summary>Sets a cell's value without CellValueChanged: the callers raise their own callbacks.</summary>
         public void SetCellValue(int columnIndex, int rowIndex, object value)
         {
