@@ -16,27 +16,20 @@ namespace ZaltaNia.Tests
         private readonly ExDataGridView m_Buses;
         private readonly ExDataGridView m_Enclosures;
         private readonly Form m_Form;
-        private readonly StringWriter m_Calls = new StringWriter();
-        private readonly TextWriter m_Console = Console.Out;
+        private readonly Calls m_Calls = new Calls();
 
         public ArcFlashEditorTests()
         {
             m_Buses = Ui.Find<ExDataGridView>(m_Editor, "m_BusGrid");
             m_Enclosures = Ui.Find<ExDataGridView>(m_Editor, "m_EnclosureGrid");
             m_Form = Ui.Show(m_Editor);
-            Console.SetOut(m_Calls);
             ArcFlashHost.Fill(m_Editor, new ArcFlashHost());
         }
 
         public void Dispose()
         {
-            Console.SetOut(m_Console);
+            m_Calls.Dispose();
             m_Form.Dispose();
-        }
-
-        private List<string> Calls
-        {
-            get { return m_Calls.ToString().Split('\n').Select(l => l.TrimEnd('\r')).ToList(); }
         }
 
         private static IEnumerable<string> Column(DataGridView grid, int col)
@@ -60,11 +53,11 @@ namespace ZaltaNia.Tests
         {
             foreach (string button in new[] { "m_ExportButton", "m_ButtonFind", "m_ButtonHelp", "m_ButtonOK", "m_ButtonCancel" })
                 Click(button);
-            Assert.Contains("OnExportButton()", Calls);
-            Assert.Contains("OnFindButton(1)", Calls);
-            Assert.Contains("OnHelpButton()", Calls);
-            Assert.Contains("OnOK()", Calls);
-            Assert.Contains("OnCancel()", Calls);
+            Assert.Contains("OnExportButton()", m_Calls);
+            Assert.Contains("OnFindButton(1)", m_Calls);
+            Assert.Contains("OnHelpButton()", m_Calls);
+            Assert.Contains("OnOK()", m_Calls);
+            Assert.Contains("OnCancel()", m_Calls);
         }
 
         [Fact]
@@ -74,7 +67,7 @@ namespace ZaltaNia.Tests
             selection.SelectedIndex = (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_USER_DEFINED;
             Ui.Find<NumericUpDown>(m_Editor, "m_QtyUpDown").Value = 2;
             Click("m_AddButton");
-            Assert.Contains("AddBusEnclosures(1, ENCLOSURE_OPT_USER_DEFINED, 2)", Calls);
+            Assert.Contains("AddBusEnclosures(1, ENCLOSURE_OPT_USER_DEFINED, 2)", m_Calls);
             Assert.Equal(3, ReadBack(1).Count);
             Assert.Contains(1u, m_Editor.GetBusEnclosureData(true).Keys.Cast<uint>());
 
@@ -89,7 +82,7 @@ namespace ZaltaNia.Tests
 
             m_Enclosures.Rows[m_Enclosures.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Bus1-E1").Index].Selected = true;
             Click("m_DeleteButton");
-            Assert.Contains("RemoveEnclosureID(Bus1-E1)", Calls);
+            Assert.Contains("RemoveEnclosureID(Bus1-E1)", m_Calls);
             Assert.DoesNotContain(ReadBack(1), e => e.EnclosureID == "Bus1-E1");
         }
 
@@ -120,8 +113,8 @@ namespace ZaltaNia.Tests
 
             Ui.Type(m_Enclosures, Id, row, "Bus1-Main");
             Assert.Equal("Bus1-Main", m_Enclosures[Id, row].Value);
-            Assert.Contains("RemoveEnclosureID(Bus1-E1)", Calls);
-            Assert.Contains("AddNewEnclosureID(Bus1-Main)", Calls);
+            Assert.Contains("RemoveEnclosureID(Bus1-E1)", m_Calls);
+            Assert.Contains("AddNewEnclosureID(Bus1-Main)", m_Calls);
             Assert.Contains(1u, m_Editor.GetBusEnclosureData(true).Keys.Cast<uint>());
         }
 
@@ -142,12 +135,12 @@ namespace ZaltaNia.Tests
         {
             Ui.Pick(m_Enclosures, Type, 0, "Protective Device");
             Assert.Equal("", m_Enclosures[Element1, 0].Value);
-            Assert.Contains("GetBusConnectedPDs(1)", Calls);
+            Assert.Contains("GetBusConnectedPDs(1)", m_Calls);
             DataGridViewComboBoxCell element = (DataGridViewComboBoxCell)m_Enclosures[Element1, 0];
             Assert.Equal(new object[] { "CB1A", "CB1B", "F1" }, element.Items.Cast<object>().Where(i => (string)i != ""));
 
             Ui.Pick(m_Enclosures, Element1, 0, "CB1A");
-            Assert.Contains("GetBusConnectedSeriedPDs(1, CB1A)", Calls);
+            Assert.Contains("GetBusConnectedSeriedPDs(1, CB1A)", m_Calls);
             Assert.Equal("Relay-CB1A", m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2, 0].Value);
             Assert.Equal("CB1-Main", m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3, 0].Value);
         }
@@ -161,7 +154,7 @@ namespace ZaltaNia.Tests
             Assert.True(m_Enclosures[Pd, 0].ReadOnly);
             Ui.Pick(m_Enclosures, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, 0, "Light");
             Assert.False(m_Enclosures[Pd, 0].ReadOnly);
-            Assert.Contains("GetBusSourcePDs(1, 2)", Calls);
+            Assert.Contains("GetBusSourcePDs(1, 2)", m_Calls);
             DataGridViewComboBoxCell pd = (DataGridViewComboBoxCell)m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, 0];
             Assert.Contains("CB1-Main", pd.Items.Cast<object>());
         }
@@ -178,7 +171,7 @@ namespace ZaltaNia.Tests
             Assert.Equal("", m_Enclosures[Element1, 0].Value);
             Ui.Type(m_Enclosures, Element1, 0, "Panel-X");
             Assert.Equal("Panel-X", m_Enclosures[Element1, 0].Value);
-            Assert.Contains("InstrumentationkVDefaultValue(1, Panel-X)", Calls);
+            Assert.Contains("InstrumentationkVDefaultValue(1, Panel-X)", m_Calls);
             Assert.Equal("0.12", m_Enclosures[Kv, 0].Value);
             Assert.False(m_Enclosures[Kv, 0].ReadOnly);
         }
@@ -202,14 +195,14 @@ namespace ZaltaNia.Tests
             Ui.Find<TabControl>(m_Editor, "m_TabControl").SelectedIndex = (int)ArcFaultEnclosureEditorTabPages.tab_Parameter;
             Application.DoEvents();
             Ui.Pick(m_Enclosures, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK, 0, "Bus1 one-line");
-            Assert.Contains("GoToElementHyperlinkURL(Bus1, Bus1 one-line)", Calls);
+            Assert.Contains("GoToElementHyperlinkURL(Bus1, Bus1 one-line)", m_Calls);
 
             m_Enclosures.CurrentCell = m_Enclosures[Id, 0];
             Application.DoEvents();
-            Assert.Contains("UpdateStatusText(Enclosure column " + Id + ")", Calls);
+            Assert.Contains("UpdateStatusText(Enclosure column " + Id + ")", m_Calls);
             Ui.Find<Button>(m_Editor, "m_AddButton").Focus();
             Application.DoEvents();
-            Assert.Contains("UpdateStatusText(" + Ui.Find<Button>(m_Editor, "m_AddButton").AccessibleDescription + ")", Calls);
+            Assert.Contains("UpdateStatusText(" + Ui.Find<Button>(m_Editor, "m_AddButton").AccessibleDescription + ")", m_Calls);
         }
 
         [Fact]

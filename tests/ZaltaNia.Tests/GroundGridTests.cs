@@ -1,12 +1,21 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using ZaltaNiaExample;
 
 namespace ZaltaNia.Tests
 {
-    public class GroundGridTests
+    public class GroundGridTests : System.IDisposable
     {
-        private static GroundGridRod Rods(Calls calls)
+        private readonly Calls calls = new Calls();
+        private readonly Host host = new Host();
+
+        public void Dispose()
+        {
+            calls.Dispose();
+        }
+
+        private static GroundGridRod Rods(Host host)
         {
             GroundGridRod control = new GroundGridRod();
             ((DataGridViewComboBoxColumn)control.DataGridView.Columns[9]).Items.AddRange("Copper", "Steel");
@@ -14,15 +23,14 @@ namespace ZaltaNia.Tests
             control.DataGridView.Rows.Add("Rod1", 10.0, 1.0, 2.0, 0.0, 1.0, 2.0, 10.0, 0.05, "Copper", 25.0, "rod-1", "");
             control.DataGridView.Rows.Add("Rod2", 5.0, 0.0, 0.0, 0.0, 3.0, 4.0, 0.0, 0.05, "Steel", 20.0, "rod-2", "");
             control.NoCellValueChangedEvent = false;
-            control.CallBack = calls;
+            control.CallBack = host;
             return control;
         }
 
         [Fact]
         public void RodLengthEditMovesP2AlongTheRodAndCallsBackOnce()
         {
-            Calls calls = new Calls();
-            GroundGridRod control = Rods(calls);
+            GroundGridRod control = Rods(host);
             using (Ui.Show(control))
             {
                 calls.Clear();
@@ -39,8 +47,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RodCoordinateEditRecomputesLength()
         {
-            Calls calls = new Calls();
-            GroundGridRod control = Rods(calls);
+            GroundGridRod control = Rods(host);
             using (Ui.Show(control))
             {
                 Ui.Type(control.DataGridView, 7, 0, "4");
@@ -52,8 +59,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RodNumbersAreClampedFormattedOrReverted()
         {
-            Calls calls = new Calls();
-            GroundGridRod control = Rods(calls);
+            GroundGridRod control = Rods(host);
             using (Ui.Show(control))
             {
                 Ui.Type(control.DataGridView, 1, 0, "99999");
@@ -70,8 +76,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RodTypeComboSelectionAndDeleteKeyCallTheHost()
         {
-            Calls calls = new Calls();
-            GroundGridRod control = Rods(calls);
+            GroundGridRod control = Rods(host);
             using (Ui.Show(control))
             {
                 Ui.Click(control.DataGridView, 0, 1);
@@ -89,7 +94,7 @@ namespace ZaltaNia.Tests
             }
         }
     
-        private static GroundGridConductor Conductors(Calls calls)
+        private static GroundGridConductor Conductors(Host host)
         {
             GroundGridConductor control = new GroundGridConductor();
             ((DataGridViewComboBoxColumn)control.DataGridView.Columns[8]).Items.AddRange("Copper", "Aluminum");
@@ -99,15 +104,14 @@ namespace ZaltaNia.Tests
             control.DataGridView.Rows.Add("C1", 20.0, 0.0, 0.0, 1.5, 20.0, 0.0, 1.5, "Copper", "4/0", "Bare", 12.0, "", "con-1");
             control.DataGridView.Rows.Add("C2", 20.0, 0.0, 0.0, 1.5, 0.0, 20.0, 1.5, "Copper", "2/0", "Insulated", 10.0, "", "con-2");
             control.NoCellValueChangedEvent = false;
-            control.CallBack = calls;
+            control.CallBack = host;
             return control;
         }
 
         [Fact]
         public void ConductorLengthEditMovesP2AndCombosCallBack()
         {
-            Calls calls = new Calls();
-            GroundGridConductor control = Conductors(calls);
+            GroundGridConductor control = Conductors(host);
             using (Ui.Show(control))
             {
                 Ui.Type(control.DataGridView, 1, 0, "10");
@@ -129,8 +133,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void ConductorTypedSizeIsAddedAndTheLastTypedOneDropped()
         {
-            Calls calls = new Calls();
-            GroundGridConductor control = Conductors(calls);
+            GroundGridConductor control = Conductors(host);
             using (Ui.Show(control))
             {
                 DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)control.DataGridView[9, 0];
@@ -149,13 +152,12 @@ namespace ZaltaNia.Tests
         [Fact]
         public void MeasurementActiveTickCallsBackAtOnceAndNumbersAreClamped()
         {
-            Calls calls = new Calls();
             GroundGridMeasurementsAnalysis control = new GroundGridMeasurementsAnalysis();
             control.NoCellValueChangedEvent = true;
             control.DataGridView.Rows.Add(true, 10.0, 4.2, "", 4.05, 3.57);
             control.DataGridView.Rows.Add(false, 20.0, 2.9, "", 2.95, 1.72);
             control.NoCellValueChangedEvent = false;
-            control.CallBack = calls;
+            control.CallBack = host;
             using (Ui.Show(control))
             {
                 Ui.Click(control.DataGridView, 0, 1);

@@ -5,11 +5,20 @@ using System.Windows.Forms;
 using LordelinCommon;
 using LordelinGridView;
 using Xunit;
+using ZaltaNiaExample;
 
 namespace ZaltaNia.Tests
 {
-    public class RelayGridTests
+    public class RelayGridTests : System.IDisposable
     {
+        private readonly Calls calls = new Calls();
+        private readonly Host host = new Host();
+
+        public void Dispose()
+        {
+            calls.Dispose();
+        }
+
         private static DbidAndName Choices(params string[] names)
         {
             DbidAndName choices = new DbidAndName { idName = new List<IdName>() };
@@ -21,10 +30,9 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RelaySelectControlListsTicksPicksAndUnselects()
         {
-            Calls calls = new Calls();
             StarZRelaySelectControl control = new StarZRelaySelectControl();
-            control.SetCallback((IStarZRelaySelectControlCallback)calls);
-            control.SetCallback((IStarZRelayReportControlCallback)calls);
+            control.SetCallback((IStarZRelaySelectControlCallback)host);
+            control.SetCallback((IStarZRelayReportControlCallback)host);
             List<RelaySelectionData> relays = new List<RelaySelectionData>
             {
                 new RelaySelectionData(true, new DBID(1), "R-21", "SEL", "421", Choices("Line1", "Line2"), "Line1", Choices("Bus1")),
@@ -61,10 +69,10 @@ namespace ZaltaNia.Tests
             }
         }
 
-        private static StarZProtectionElementSelectionControl Elements(Calls calls)
+        private static StarZProtectionElementSelectionControl Elements(Host host)
         {
             StarZProtectionElementSelectionControl control = new StarZProtectionElementSelectionControl();
-            control.SetCallback(calls);
+            control.SetCallback(host);
             control.SetSelectedProtectionElements(new List<ProtectionElementSelectionData>
             {
                 new ProtectionElementSelectionData(ProtectionElementSelectionData.PhaseType.Phase, "Zone 1", "Z1P", ProtectionElementSelectionData.StateType.On, 0.02, true, false, true, ProtectionElementSelectionData.PhaseType.Phase),
@@ -76,8 +84,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void ProtectionElementsPlotTicksTypeComboAndButtons()
         {
-            Calls calls = new Calls();
-            StarZProtectionElementSelectionControl control = Elements(calls);
+            StarZProtectionElementSelectionControl control = Elements(host);
             ExDataGridView grid = Ui.Find<ExDataGridView>(control, "ProtectEleDGV");
             using (Ui.Show(control))
             {
@@ -106,8 +113,7 @@ namespace ZaltaNia.Tests
         [Fact]
         public void ImpedanceTicksOnlyWithTheOutputReportAndUnselectAllClearsBoth()
         {
-            Calls calls = new Calls();
-            StarZProtectionElementSelectionControl control = Elements(calls);
+            StarZProtectionElementSelectionControl control = Elements(host);
             ExDataGridView grid = Ui.Find<ExDataGridView>(control, "ProtectEleDGV");
             using (Ui.Show(control))
             {
@@ -131,9 +137,8 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RelaySelectControl2TicksActiveUnlessFilling()
         {
-            Calls calls = new Calls();
             StarZRelaySelectControl2 control = new StarZRelaySelectControl2();
-            control.CallBack = calls;
+            control.CallBack = host;
             control.NoCellValueChangedEvent = true;
             control.Dgv.Rows.Add(true, "R-21", "Distance", "Line1", "Bus1", "SEL", "421");
             control.Dgv.Rows.Add(false, "R-31", "Overcurrent", "T1", "Bus2", "GE", "F60");
@@ -149,9 +154,8 @@ namespace ZaltaNia.Tests
         [Fact]
         public void RelaySelectionGridShowsTableRowsAndReportsTicksAndRowChanges()
         {
-            Calls calls = new Calls();
             StarzRelaySelectionGrid control = new StarzRelaySelectionGrid();
-            control.SetCallback(calls);
+            control.SetCallback(host);
             foreach (string id in new[] { "R-21", "R-22" })
             {
                 DataRow row = control.Table().NewRow();
@@ -174,9 +178,8 @@ namespace ZaltaNia.Tests
         [Fact]
         public void PdGridShowsSignalsAndReportsPlotTicks()
         {
-            Calls calls = new Calls();
             StarzPdGrid control = new StarzPdGrid();
-            control.SetCallback(calls);
+            control.SetCallback(host);
             foreach (string id in new[] { "CB-1", "CB-2" })
             {
                 DataRow row = control.Table().NewRow();
