@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using ZaltaNia;
 
 namespace ZaltaNiaExample
@@ -19,7 +20,8 @@ namespace ZaltaNiaExample
             new object[] { 4u, "Yard4", 7u, 4.16f, false },
         };
 
-        private readonly HashSet<string> m_EnclosureIDs = new HashSet<string>();
+        // Every enclosure ID of the sample network, known from the start as a host knows its network's.
+        private readonly HashSet<string> m_EnclosureIDs = new HashSet<string>(Buses.Where(b => !(bool)b[4]).Select(b => b[1] + "-E1"));
         private LORDELINArcFaultEnclosureEditorControl m_Editor;
         private int m_NextEnclosure = 1;
 
@@ -68,7 +70,6 @@ namespace ZaltaNiaExample
                 ElectrodeConfig2 = ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT, Height = 508, Width = 508, Depth = 508, Volume = 0.13f, WD1 = 45.7f, Gap = 32, GapTol = 10,
                 AFRelayType = ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK, ProtectiveDevice = "", HyperLink = "",
             });
-            m_EnclosureIDs.Add(busID + "-E1");
             return list;
         }
 
@@ -94,7 +95,13 @@ namespace ZaltaNiaExample
             return added.Count;
         }
         public bool IsEnclosureIDUsed(string enclosureID) { Print("IsEnclosureIDUsed", enclosureID); return m_EnclosureIDs.Contains(enclosureID); }
-        public string GetNewEnclosureID(uint IID) { Print("GetNewEnclosureID", IID); return "ENC-" + (m_NextEnclosure++); }
+        public string GetNewEnclosureID(uint IID)
+        {
+            Print("GetNewEnclosureID", IID);
+            while (m_EnclosureIDs.Contains("ENC-" + m_NextEnclosure))
+                m_NextEnclosure++;
+            return "ENC-" + (m_NextEnclosure++);
+        }
         public string GetNewEnclosureIID() { Print("GetNewEnclosureIID"); return Guid.NewGuid().ToString(); }
         public void AddNewEnclosureID(string enclosureID) { Print("AddNewEnclosureID", enclosureID); m_EnclosureIDs.Add(enclosureID); }
         public void RemoveEnclosureID(string enclosureID) { Print("RemoveEnclosureID", enclosureID); m_EnclosureIDs.Remove(enclosureID); }

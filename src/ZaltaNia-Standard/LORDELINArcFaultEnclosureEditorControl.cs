@@ -136,12 +136,13 @@ namespace ZaltaNia
                         {
                             comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;
                         };
+                        comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no lambda with it
 
                         if (!dataCombo.Items.Contains(string.Empty))
                         {
                             dataCombo.Items.Insert(0, string.Empty);
                         }
-                        string sFacilityID = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;
+                        string sFacilityID = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
                         if (sFacilityID == null)
                         {
                             sFacilityID = String.Empty;
@@ -723,7 +724,7 @@ namespace ZaltaNia
                 {
                     string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sType);
-                    String facilityID = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;  // ID
+                    String facilityID = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;  // ID
                     if (nIndex != (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION || string.IsNullOrEmpty(facilityID))
                     {
                         e.Value = string.Empty;

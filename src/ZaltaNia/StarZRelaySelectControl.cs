@@ -494,7 +494,7 @@ namespace ZaltaNia
             int relayIDIndex = 1;
             for (int i = 0; i < this.gridViewRelaySelection.RowCount; i++)
             {
-                if ((bool)this.gridViewRelaySelection[colIndex, i].Value)
+                if (Convert.ToBoolean(this.gridViewRelaySelection[colIndex, i].Value))
                 {
                     result.Add(this.gridViewRelaySelection[relayIDIndex, i].Value.ToString());
                 }

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 
 namespace LordelinGridView
 {
@@ -80,6 +81,12 @@ namespace LordelinGridView
             return CellParsing.Parse(this, formattedValue, cellStyle,
                 value => base.ParseFormattedValue(value, cellStyle, formattedValueTypeConverter, valueTypeConverter));
         }
+
+        // Mono raises CellValueChanged for any value that is another object; .NET only for one that differs.
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            return !Equals(Value, value) && base.SetValue(rowIndex, value);
+        }
     }
 
     public class ExDataGridViewComboBoxCell : DataGridViewComboBoxCell
@@ -95,23 +102,80 @@ namespace LordelinGridView
             return CellParsing.Parse(this, formattedValue, cellStyle,
                 value => base.ParseFormattedValue(value, cellStyle, formattedValueTypeConverter, valueTypeConverter));
         }
+
+        // Mono raises CellValueChanged for any value that is another object; .NET only for one that differs.
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            return !Equals(Value, value) && base.SetValue(rowIndex, value);
+        }
     }
 
     // Mono's check box cell toggles on a click or the space key without telling the grid that the
-    // current cell is dirty: tell the Ex grid, as .NET's cell tells its grid.
+    // current cell is dirty: tell the Ex grid, as .NET's cell tells its grid. Mono's cell also takes
+    // its raw Value for the tick, so a TrueValue / FalseValue such as "Yes" / "No" is never drawn or
+    // toggled right and a tick stores "True": map them both ways, as .NET's cell does.
     public class ExDataGridViewCheckBoxCell : DataGridViewCheckBoxCell
     {
         protected override void OnContentClick(DataGridViewCellEventArgs e)
         {
+            StartToggle();
             base.OnContentClick(e);
             NotifyDirty();
         }
 
         protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
         {
+            if (e.KeyCode == Keys.Space)
+                StartToggle();
             base.OnKeyUp(e, rowIndex);
             if (e.KeyCode == Keys.Space)
                 NotifyDirty();
+        }
+
+        // Mono's toggle reads the raw Value unless the edit has changed it already: hand it the mapped tick.
+        private void StartToggle()
+        {
+            if (TrueValue != null && !ReadOnly && !EditingCellValueChanged)
+            {
+                EditingCellFormattedValue = Equals(FormattedValue, true);
+                EditingCellValueChanged = true;
+            }
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (value != null && TrueValue != null && (value.Equals(TrueValue) || value.Equals(FalseValue)))
+                return value.Equals(TrueValue);
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            object value = formattedValue is bool ? ((bool)formattedValue ? TrueValue : FalseValue) : null;
+            return value ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        // Mono draws the tick from the raw Value: draw a mapped one from the formatted value.
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState,
+            object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            bool mapped = TrueValue != null && (paintParts & DataGridViewPaintParts.ContentForeground) != 0;
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle,
+                mapped ? paintParts & ~DataGridViewPaintParts.ContentForeground : paintParts);
+            if (!mapped)
+                return;
+            bool ticked = Equals(IsInEditMode && EditingCellValueChanged ? EditingCellFormattedValue : formattedValue, true);
+            CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2),
+                ticked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
+        }
+
+        // As the other Ex cells; an unchanged value also ends the edit's own change, as a changed one does in Mono.
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            EditingCellValueChanged = false;
+            return !Equals(Value, value) && base.SetValue(rowIndex, value);
         }
 
         private void NotifyDirty()

@@ -38,6 +38,11 @@ namespace LordelinGridView
         private bool m_BeginningEdit;
         private bool m_Disposing;
 
+        public ExDataGridView()
+        {
+            HorizontalScrollBar.Scroll += HorizontalScrollBar_Scroll;
+        }
+
         public Color ReadOnlyColor { get; set; } = SystemColors.Control;
         public Color VerifyColor { get; set; } = Color.Red;
         public bool ShowColumnHeaderReadOnlyColor { get; set; }
@@ -229,6 +234,21 @@ namespace LordelinGridView
         // so a control could not cancel it: raise them here as .NET does, and keep a cancelled row.
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // Mono's Escape cancels an edit without CellEndEdit, where the controls clean up, and leaves
+            // the focus with the editing control it drops; .NET puts the cell's value back into the
+            // editing control (as the grid, not the user), raises CellEndEdit and keeps the focus.
+            if (e.KeyCode == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                DataGridViewCell cell = CurrentCell;
+                m_BeginningEdit = true;
+                if (EditingControl != null)
+                    EditingControl.Text = Convert.ToString(cell.FormattedValue);
+                m_BeginningEdit = false;
+                base.ProcessDataGridViewKey(e);
+                OnCellEndEdit(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+                Focus();
+                return true;
+            }
             if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || SelectedRows.Count == 0 || IsCurrentCellInEditMode)
                 return base.ProcessDataGridViewKey(e);
             foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().ToList())
@@ -246,6 +266,42 @@ namespace LordelinGridView
                 OnUserDeletedRow(new DataGridViewRowEventArgs(row));
             }
             return true;
+        }
+
+        // Mono places a horizontal scroll by the widths of all the columns, hidden ones too, so a grid
+        // whose leading columns are hidden (the editor's Parameters tab) never scrolls: after Mono's
+        // own handler, place the first column by the visible ones in display order, as .NET does.
+        private static readonly FieldInfo MonoFirstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private void HorizontalScrollBar_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (MonoFirstColumn == null)
+                return;
+            int right = 0;
+            foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex))
+            {
+                right += column.Width;
+                if (e.NewValue < right)
+                {
+                    MonoFirstColumn.SetValue(this, column.DisplayIndex);
+                    Invalidate();
+                    return;
+                }
+            }
+        }
+
+        // Mono leaves the current cell where it was on a row-header click; .NET makes the clicked row
+        // current (in the current column) before it selects it, so SelectionChanged reads that row.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && e.Button == MouseButtons.Left)
+            {
+                DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (column != null)
+                    CurrentCell = this[column.Index, hit.RowIndex];
+            }
+            base.OnMouseDown(e);
         }
 
         // Mono's Dispose clears the rows and raises SelectionChanged while the form is being torn

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,6 +72,7 @@ namespace ZaltaNia.Tests
             Assert.Equal(3, ReadBack(1).Count);
             Assert.Contains(1u, m_Editor.GetBusEnclosureData(true).Keys.Cast<uint>());
 
+            Assert.Equal(0, TickPixels(0));
             m_Enclosures.ClearSelection();
             m_Enclosures.Rows[0].Selected = true;
             Click("m_TypicalButton");
@@ -79,11 +81,53 @@ namespace ZaltaNia.Tests
             Assert.Equal(91f, typical.WD1);
             Assert.Equal(ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB, typical.ElectrodeConfig);
             Assert.True(typical.EnclosureIsolation);
+            Assert.NotEqual(0, TickPixels(0));
 
             m_Enclosures.Rows[m_Enclosures.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Bus1-E1").Index].Selected = true;
             Click("m_DeleteButton");
             Assert.Contains("RemoveEnclosureID(Bus1-E1)", m_Calls);
             Assert.DoesNotContain(ReadBack(1), e => e.EnclosureID == "Bus1-E1");
+        }
+
+        /// <summary>The dark pixels inside the Isolation check box of a row, as the grid draws it: none when it is not ticked
+        /// (the cell becomes current, as Mono scrolls to a column only then).</summary>
+        private int TickPixels(int row)
+        {
+            m_Enclosures.CurrentCell = m_Enclosures[Isolation, row];
+            Rectangle cell = m_Enclosures.GetCellDisplayRectangle(Isolation, row, false);
+            using (Bitmap bitmap = new Bitmap(m_Enclosures.Width, m_Enclosures.Height))
+            {
+                m_Enclosures.DrawToBitmap(bitmap, new Rectangle(Point.Empty, m_Enclosures.Size));
+                int dark = 0;
+                for (int x = cell.X + cell.Width / 2 - 4; x <= cell.X + cell.Width / 2 + 4; x++)
+                    for (int y = cell.Y + cell.Height / 2 - 4; y <= cell.Y + cell.Height / 2 + 4; y++)
+                        if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
+                            dark++;
+                return dark;
+            }
+        }
+
+        [Fact]
+        public void YesNoTicksAreStoredAndTurnTheirRules()
+        {
+            m_Enclosures.CurrentCell = m_Enclosures[Isolation, 0];
+            Ui.Click(m_Enclosures, Isolation, 0);
+            Assert.Equal("Yes", m_Enclosures[Isolation, 0].Value);
+            Assert.True(ReadBack(1).Single().EnclosureIsolation);
+            Ui.Click(m_Enclosures, Isolation, 0);
+            Assert.False(ReadBack(1).Single().EnclosureIsolation);
+
+            Ui.Find<TabControl>(m_Editor, "m_TabControl").SelectedIndex = (int)ArcFaultEnclosureEditorTabPages.tab_Parameter;
+            Application.DoEvents();
+            const int FixedIE = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE;
+            Assert.True(m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, 0].ReadOnly);
+            HScrollBar bar = m_Enclosures.Controls.OfType<HScrollBar>().Single();
+            bar.Value = bar.Maximum - bar.LargeChange + 1;
+            Ui.Call(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value));
+            Assert.True(m_Enclosures.ClientRectangle.Contains(m_Enclosures.GetCellDisplayRectangle(FixedIE, 0, false)));
+            Ui.Click(m_Enclosures, FixedIE, 0);
+            Assert.True(ReadBack(1).Single().FixedIE);
+            Assert.False(m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, 0].ReadOnly);
         }
 
         [Fact]
@@ -100,6 +144,7 @@ namespace ZaltaNia.Tests
         private const int Id = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID;
         private const int Element1 = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1;
         private const int Type = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE;
+        private const int Isolation = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION;
 
         [Fact]
         public void EnclosureIdRenameIsRefusedWhenUsed()
@@ -109,6 +154,8 @@ namespace ZaltaNia.Tests
             Application.DoEvents();
             int row = m_Enclosures.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[Id].Value == "Bus1-E1").Index;
             Ui.Type(m_Enclosures, Id, row, "MCC2-E1");
+            Assert.Equal("Bus1-E1", m_Enclosures[Id, row].Value);
+            Ui.Type(m_Enclosures, Id, row, "Yard4-E1");
             Assert.Equal("Bus1-E1", m_Enclosures[Id, row].Value);
 
             Ui.Type(m_Enclosures, Id, row, "Bus1-Main");
@@ -164,8 +211,12 @@ namespace ZaltaNia.Tests
         {
             const int Kv = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV;
             Ui.Pick(m_Enclosures, Type, 0, "Instrumentation");
-            Assert.True(m_Enclosures[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, 0].ReadOnly);
+            Assert.True(m_Enclosures[Isolation, 0].ReadOnly);
             Assert.True(m_Enclosures[Kv, 0].ReadOnly);
+            Assert.Equal("", m_Enclosures[Kv, 0].FormattedValue);
+            m_Enclosures.CurrentCell = m_Enclosures[Element1, 0];
+            m_Enclosures.BeginEdit(true);
+            Assert.DoesNotContain("Bus1-E1", ((ComboBox)m_Enclosures.EditingControl).Items.Cast<object>());
 
             Ui.Type(m_Enclosures, Element1, 0, "MCC2");
             Assert.Equal("", m_Enclosures[Element1, 0].Value);
@@ -174,6 +225,14 @@ namespace ZaltaNia.Tests
             Assert.Contains("InstrumentationkVDefaultValue(1, Panel-X)", m_Calls);
             Assert.Equal("0.12", m_Enclosures[Kv, 0].Value);
             Assert.False(m_Enclosures[Kv, 0].ReadOnly);
+
+            Ui.Find<ComboBox>(m_Editor, "m_EnclosureSelectionComboBox").SelectedIndex = (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_USER_DEFINED;
+            Click("m_AddButton");
+            int added = m_Enclosures.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[Id].Value == "ENC-1").Index;
+            m_Enclosures.CurrentCell = m_Enclosures[Element1, added];
+            m_Enclosures.BeginEdit(true);
+            m_Enclosures.CurrentCell = m_Enclosures[Id, added];
+            Assert.Equal("", m_Enclosures[Element1, added].Value);
         }
 
         [Fact]

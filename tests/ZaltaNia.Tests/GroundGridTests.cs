@@ -74,6 +74,19 @@ namespace ZaltaNia.Tests
         }
 
         [Fact]
+        public void RowHeaderClickReportsTheClickedRod()
+        {
+            GroundGridRod control = Rods(host);
+            using (Ui.Show(control))
+            {
+                control.DataGridView.CurrentCell = control.DataGridView[0, 1];
+                Ui.Click(control.DataGridView, -1, 0);
+                Assert.Equal("SelectRodByRowIndex(rod-1)", calls.Last());
+                Assert.True(control.DataGridView.Rows[0].Selected);
+            }
+        }
+
+        [Fact]
         public void RodTypeComboSelectionAndDeleteKeyCallTheHost()
         {
             GroundGridRod control = Rods(host);
@@ -146,6 +159,44 @@ namespace ZaltaNia.Tests
                 Assert.DoesNotContain("500", cell.Items.Cast<object>());
                 Assert.Contains("4/0", cell.Items.Cast<object>());
                 Assert.Contains("CellValueChanged(0, 9, 750)", calls);
+            }
+        }
+
+        /// <summary>Opens a conductor's Size cell, as F2 does, with no typing.</summary>
+        private static void OpenSize(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid[9, row];
+            grid.BeginEdit(true);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ConductorSizeLeftOrEscapedKeepsItsValueAndTheNextTypedSizeDropsTheLastTypedOne()
+        {
+            GroundGridConductor control = Conductors(host);
+            DataGridView grid = control.DataGridView;
+            using (Ui.Show(control))
+            {
+                Ui.Type(grid, 9, 0, "500");
+                OpenSize(grid, 1);
+                grid.CurrentCell = grid[0, 0];
+                Application.DoEvents();
+                Assert.Equal("2/0", grid[9, 1].Value);
+                Assert.DoesNotContain(calls, c => c.StartsWith("CellValueChanged(1, 9"));
+
+                OpenSize(grid, 1);
+                grid.EditingControl.Text = "999";
+                grid.EditingControl.Focus();
+                Ui.Key(grid, Keys.Escape);
+                Assert.False(grid.IsCurrentCellInEditMode);
+                Assert.True(grid.Focused);
+                Assert.Equal("2/0", grid[9, 1].Value);
+
+                Ui.Type(grid, 9, 0, "600");
+                DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)grid[9, 0];
+                Assert.Contains("IsItemDefaultSize(500)", calls);
+                Assert.DoesNotContain("500", cell.Items.Cast<object>());
+                Assert.Contains("600", cell.Items.Cast<object>());
             }
         }
 

@@ -147,6 +147,7 @@ namespace ZaltaNia.Tests
             using (Ui.Show(control))
             {
                 Ui.Click(control.Dgv, 0, 1);
+                Ui.Click(control.Dgv, 1, 0);
                 Assert.Equal(new[] { "ActiveCellValueChanged(1, 0, True)" }, calls);
             }
         }

@@ -27,7 +27,7 @@ namespace ZaltaNia.Tests
             return (T)control.Controls.Find(name, true)[0];
         }
 
-        private static void Call(Control control, string method, params object[] args)
+        public static void Call(Control control, string method, params object[] args)
         {
             Type type = control.GetType();
             MethodInfo info = null;
@@ -39,11 +39,11 @@ namespace ZaltaNia.Tests
             info.Invoke(control, args);
         }
 
-        /// <summary>A left click on the middle of a cell's content, through the grid's own mouse handling.</summary>
+        /// <summary>A left click on the middle of a cell's content (col -1: of the row header), through the grid's own mouse handling.</summary>
         public static void Click(DataGridView grid, int col, int row, int clicks = 1)
         {
             Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
-            Rectangle content = grid[col, row].GetContentBounds(row);
+            Rectangle content = col < 0 ? new Rectangle(Point.Empty, r.Size) : grid[col, row].GetContentBounds(row);
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, clicks, r.X + content.X + content.Width / 2, r.Y + r.Height / 2, 0);
             Call(grid, "OnMouseDown", e);
             Call(grid, "OnMouseUp", e);

@@ -243,6 +243,7 @@ namespace ZaltaNia
                     {
                         sSizeComboxEditingValue = editCtrl.Text;
                     };
+                    sSizeComboxEditingValue = editCtrl.Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no lambda with it
                 }
             }
 
