@@ -214,8 +214,7 @@ namespace ZaltaNia.Tests
             Assert.True(m_Enclosures[Isolation, 0].ReadOnly);
             Assert.True(m_Enclosures[Kv, 0].ReadOnly);
             Assert.Equal("", m_Enclosures[Kv, 0].FormattedValue);
-            m_Enclosures.CurrentCell = m_Enclosures[Element1, 0];
-            m_Enclosures.BeginEdit(true);
+            Ui.Open(m_Enclosures, Element1, 0);
             Assert.DoesNotContain("Bus1-E1", ((ComboBox)m_Enclosures.EditingControl).Items.Cast<object>());
 
             Ui.Type(m_Enclosures, Element1, 0, "MCC2");
@@ -229,8 +228,7 @@ namespace ZaltaNia.Tests
             Ui.Find<ComboBox>(m_Editor, "m_EnclosureSelectionComboBox").SelectedIndex = (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_USER_DEFINED;
             Click("m_AddButton");
             int added = m_Enclosures.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[Id].Value == "ENC-1").Index;
-            m_Enclosures.CurrentCell = m_Enclosures[Element1, added];
-            m_Enclosures.BeginEdit(true);
+            Ui.Open(m_Enclosures, Element1, added);
             m_Enclosures.CurrentCell = m_Enclosures[Id, added];
             Assert.Equal("", m_Enclosures[Element1, added].Value);
         }

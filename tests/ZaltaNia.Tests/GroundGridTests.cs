@@ -162,14 +162,6 @@ namespace ZaltaNia.Tests
             }
         }
 
-        /// <summary>Opens a conductor's Size cell, as F2 does, with no typing.</summary>
-        private static void OpenSize(DataGridView grid, int row)
-        {
-            grid.CurrentCell = grid[9, row];
-            grid.BeginEdit(true);
-            Application.DoEvents();
-        }
-
         [Fact]
         public void ConductorSizeLeftOrEscapedKeepsItsValueAndTheNextTypedSizeDropsTheLastTypedOne()
         {
@@ -178,13 +170,13 @@ namespace ZaltaNia.Tests
             using (Ui.Show(control))
             {
                 Ui.Type(grid, 9, 0, "500");
-                OpenSize(grid, 1);
+                Ui.Open(grid, 9, 1);
                 grid.CurrentCell = grid[0, 0];
                 Application.DoEvents();
                 Assert.Equal("2/0", grid[9, 1].Value);
                 Assert.DoesNotContain(calls, c => c.StartsWith("CellValueChanged(1, 9"));
 
-                OpenSize(grid, 1);
+                Ui.Open(grid, 9, 1);
                 grid.EditingControl.Text = "999";
                 grid.EditingControl.Focus();
                 Ui.Key(grid, Keys.Escape);

@@ -53,6 +53,14 @@ namespace ZaltaNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens a cell for editing, as F2 does, with no typing.</summary>
+        public static void Open(DataGridView grid, int col, int row)
+        {
+            grid.CurrentCell = grid[col, row];
+            grid.BeginEdit(true);
+            Application.DoEvents();
+        }
+
         /// <summary>Types text into a cell and ends the edit, as Enter does.</summary>
         public static void Type(DataGridView grid, int col, int row, string text)
         {
