@@ -249,6 +249,10 @@ namespace LordelinGridView
                 Focus();
                 return true;
             }
+            // Mono's ctrl+Home moves to row 0 of a grid with no rows and throws, which ends the host
+            // program (a bus whose enclosures are all deleted, or none selected); .NET's does nothing.
+            if (e.KeyCode == Keys.Home && e.Control && RowCount == 0)
+                return true;
             if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || SelectedRows.Count == 0 || IsCurrentCellInEditMode)
                 return base.ProcessDataGridViewKey(e);
             foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().ToList())
@@ -292,10 +296,12 @@ namespace LordelinGridView
 
         // Mono leaves the current cell where it was on a row-header click; .NET makes the clicked row
         // current (in the current column) before it selects it, so SelectionChanged reads that row.
+        // Not with Control or Shift held: on Mono, setting CurrentCell selects that row alone, which
+        // Mono's ctrl-click then toggles off and a shift-click can no longer extend.
         protected override void OnMouseDown(MouseEventArgs e)
         {
             HitTestInfo hit = HitTest(e.X, e.Y);
-            if (hit.Type == DataGridViewHitTestType.RowHeader && e.Button == MouseButtons.Left)
+            if (hit.Type == DataGridViewHitTestType.RowHeader && e.Button == MouseButtons.Left && (ModifierKeys & (Keys.Control | Keys.Shift)) == Keys.None)
             {
                 DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (column != null)

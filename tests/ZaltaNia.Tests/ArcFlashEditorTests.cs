@@ -310,6 +310,20 @@ namespace ZaltaNia.Tests
         }
 
         [Fact]
+        public void CtrlAndShiftClicksOnRowHeadersChangeTheBusSelection()
+        {
+            Ui.Holding(Keys.ControlKey, () => Ui.Click(m_Buses, -1, 2));
+            Assert.Equal(new[] { "Bus1-E1", "Yard4-E1" }, Column(m_Enclosures, 1).OrderBy(s => s));
+            Ui.Holding(Keys.ControlKey, () => { Ui.Click(m_Buses, -1, 0); Ui.Click(m_Buses, -1, 2); });
+            Assert.Empty(Column(m_Enclosures, 1));
+            Ui.Key(m_Enclosures, Keys.Control | Keys.Home);
+
+            Ui.Click(m_Buses, -1, 1);
+            Ui.Holding(Keys.ShiftKey, () => Ui.Click(m_Buses, -1, 2));
+            Assert.Equal(new[] { "MCC2-E1", "Yard4-E1" }, Column(m_Enclosures, 1).OrderBy(s => s));
+        }
+
+        [Fact]
         public void OnlyDirtyBusesAreReadBackWhenAsked()
         {
             {

@@ -53,6 +53,22 @@ namespace ZaltaNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs the action with a modifier (Keys.ControlKey, Keys.ShiftKey) held, in Mono's X11 keyboard state that Control.ModifierKeys reads.</summary>
+        public static void Holding(Keys key, Action action)
+        {
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            state[(int)key] |= 0x80;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                state[(int)key] &= 0x7f;
+            }
+        }
+
         /// <summary>Opens a cell for editing, as F2 does, with no typing.</summary>
         public static void Open(DataGridView grid, int col, int row)
         {
