@@ -215,7 +215,7 @@ namespace ZaltaNia
             // 
             // StarzRelayGrid
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 3F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.starzRelaySelectionGrid);
             this.Name = "StarzRelayGrid";

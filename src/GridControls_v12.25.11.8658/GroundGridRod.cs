@@ -152,7 +152,7 @@ namespace ZaltaNia
                 )
             {
                 CurrentEditText = e.Control as TextBox;
-                fCurrentTextValue = Convert.ToDouble(CurrentEditText.Text);
+                Double.TryParse(CurrentEditText.Text, out fCurrentTextValue);    // an empty cell has no length yet: 0
             }
         }
 
@@ -390,7 +390,7 @@ namespace ZaltaNia
                 if (e.RowIndex >= 0)
                 {
                     //Calling From that point, update the one-line-property-editor!
-                    String CurrentTypeComboName = DataGridView[(int)ROD_COLUMN.RodType, DataGridView.CurrentRow.Index].Value.ToString();
+                    String CurrentTypeComboName = Convert.ToString(DataGridView[(int)ROD_COLUMN.RodType, DataGridView.CurrentRow.Index].Value);
                     if (sCurrentTypeComboName != CurrentTypeComboName)
                     {
                         m_CallBack.ShowRodValues(DataGridView.CurrentRow.Index, CurrentTypeComboName);

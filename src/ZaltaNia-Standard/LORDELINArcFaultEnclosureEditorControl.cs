@@ -132,11 +132,9 @@ namespace ZaltaNia
                     if (Array.IndexOf(m_EnclosureTypesNames, sType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
                         (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDown;
-                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged += ( s, ev ) =>
-                        {
-                            comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;
-                        };
-                        comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no lambda with it
+                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged -= m_EnclosureGrid_ComboTextChanged;    // the grid may hand the same editing control again
+                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged += m_EnclosureGrid_ComboTextChanged;
+                        comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no TextChanged handler with it
 
                         if (!dataCombo.Items.Contains(string.Empty))
                         {
@@ -162,6 +160,12 @@ namespace ZaltaNia
                 }
             }
 			
+        }
+
+
+        private void m_EnclosureGrid_ComboTextChanged(object sender, EventArgs e)
+        {
+            comboxEditingValue = ((Control)sender).Text;
         }
 
 
@@ -333,7 +337,6 @@ namespace ZaltaNia
             {
                 return;
             }
-            m_EnclosureGridCellValueChanged = true;
 
             if (e.RowIndex > -1 && e.RowIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount)
             {
@@ -343,6 +346,7 @@ namespace ZaltaNia
                     return;
                 }
                 UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
+                m_EnclosureGridCellValueChanged = true;    // set once the row is known: a return or throw above leaves it unset
 
                 if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)    // Enclosure Type
                 {

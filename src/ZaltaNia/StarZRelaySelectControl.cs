@@ -352,10 +352,10 @@ namespace ZaltaNia
 
                 DataGridViewRow row = gridData.Rows[i];
                 DataRowView rowView = gridData.Rows[i].DataBoundItem as DataRowView;
-                string assocBranchid = rowView[AssociatedBranchIdColumn].ToString();
-                string refBusId = rowView[RefBusIdColumn].ToString();
+                string assocBranchid = Convert.ToString(row.Cells[AssociatedBranchIdColumn].Value);    // rows are added unbound: no DataRowView
+                string refBusId = Convert.ToString(row.Cells[RefBusIdColumn].Value);
                 int idx;
-                for (idx = 0; idx < this.m_Data.Count; idx++)
+                for (idx = 0; this.m_Data != null && idx < this.m_Data.Count; idx++)
                 {
                     if (this.m_Data[idx].RelayId == gridData[1, i].Value.ToString())
                     {
@@ -363,8 +363,11 @@ namespace ZaltaNia
                     }
                 }
 
-                this.PopulateDgvComboCellFromList(this.m_Data[idx].AssociatedBranchIds, gridData, i, AssociatedBranchIdColumn);
-                this.PopulateDgvComboCellFromList(this.m_Data[idx].RefBusId, gridData, i, RefBusIdColumn);
+                if (this.m_Data != null && idx < this.m_Data.Count)    // a relay of the report loader is not in the stored list
+                {
+                    this.PopulateDgvComboCellFromList(this.m_Data[idx].AssociatedBranchIds, gridData, i, AssociatedBranchIdColumn);
+                    this.PopulateDgvComboCellFromList(this.m_Data[idx].RefBusId, gridData, i, RefBusIdColumn);
+                }
 
                 gridData.Rows[i].DefaultCellStyle.BackColor = gridData.DefaultCellStyle.BackColor;
             }

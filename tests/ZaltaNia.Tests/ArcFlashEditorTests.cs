@@ -306,6 +306,7 @@ namespace ZaltaNia.Tests
                 Ui.Find<CheckBox>(m_Editor, "m_SkipNodesCheckBox").Checked = false;
                 Application.DoEvents();
                 Assert.Contains("Node3", Column(m_Buses, 0));
+                Assert.False(((BindingSource)m_Buses.DataSource).IsBindingSuspended);
             }
         }
 
@@ -363,6 +364,12 @@ namespace ZaltaNia.Tests
                 List<LORDELINArcFaultEnclosureEditorEnclosureData> mcc = (List<LORDELINArcFaultEnclosureEditorEnclosureData>)m_Editor.GetBusEnclosureData(false)[2u];
                 Assert.Equal(2, mcc.Count);
                 Assert.Equal(508f, mcc.Single(x => x.EnclosureID == "ENC-1").Height);
+
+                System.IO.File.WriteAllText(System.IO.Path.Combine(program, "Enclosures", "T2.xml"), "<Enclosures>");
+                m_Editor.NORRITIXProgramPath = program;
+                templates.SelectedItem = "T2";
+                Ui.AnsweringMessageBoxes(() => Ui.Find<Button>(m_Editor, "m_ButtonGetTemplate").PerformClick());
+                Assert.Equal(2, ((List<LORDELINArcFaultEnclosureEditorEnclosureData>)m_Editor.GetBusEnclosureData(false)[2u]).Count);
             }
             System.IO.Directory.Delete(program, true);
         }

@@ -41,6 +41,10 @@ namespace ZaltaNia.Tests
                 Assert.Equal(8.0, (double)control.DataGridView[6, 1].Value, 6);
                 Assert.Equal(0.0, (double)control.DataGridView[7, 1].Value, 6);
                 Assert.Equal(0.0, (double)control.DataGridView[2, 1].Value, 6);
+
+                control.DataGridView.Rows.Add("Rod3");
+                Ui.Type(control.DataGridView, 1, 2, "5");
+                Assert.Equal(5.0, (double)control.DataGridView[5, 2].Value, 6);
             }
         }
 
@@ -95,6 +99,10 @@ namespace ZaltaNia.Tests
                 Ui.Click(control.DataGridView, 0, 1);
                 Assert.Contains("SelectRodByRowIndex(rod-2)", calls);
 
+                control.DataGridView.Rows.Add("Rod3");
+                Ui.Click(control.DataGridView, 0, 2);
+                Assert.Contains("ShowRodValues(2, )", calls);
+
                 Ui.Pick(control.DataGridView, 9, 0, "Steel");
                 Assert.Contains("ShowRodValues(0, Steel)", calls);
                 Assert.Contains("CellValueChanged(0, 9, Steel)", calls);
@@ -103,7 +111,7 @@ namespace ZaltaNia.Tests
                 control.DataGridView.Rows[1].Selected = true;
                 Ui.Key(control.DataGridView, Keys.Delete);
                 Assert.Contains("DeleteRowAsButton()", calls);
-                Assert.Equal(2, control.DataGridView.RowCount);
+                Assert.Equal(3, control.DataGridView.RowCount);
             }
         }
     
@@ -136,10 +144,18 @@ namespace ZaltaNia.Tests
                 Ui.Pick(control.DataGridView, 10, 1, "Bare");
                 Assert.Contains("CellValueChanged(1, 10, Bare)", calls);
 
+                control.DataGridView.Rows.Add("C3");
+                Ui.Type(control.DataGridView, 1, 2, "5");
+                Assert.Equal(5.0, (double)control.DataGridView[5, 2].Value, 6);
+                Ui.Click(control.DataGridView, 0, 2);
+                Assert.Contains("ShowConductorValues(2, )", calls);
+                Ui.Open(control.DataGridView, 9, 2);
+                control.DataGridView.EndEdit();
+
                 control.DataGridView.Rows[1].Selected = true;
                 Ui.Key(control.DataGridView, Keys.Delete);
                 Assert.Contains("DeleteRowAsButton()", calls);
-                Assert.Equal(2, control.DataGridView.RowCount);
+                Assert.Equal(3, control.DataGridView.RowCount);
             }
         }
 

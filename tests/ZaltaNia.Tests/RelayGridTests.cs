@@ -66,7 +66,14 @@ namespace ZaltaNia.Tests
                 Assert.Equal(new[] { "R-21", "R-22" }, control.getSelectedRelays());
                 Ui.Find<Button>(control, "buttonUnselectAll").PerformClick();
                 Assert.Empty(control.getSelectedRelays());
+
+                control.SetReportSelectedRelays(new List<List<string>> { new List<string> { "R-99", "SEL", "311", "Line7,Line8", "Bus7" } });
+                grid.ClearAllFilters();    // a filter's end re-fills the combo cells: R-99 is in no stored list
+                Assert.IsType<ExDataGridViewComboBoxCell>(grid[4, 0]);
             }
+            StarZRelaySelectControl loaded = new StarZRelaySelectControl();    // filled by the report loader alone: no stored list
+            loaded.SetReportSelectedRelays(new List<List<string>> { new List<string> { "R-99", "SEL", "311", "Line7", "Bus7" } });
+            Ui.Find<ExDataGridView>(loaded, "gridViewRelaySelection").ClearAllFilters();
         }
 
         private static StarZProtectionElementSelectionControl Elements(Host host)
@@ -174,6 +181,11 @@ namespace ZaltaNia.Tests
                 Ui.Click(grid, active == 0 ? 1 : 0, 0);
                 Assert.Contains("RelaySelectionChanged(0)", calls);
             }
+            using (Form form = new Form())
+            {
+                form.Controls.Add(control = new StarzRelaySelectionGrid());
+                Assert.InRange(control.Height, 100, 110);    // its design height, font-scaled (Mono measures 8.25pt a pixel taller)
+            }
         }
 
         [Fact]
@@ -191,6 +203,7 @@ namespace ZaltaNia.Tests
             using (Ui.Show(control))
             {
                 Assert.Equal(2, grid.RowCount);
+                Assert.False(((BindingSource)grid.DataSource).IsBindingSuspended);
                 Assert.Equal("CB-2", grid[1, 1].Value);
                 Ui.Click(grid, 0, 1);
                 Assert.Equal(new[] { "PDSelectionChanged(1, True)" }, calls);

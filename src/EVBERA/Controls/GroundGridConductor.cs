@@ -218,7 +218,7 @@ namespace ZaltaNia
             else if (DataGridView.CurrentCell.ColumnIndex == (int)CONDUCTOR_COLUMN.ConLength || X1Y1Z1X2Y2Z2ValueChanged(DataGridView.CurrentCell.ColumnIndex))
             {
                 CurrentEditText = e.Control as TextBox;
-                fCurrentTextValue = Convert.ToDouble(CurrentEditText.Text);
+                Double.TryParse(CurrentEditText.Text, out fCurrentTextValue);    // an empty cell has no length yet: 0
             }
             else if (DataGridView.CurrentCell.ColumnIndex == (int)CONDUCTOR_COLUMN.ConSize)
             {
@@ -234,16 +234,14 @@ namespace ZaltaNia
                 {
                     DataGridViewComboBoxCell cell = DataGridView[DataGridView.CurrentCell.ColumnIndex, DataGridView.CurrentCell.RowIndex] as DataGridViewComboBoxCell;
                     if(sCurrentSizeComboxValue == String.Empty)
-                        sCurrentSizeComboxValue = cell.Value.ToString();
+                        sCurrentSizeComboxValue = Convert.ToString(cell.Value);
                     DataGridViewComboBoxEditingControl editCtrl = e.Control as DataGridViewComboBoxEditingControl;
                     if (editCtrl == null)
                         return;
                     editCtrl.DropDownStyle = ComboBoxStyle.DropDown;
-                    editCtrl.TextChanged += (s, ev) =>
-                    {
-                        sSizeComboxEditingValue = editCtrl.Text;
-                    };
-                    sSizeComboxEditingValue = editCtrl.Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no lambda with it
+                    editCtrl.TextChanged -= DataGridViewSizeComboTextChanged;    // the grid may hand the same editing control again
+                    editCtrl.TextChanged += DataGridViewSizeComboTextChanged;
+                    sSizeComboxEditingValue = editCtrl.Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no TextChanged handler with it
                 }
             }
 
@@ -261,6 +259,11 @@ namespace ZaltaNia
         private void DataGridViewSizeComboSelectedIndexChanged(object sender, EventArgs e)
         {
             sSizeComboxEditingValue = DataGridView[(int)CONDUCTOR_COLUMN.ConSize, DataGridView.CurrentRow.Index].EditedFormattedValue.ToString();
+        }
+
+        private void DataGridViewSizeComboTextChanged(object sender, EventArgs e)
+        {
+            sSizeComboxEditingValue = ((Control)sender).Text;
         }
 
         private void DataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -498,7 +501,7 @@ namespace ZaltaNia
             {
                 if (e.RowIndex >= 0)
                 {
-                    String strTypeName = DataGridView[(int)(CONDUCTOR_COLUMN.ConType), DataGridView.CurrentRow.Index].Value.ToString();
+                    String strTypeName = Convert.ToString(DataGridView[(int)(CONDUCTOR_COLUMN.ConType), DataGridView.CurrentRow.Index].Value);
                     if (sCurrentTypeComboName != strTypeName)
                     {
                         m_CallBack.ShowConductorValues(DataGridView.CurrentRow.Index, strTypeName);

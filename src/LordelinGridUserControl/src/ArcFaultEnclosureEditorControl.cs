@@ -131,9 +131,20 @@ namespace ZaltaNia
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
             XmlReader xmlReader = XmlReader.Create(stream, readerSettings);
-            EnclosureTemplate enclosureTemplate = (EnclosureTemplate)enclosureTemplateSerializer.Deserialize(xmlReader);
-            xmlReader.Close();
-            stream.Close();
+            EnclosureTemplate enclosureTemplate = null;
+            try
+            {
+                enclosureTemplate = (EnclosureTemplate)enclosureTemplateSerializer.Deserialize(xmlReader);
+            }
+            catch (InvalidOperationException)
+            {
+                // not an enclosure template file: the message below says so
+            }
+            finally
+            {
+                xmlReader.Close();
+                stream.Close();
+            }
 
             if (enclosureTemplate == null || enclosureTemplate.m_EnclosureData.Count == 0)
             {

@@ -435,6 +435,7 @@ namespace ZaltaNia
             if (bSuspendBinding)
             {
                 m_BusDataBindingSource.RaiseListChangedEvents = true;
+                m_BusDataBindingSource.ResumeBinding();
                 m_BusDataBindingSource.ResetBindings(false);
             }
         }
@@ -500,6 +501,7 @@ namespace ZaltaNia
             if (bSuspendBinding)
             {
                 m_EnclosureBindingSource.RaiseListChangedEvents = true;
+                m_EnclosureBindingSource.ResumeBinding();
                 m_EnclosureBindingSource.ResetBindings(false);
             }
         }

@@ -34,6 +34,7 @@ namespace ZaltaNia
             
             CategoryTable.AcceptChanges();
             BindingSource.RaiseListChangedEvents = true;
+            BindingSource.ResumeBinding();
         }
         #region Grid Events
 
