@@ -1,1029 +1,678 @@
 using System;
+using System.Windows.Forms;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using LordelinGridView;
-using LordelinCommon;
 
 namespace ZaltaNia
 {
-    /// <summary>
-    /// Main user control for the Arc Flash Enclosure Editor.
-    /// Displays bus and enclosure grids for managing arc flash enclosures.
-    /// </summary>
     public partial class LORDELINArcFaultEnclosureEditorControl : LORDELINGridUserControl
     {
-        #region Methods: UI - Updates UI
+        private ArcFaultEnclosureUnitTypes m_UnitType = ArcFaultEnclosureUnitTypes.ENGLISH;
+        private string[] m_CheckboxYesNo = { "Yes", "No" };
+        private IOTIArcFaultEnclosureEditorCallback m_Callback;
+        private ArcFaultEnclosureEditorTabPages m_CurTab;
+        private string m_NORRITIXProgramPath;
+        private uint m_VersionNumber;
+        private string[] m_BusTypesName;
+        private string[] m_EnclosureTypesNames;
+        private string[] m_ElectrodeConfigurationsNames;
+        private string[] m_AFRelayTypesNames;
+        private int[] m_FilledComboBoxColumns = { 6, 7, 2, 21, 28, 5 };
+        private string comboxEditingValue = string.Empty;
+        private bool m_InSetBus;
+        private bool m_InSetEnclosure;
+        private bool m_InClearFiltering;
+        private HashSet<string> m_PDCellsFilledOut = new HashSet<string>();
 
-        /// <summary>
-        /// Set enclosure grid cells read-only/editable
-        /// </summary>
-        private void SetEnclosureGridCellsUI(uint busIID)
+        private const string m_SkipNodeClause = "[BusDataColumnIsNode] = false";
+        private const string m_EnclosureClause = "[EnclosureDataColumnBusIID] in (";
+
+        private bool m_EnclosureGridCellValueChanged;
+        private bool m_EnclosureTypeChangeWithinPD;
+
+        private Dictionary<uint, Dictionary<int, HashSet<string>>> m_BusesSourcePDs = new Dictionary<uint, Dictionary<int, HashSet<string>>>();
+        private DataGridViewComboBoxEditingControl m_CurrentCpmboBoxEditCtrl;
+
+        private System.ComponentModel.IContainer components;
+        private SplitContainer m_BaseSplitContainer;
+        private Panel m_BottomPanel;
+        private Panel m_CenterPanel;
+        private TextBox m_RevisionText;
+        private SplitContainer m_CenterSplitContainer;
+        private Panel m_BusPanelBottom;
+        private Panel m_BusPanelTop;
+        private CheckBox m_SkipNodesCheckBox;
+        private LoadingCategoryGridView m_BusGrid;
+        private TabControl m_TabControl;
+        private TabPage m_ConfigTabPage;
+        private LoadingCategoryGridView m_EnclosureGrid;
+        private TabPage m_ParametersTabPage;
+        private Button m_ButtonFind;
+        private ImageList m_ImageList;
+        private TableLayoutPanel m_BottomTableLayoutPanel;
+        private Button m_ButtonCancel;
+        private Button m_ButtonHelp;
+        private Button m_ButtonOK;
+        private GroupBox m_EnclosureSelectionGroupBox;
+        private NumericUpDown m_QtyUpDown;
+        private ComboBox m_EnclosureSelectionComboBox;
+        private Label m_SetTemplateLabel;
+        private Button m_ExportButton;
+        private Button m_DeleteButton;
+        private Button m_AddButton;
+        private ComboBox m_GetTemplateComboBox;
+        private Label m_GetTemplateLabel;
+        private TextBox m_SetTemplateTextBox;
+        private DataSet m_EnclosureEditorDataSet;
+        private DataTable m_BusDataTable;
+        private DataColumn m_BusDataColumnID;
+        private DataColumn m_BusDataColumnType;
+        private DataColumn m_BusDataColumnkV;
+        private DataColumn m_BusDataColumnIsNode;
+        private DataColumn m_BusDataColumnIID;
+        private BindingSource m_BusDataBindingSource;
+        private DataColumn m_BusDataColumnDataLoad;
+        private BindingSource m_EnclosureBindingSource;
+        private DataTable m_EnclosureTable;
+        private ExDataGridViewTextBoxColumn m_BusDataGridColumnID;
+        private ExDataGridViewTextBoxColumn m_BusDataGridColumnType;
+        private ExDataGridViewTextBoxColumn m_BusDataGridColumnkV;
+        private Label m_QtyLabel;
+        private DataColumn m_EnclosureDataColumnBusID;
+        private DataColumn m_EnclosureDataColumnEnclosureID;
+        private DataColumn m_EnclosureDataColumnEnclosureType;
+        private DataColumn m_EnclosureDataColumnElectrodeConfig;
+        private DataColumn m_EnclosureDataColumnElectrodeConfig2;
+        private DataColumn m_EnclosureDataColumnElement1;
+        private DataColumn m_EnclosureDataColumnElement2;
+        private DataColumn m_EnclosureDataColumnElement3;
+        private DataColumn m_EnclosureDataColumnHeight;
+        private DataColumn m_EnclosureDataColumnWidth;
+        private DataColumn m_EnclosureDataColumnDepth;
+        private DataColumn m_EnclosureDataColumnVolume;
+        private DataColumn m_EnclosureDataColumnIsolation;
+        private DataColumn m_EnclosureDataColumnWD1;
+        private DataColumn m_EnclosureDataColumnWD2;
+        private DataColumn m_EnclosureDataColumnWD3;
+        private DataColumn m_EnclosureDataColumnGap;
+        private DataColumn m_EnclosureDataColumnGapTol;
+        private DataColumn m_EnclosureDataColumnRelayType;
+        private DataColumn m_EnclosureDataColumnOpDelay;
+        private DataColumn m_EnclosureDataColumnPD;
+        private DataColumn m_EnclosureDataColumnUDIbf;
+        private DataColumn m_EnclosureDataColumnUDFCT;
+        private DataColumn m_EnclosureDataColumnFixedFCT;
+        private DataColumn m_BusDataColumnDataDirty;
+        private DataColumn m_EnclosureDataColumnUDIE;
+        private DataColumn m_EnclosureDataColumnFixedIE;
+        private DataColumn m_EnclosureDataColumnHyperlink;
+        private DataColumn m_EnclosureDataColumnBusIID;
+        private Button m_ButtonGetTemplate;
+        private Button m_ButtonSetTemplate;
+        private Panel m_EnclosureGridPanel;
+        private Panel m_TabPanel;
+        private DataColumn m_EnclosureDataColumnInstrumentationkV;
+        private DataColumn m_EnclosureDataColumnUDAFB;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnBusID;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnEnclosureID;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnElement1;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnElement2;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnElement3;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnEnclosureType;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnElectrodeConfig;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnElectrodeConfig2;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnHeight;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnWidth;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnDepth;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnVolume;
+        private ExDataGridViewCheckBoxColumn m_EnclosureDataGridColumnEnclosureIsolation;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnInstrumentationkV;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnWD1;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnWD2;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnWD3;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnGap;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnGapTol;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnRelayType;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnOpDelay;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnPD;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnUDIbf;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnUDFCT;
+        private ExDataGridViewCheckBoxColumn m_EnclosureDataGridColumnFixedFCT;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnUDIE;
+        private ExDataGridViewTextBoxColumn m_EnclosureDataGridColumnUDAFB;
+        private ExDataGridViewCheckBoxColumn m_EnclosureDataGridColumnFixedIE;
+        private ExDataGridViewComboBoxColumn m_EnclosureDataGridColumnHyperlink;
+        private Button m_TypicalButton;
+        private DataColumn m_EnclosureDataColumnEnclosureIID;
+
+        public LORDELINArcFaultEnclosureEditorControl()
         {
-            for (int j = 0; j < m_EnclosureGrid.RowCount; j++)
-            {
-                DataRowView rowView = m_EnclosureGrid.Rows[j].DataBoundItem as DataRowView;
-                if (rowView != null)
-                {
-                    uint id = Convert.ToUInt32(rowView[29]);
-                    if (id == busIID || busIID == 0)
-                    {
-                        string encType = rowView[5] as string;
-                        int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, encType);
-
-                        if (encTypeIdx == 4)//Other
-                        {
-                            if (Convert.ToString(rowView[12]) == m_CheckboxYesNo[0])
-                            {
-                                rowView.BeginEdit();
-                                rowView[12] = m_CheckboxYesNo[1];
-                                rowView.EndEdit();
-                            }
-                            if (m_EnclosureGrid[12, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[12, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(12, j);
-                            }
-
-                            string strDevNamePD = rowView[2] as string;
-                            if(String.IsNullOrEmpty(strDevNamePD))
-                            {
-                                if(m_EnclosureGrid[13, j].ReadOnly == false)
-                                {
-                                    m_EnclosureGrid[13, j].ReadOnly = true;
-                                    m_EnclosureGrid.InvalidateCell(13, j);
-                                }
-                            }
-                            else
-                            {
-                                if(m_EnclosureGrid[13, j].ReadOnly == true)
-                                {
-                                    m_EnclosureGrid[13, j].ReadOnly = false;
-                                    m_EnclosureGrid.InvalidateCell(13, j);
-                                }
-                            }
-                        }
-                        else
-                        {
-                            if (m_EnclosureGrid[12, j].ReadOnly == true)
-                            {
-                                m_EnclosureGrid[12, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(12, j);
-                            }
-                            if(m_EnclosureGrid[13, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[13, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(13, j);
-                            }
-                        }
-
-                        if (encTypeIdx == 4 || Convert.ToString(rowView[24]) == m_CheckboxYesNo[0])
-                        {
-                            if (string.IsNullOrEmpty(Convert.ToString(rowView[19])) == false)
-                            {
-                                rowView.BeginEdit();
-                                rowView[19] = m_AFRelayTypesNames[(int)(ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)];
-                                rowView.EndEdit();
-                            }
-                            if (m_EnclosureGrid[19, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[19, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(19, j);
-                            }
-                        }
-                        else if (m_EnclosureGrid[19, j].ReadOnly == true)
-                        {
-                            m_EnclosureGrid[19, j].ReadOnly = false;
-                            m_EnclosureGrid.InvalidateCell(19, j);
-                        }
-
-                        ArcFaultBusSuggestRatingType busRatingType;
-                        if (encTypeIdx == 4 || String.IsNullOrEmpty(Convert.ToString(rowView[19])) ||
-                            Convert.ToString(rowView[24]) == m_CheckboxYesNo[0])
-                        {
-                            if (String.IsNullOrEmpty(Convert.ToString(rowView[21])) == false)
-                            {
-                                rowView.BeginEdit();
-                                rowView[21] = String.Empty;
-                                rowView.EndEdit();
-                                int[] columns = { 21 };
-                                PopulateEnclosureGridComboCellsItems(id, columns);
-                            }
-                            if (m_EnclosureGrid[21, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[21, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(21, j);
-                            }
-                            if (m_EnclosureGrid[20, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[20, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(20, j);
-                            }
-                        }
-                        else
-                        {
-                            if (m_EnclosureGrid[21, j].ReadOnly == true)
-                            {
-                                m_EnclosureGrid[21, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(21, j);
-                            }
-                            if (m_EnclosureGrid[20, j].ReadOnly == true)
-                            {
-                                m_EnclosureGrid[20, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(20, j);
-                            }
-                        }
-
-                        busRatingType = GetBusRatingType(id);
-
-                        if (busRatingType == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
-                        {
-                            m_EnclosureGrid[8, j].ReadOnly = true;
-                            m_EnclosureGrid[9, j].ReadOnly = true;
-                            m_EnclosureGrid[10, j].ReadOnly = true;
-                        }
-                        else
-                        {
-                            m_EnclosureGrid[8, j].ReadOnly = false;
-                            m_EnclosureGrid[9, j].ReadOnly = false;
-                            m_EnclosureGrid[10, j].ReadOnly = false;
-                        }
-
-                        if (Convert.ToString(rowView[27]) == m_CheckboxYesNo[0])
-                        {
-                            if (m_EnclosureGrid[25, j].ReadOnly == true)
-                            {
-                                m_EnclosureGrid[25, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(25, j);
-                            }
-                            if (m_EnclosureGrid[26, j].ReadOnly == true)
-                            {
-                                m_EnclosureGrid[26, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(26, j);
-                            }
-                        }
-                        else
-                        {
-                            if (m_EnclosureGrid[25, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[25, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(25, j);
-                            }
-                            if (m_EnclosureGrid[26, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[26, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(26, j);
-                            }
-                        }
-
-                        if (encTypeIdx == 0 || encTypeIdx == 1)
-                        {
-                            if (busRatingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
-                            {//for MCC and PanelBoard
-                                if (m_EnclosureGrid[7, j].ReadOnly == true)
-                                {
-                                    m_EnclosureGrid[7, j].ReadOnly = false;
-                                    m_EnclosureGrid.InvalidateCell(7, j);
-                                }
-                            }
-                            else
-                            {
-                                if (m_EnclosureGrid[7, j].ReadOnly == false)
-                                {
-                                    m_EnclosureGrid[7, j].ReadOnly = true;
-                                    m_EnclosureGrid.InvalidateCell(7, j);
-                                }
-                            }
-                        }
-                        else
-                        {
-                            if (m_EnclosureGrid[7, j].ReadOnly == false)
-                            {
-                                m_EnclosureGrid[7, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(7, j);
-                            }
-                        }
-
-                        if (IsRevision)
-                        {
-                            if(encTypeIdx == 1 || encTypeIdx == 2)
-                            {
-                                m_EnclosureGrid[5, j].ReadOnly = false;
-                            }
-                            else 
-                            {
-                                m_EnclosureGrid[5, j].ReadOnly = true;
-                            }
-
-                            m_EnclosureGrid.InvalidateCell(5, j);
-                        }
-                    }
-                }
-            }
-
+            m_Callback = null;
+            InitializeComponent();
+            // Mono's BindingSource drops a DataMember set before the DataSet holds the table.
+            m_BusDataBindingSource.DataMember = m_BusDataTable.TableName;
+            m_EnclosureBindingSource.DataMember = m_EnclosureTable.TableName;
+            m_BusGrid.ScaleColumnsRows(base.m_ScaleFactor);
+            m_EnclosureGrid.ScaleColumnsRows(base.m_ScaleFactor);
+            m_EnclosureGrid.GridLeaveCellValidating += new GridLeaveCellValidatingHandler(this.m_EnclosureGrid_GridLeaveCellValidating);
+            m_ButtonSetTemplate.Enabled = false;
+            m_ButtonGetTemplate.Enabled = false;
         }
 
-        #endregion Methods: UI - Updates UI
-
-        #region Methods: UI - enclosure grid fills cmobo cells and get/set data
-
-        /// <summary>
-        /// Populate Enclosure Grid All Rows Combobox cells items
-        /// </summary>
-        private void PopulateEnclosureGridComboCellsItems()
-        {//populate all combo cells
-
-            Cursor savedCursor = Cursor.Current;
-            Cursor.Current = Cursors.WaitCursor;
-            m_PDCellsFilledOut.Clear();
-
-            int[] columns = { 6, 7, 2, 28, 5 };
-            PopulateEnclosureGridComboCellsItems(0, columns);
-            Cursor.Current = savedCursor;
+        #region Public Methods
+        public void SetCallbackObject(IOTIArcFaultEnclosureEditorCallback __callback)
+        {
+            m_Callback = __callback;
         }
 
-        /// <summary>
-        /// Populate Enclosure Grid Cells Of A Bus With Combobox Items
-        /// </summary>
-        private void PopulateEnclosureGridComboCellsItems(uint busIID, int[] columns)
+        public void CreateTabPages(string[] pagesNames)
         {
-            if (columns == null)
-            {
-                columns = m_FilledComboBoxColumns;
-            }
-
-            for (int j = 0; j < m_EnclosureGrid.RowCount; j++)
-            {
-                DataRowView rowView = m_EnclosureGrid.Rows[j].DataBoundItem as DataRowView;
-
-                if (rowView != null)
-                {
-                    if (Convert.ToUInt32(rowView[29]) == busIID || busIID == 0)
-                    {//all rows
-                        //or do this bus's enclosures
-                        PopulateEnclosureGridRowComboCellsItems(j, columns);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Populate Enclosure Grid Cells Of A Row With Combobox Items
-        /// </summary>
-        private void PopulateEnclosureGridRowComboCellsItems(int rowIndex, int[] columns)
-        {
-            DataRowView rowView = m_EnclosureGrid.Rows[rowIndex].DataBoundItem as DataRowView;
-            if (rowView == null)
+            if (pagesNames == null || pagesNames.Length < (int)ArcFaultEnclosureEditorTabPages.tab_Count)
             {
                 return;
             }
 
-            foreach (int i in columns)
+            for (int i = 0; i < (int)ArcFaultEnclosureEditorTabPages.tab_Count; i++)
             {
-                if (Array.IndexOf(m_FilledComboBoxColumns, i) >= 0 && m_EnclosureGrid.Columns[i].Visible == true)
+                if (i < m_TabControl.TabCount)
                 {
-                    if (i == 5)
-                    {//enclosure type column
-                        if (IsBasevision)
-                        {
-                            continue;
-                        }
-
-                        string encType = rowView[5] as string;
-                        bool bDisplay = false;
-                        if (Array.IndexOf(m_EnclosureTypesNames, encType) == 2 || Array.IndexOf(m_EnclosureTypesNames, encType) == 1)
-                        {
-                            bDisplay = true;
-                        }
-                        if (!bDisplay)
-                        {//don't fill out
-                            continue;
-                        }
-                    }
-
-                    ExDataGridViewComboBoxCell cell = m_EnclosureGrid[i, rowIndex] as ExDataGridViewComboBoxCell;
-                    if (cell != null)
-                    {
-                        cell.Items.Clear();
-                        List<string> items = GetEnclosureGridComboCellsItems(rowIndex, i);
-
-                        if (items != null && items.Count > 0)
-                        {
-                            foreach (string item in items)
-                            {
-                                cell.Items.Add(item);
-                            }
-                        }
-
-                        if (i == 2)
-                        {
-                            string encType = rowView[5] as string;
-                            if (Array.IndexOf(m_EnclosureTypesNames, encType) == 4)
-                            {//insert empty at top
-                                cell.Items.Insert(0, String.Empty);
-
-                                //show existing value if it's not in combo item list
-                                string strCellItem = rowView[2] as string;
-                                if (strCellItem == null)
-                                {
-                                    strCellItem = String.Empty;
-                                }
-                                else
-                                {
-                                    strCellItem = strCellItem.Trim();
-                                }
-                                if (cell.Items.Contains(strCellItem) == false)
-                                {
-                                    cell.Items.Add(strCellItem);
-                                }
-                            }
-                        }
-
-                        if (i == 21)
-                        {
-                            //
-                            //Add to filled-out PD list
-                            //
-                            string strFolderIDInrecordView = rowView[30] as string;
-                            if (m_PDCellsFilledOut.Contains(strFolderIDInrecordView) == false)
-                            {
-                                m_PDCellsFilledOut.Add(strFolderIDInrecordView);
-                            }
-                        }
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// Get Combobox Items Of An Enclosure Grid Cell Of By Column Index and Bus Index
-        /// </summary>
-        private List<string> GetEnclosureGridComboCellsItems(int rowIndex, int columnIndex)
-        {
-            List<string> items = new List<string>();
-
-            if (Array.IndexOf(m_FilledComboBoxColumns, columnIndex) < 0)
-            {
-                return null;
-            }
-
-            DataGridViewCell vcell = m_EnclosureGrid[columnIndex, rowIndex];
-            if (vcell == null || vcell.GetType() != typeof(ExDataGridViewComboBoxCell))
-            {
-                return null;
-            }
-
-            DataRowView rowView = m_EnclosureGrid.Rows[rowIndex].DataBoundItem as DataRowView;
-
-            if (rowView == null)
-            {
-                return null;
-            }
-
-            uint busIID = Convert.ToUInt32(rowView[29]);
-
-            if (columnIndex == 6)
-            {
-                ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
-                if (busRatingType == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
-                {
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VOA]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HOA]);
+                    m_TabControl.TabPages[i].Text = pagesNames[i];
                 }
                 else
                 {
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB]);
-                    items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB]);
+                    m_TabControl.TabPages.Add(pagesNames[i]);
                 }
             }
-            else if (columnIndex == 7)
-            {
-                ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
-                string strEncOption = rowView[5] as string;
-                int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, strEncOption);
-                if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS || encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
-                {//only MCC and Panel Board
-                    if (busRatingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
-                    {//not for open air
-                        items.Add(String.Empty);
-                        strEncOption = rowView[6] as string;
-                        int curMountingIdx = Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption) == -1 ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption);
-                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB)
-                        {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB]);
-                        }
-                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB)
-                        {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCBB]);
-                        }
-                        if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB)
-                        {
-                            items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB]);
-                        }
-                    }
-                    else
-                    {
-                        items.Add(String.Empty);
-                    }
-                }
-                else
-                {
-                    items.Add(String.Empty);
-                }
-            }
-            else if (columnIndex == 2)
-            {
-                string strCellItem = String.Empty;
-                if (vcell.Value != null && !String.IsNullOrEmpty(vcell.Value.ToString()))
-                {//preserve current one
-                    strCellItem = vcell.Value.ToString();
-                }
-                // (no duplicate selection): Builds existing value list for indirect and direct connection per bus so we can ensure for no wrongful duplication
-                HashSet<string> permitedValues = null;
-                HashSet<string> notPermitedValues = null;
 
-                string strEncOption = rowView[5] as string;
-                int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, strEncOption);
-
-                switch (encTypeIdx)
-                {
-                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS:
-                        {
-                            string strCurDevName = rowView[0] as string;
-                            permitedValues = new HashSet<string>();
-                            permitedValues.Add(strCurDevName);
-                            notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
-                        }
-                        break;
-                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD:
-                        {
-                            if (m_Callback != null)
-                            {
-                                permitedValues = m_Callback.GetBusConnectedPDs(busIID);
-                            }
-                            notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
-                        }
-                        break;
-                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE:
-                        {
-                            if (m_Callback != null)
-                            {
-                                permitedValues = m_Callback.GetBusConnectedPDs(busIID);
-                            }
-                            notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
-                        }
-                        break;
-                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_TERM:
-                        {
-                            if (m_Callback != null)
-                            {
-                                permitedValues = m_Callback.GetBusConnectedMtrStls(busIID);
-                            }
-                            notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
-                        }
-                        break;
-                    case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION:
-                        {
-                            if (m_Callback != null)
-                            {
-                                permitedValues = m_Callback.GetBusConnectedInstruments(busIID);
-                            }
-                            notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
-                        }
-                        break;
-                }
-                if (permitedValues != null)
-                {
-                    foreach (string strHyperLink in permitedValues)
-                    {
-                        if ((strHyperLink == strCellItem) || (notPermitedValues == null) || (notPermitedValues.Contains(strHyperLink) == false))
-                        {
-                            items.Add(strHyperLink);
-                        }
-                    }
-                }
-                items.Sort(new CEtapsLessThanGenericComparer());
-
-                if (String.IsNullOrEmpty(strCellItem) == false && items.Contains(strCellItem) == false)
-                {
-                    if (m_Callback != null && encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
-                    {
-                        if (!m_Callback.IsElementName(strCellItem))
-                        {
-                            items.Add(strCellItem);
-                        }
-                        else if (vcell.Value != null)
-                        {
-                            vcell.Value = String.Empty;
-                        }
-
-                    }
-                    else if (vcell.Value != null)
-                    {
-                        vcell.Value = String.Empty;
-                    }
-                }
-            }
-            else if (columnIndex == 21)
-            {
-                string strCurValue = rowView[19] as string;
-                int relayTypeIdx = Array.IndexOf(m_AFRelayTypesNames, strCurValue) == -1 ? (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK : Array.IndexOf(m_AFRelayTypesNames, strCurValue);
-                HashSet<string> devNames = null;
-                if (relayTypeIdx == (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)//AF_RELAY_NONE
-                {//source bus with load type: none
-                    return items;
-                }
-                int nTypeIdx = 0;//default is source
-                if (relayTypeIdx != (int)ArcFaultRelayTypes.AF_RELAY_SOURCE)
-                {//load
-                    nTypeIdx = 1;
-                }
-                bool bItemsFound = false;
-                if (m_BusesSourcePDs.ContainsKey(busIID))
-                {
-                    Dictionary<int, HashSet<string>> srcPDItems = m_BusesSourcePDs[busIID];
-                    if (srcPDItems != null && srcPDItems.ContainsKey(nTypeIdx) == true)
-                    {
-                        devNames = srcPDItems[nTypeIdx];
-                        bItemsFound = true;
-                    }
-                }
-                if (bItemsFound == false)
-                {
-                    if (m_Callback != null)
-                    {
-                        devNames = m_Callback.GetBusSourcePDs(busIID, relayTypeIdx);
-                    }
-                    Dictionary<int, HashSet<string>> srcPDItems = null;
-                    if (m_BusesSourcePDs.ContainsKey(busIID) == true)
-                    {
-                        srcPDItems = m_BusesSourcePDs[busIID];
-                    }
-                    if (srcPDItems == null)
-                    {
-                        srcPDItems = new Dictionary<int, HashSet<string>>();
-                    }
-                    srcPDItems[nTypeIdx] = devNames;
-                    m_BusesSourcePDs[busIID] = srcPDItems;
-                }
-                if (devNames != null)
-                {
-                    foreach (string devName in devNames)
-                    {
-                        items.Add(devName);
-                    }
-                }
-                if (vcell.Value != null && string.IsNullOrEmpty(vcell.Value.ToString()) == false && items.Contains(vcell.Value.ToString()) == false)
-                {
-                    vcell.Value = String.Empty;
-                }
-                items.Sort(new CEtapsLessThanGenericComparer());
-
-                if (vcell.Value != null && String.IsNullOrEmpty(vcell.Value.ToString()) == false)
-                {//for control button
-                    items.Add(String.Empty);//at end
-                }
-            }
-            else if (columnIndex == 28)
-            {
-                string strCurEID = rowView[2] as string;
-                List<string> hyperLinks = null;
-                if (m_Callback != null)
-                {
-                    hyperLinks = m_Callback.GetElementHyperlinks(strCurEID);
-                }
-                if (hyperLinks != null)
-                {
-                    foreach (string strHyperLink in hyperLinks)
-                    {
-                        items.Add(strHyperLink);
-                    }
-                }
-                if (vcell.Value != null && string.IsNullOrEmpty(vcell.Value.ToString()) == false && items.Contains(vcell.Value.ToString()) == false)
-                {
-                    vcell.Value = String.Empty;
-                }
-                items.Sort(new CEtapsLessThanGenericComparer());
-            }
-            else if (columnIndex == 5)
-            {
-                string encType = rowView[5] as string;
-
-                bool bDisplay = false;
-                if (Array.IndexOf(m_EnclosureTypesNames, encType) == 2 || Array.IndexOf(m_EnclosureTypesNames, encType) == 1)
-                {
-                    bDisplay = true;
-                }
-                if (IsBasevision || bDisplay == false)
-                {
-                    foreach (string enclosureType in m_EnclosureTypesNames)
-                    {
-                        items.Add(enclosureType);
-                    }
-                }
-                else
-                {
-                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD]);
-                    items.Add(m_EnclosureTypesNames[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE]);
-                }
-            }
-            return items;
-        }
-        /// <summary>
-        /// Get bus rating type by insert id
-        /// </summary>
-        private ArcFaultBusSuggestRatingType GetBusRatingType(uint IID)
-        {
-            ArcFaultBusSuggestRatingType busRatingType = ArcFaultBusSuggestRatingType.BUS_TYPE_OTHER;
-            DataRow busRow = m_BusDataTable.Rows.Find(IID);
-            if (busRow != null)
-            {
-                string ratingType = busRow[1] as string;
-                busRatingType = (ArcFaultBusSuggestRatingType)Array.IndexOf(m_BusTypesName, ratingType);
-            }
-            return busRatingType;
+            m_TabControl.SelectedIndex = 0;
+            m_CurTab = ArcFaultEnclosureEditorTabPages.tab_Config;
+            EnclosureGridColumnsDisplay();
         }
 
-        #endregion Methods: UI - enclosure grid fills cmobo cells and get/set data
-
-        #region Methods: UI - UI Updates
-
-        private void EnclosureGridColumnsDisplay()
+        public void SetVersion(string versionName, uint versionNumber)
         {
-            m_EnclosureGrid.CurrentCell = null;
-            if (m_BusGrid.SelectedRows.Count > 1)
+            m_RevisionText.Text = string.Format("Revision: {0}", versionName);
+            m_VersionNumber = versionNumber;
+            if (m_VersionNumber == (uint)ArcFaultEnclosureVersion.LAST_PROGRAM_MODIFIED ||
+                m_VersionNumber == (uint)ArcFaultEnclosureVersion.NEW_PROGRAM_MODIFIED)
             {
-                m_EnclosureGrid.Columns[0].Visible = true;
+                m_AddButton.Enabled = true;
+                m_DeleteButton.Enabled = true;
+                m_EnclosureSelectionComboBox.Enabled = true;
+                m_QtyUpDown.Enabled = true;
+                m_GetTemplateLabel.Enabled = true;
+                m_ButtonGetTemplate.Enabled = true;
             }
             else
             {
-                m_EnclosureGrid.Columns[0].Visible = false;
+                m_AddButton.Enabled = false;
+                m_DeleteButton.Enabled = false;
+                m_EnclosureSelectionComboBox.Enabled = false;
+                m_QtyUpDown.Enabled = false;
+                m_GetTemplateLabel.Enabled = false;
+                m_ButtonGetTemplate.Enabled = false;
+                m_GetTemplateComboBox.Enabled = false;
+                m_EnclosureDataGridColumnEnclosureID.ReadOnly = true;
+                m_EnclosureDataGridColumnElement1.ReadOnly = true;
             }
-            for (int i = 3; i < 29; i++)
+        }
+
+        public void SetUnitType(ArcFaultEnclosureUnitTypes unitType)
+        {
+            m_UnitType = unitType;
+            if (m_UnitType == ArcFaultEnclosureUnitTypes.ENGLISH)
             {
-                if (i <= 13)
+                m_EnclosureDataGridColumnWD1.HeaderText = "WD 1 (in)";
+                m_EnclosureDataGridColumnWD2.HeaderText = "WD 2 (in)";
+                m_EnclosureDataGridColumnWD3.HeaderText = "WD 3 (in)";
+                m_EnclosureDataGridColumnUDAFB.HeaderText = "UD AFB (ft)";
+            }
+            else
+            {
+                m_EnclosureDataGridColumnWD1.HeaderText = "WD 1 (cm)";
+                m_EnclosureDataGridColumnWD2.HeaderText = "WD 2 (cm)";
+                m_EnclosureDataGridColumnWD3.HeaderText = "WD 3 (cm)";
+                m_EnclosureDataGridColumnUDAFB.HeaderText = "UD AFB (m)";
+            }
+        }
+
+        public void SetBusTypesName(string[] busTypesNames)
+        {
+            m_BusTypesName = null;
+            if (busTypesNames == null || busTypesNames.Length < (int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT)
+            {
+                return;
+            }
+            m_BusTypesName = new string[(int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT; i++)
+            {
+                m_BusTypesName[i] = busTypesNames[i];
+            }
+        }
+
+        public void SetEnclosureTypesNames(string[] enclosureTypesNames)
+        {
+            m_EnclosureTypesNames = null;
+            if (enclosureTypesNames == null || enclosureTypesNames.Length < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT)
+            {
+                return;
+            }
+            m_EnclosureTypesNames = new string[(int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT; i++)
+            {
+                m_EnclosureTypesNames[i] = enclosureTypesNames[i];
+            }
+        }
+
+        public void SetElectrodeConfigurationsNames(string[] electrodeConfigNames)
+        {
+            m_ElectrodeConfigurationsNames = null;
+            if (electrodeConfigNames == null || electrodeConfigNames.Length < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
+            {
+                return;
+            }
+            m_ElectrodeConfigurationsNames = new string[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT];
+            for (int i = 0; i < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT; i++)
+            {
+                m_ElectrodeConfigurationsNames[i] = electrodeConfigNames[i];
+            }
+        }
+
+        public void SetEnclosureSelections(string[] enclosureSelections)
+        {
+            m_EnclosureSelectionComboBox.Items.Clear();
+            if (enclosureSelections.Length < (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_COUNT)
+            {
+                return;
+            }
+            for (int i = 0; i < (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_COUNT; i++)
+            {
+                m_EnclosureSelectionComboBox.Items.Add(enclosureSelections[i]);
+            }
+            m_EnclosureSelectionComboBox.SelectedIndex = (int)ArcFaultEnclosureSelections.AF_ENCLOSURE_INCLUDE_ALL;
+        }
+
+        public void SetArcFaultRelayTypes(string[] afRelayTypes)
+        {
+            m_AFRelayTypesNames = null;
+            if (afRelayTypes == null || afRelayTypes.Length < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT)
+            {
+                return;
+            }
+            m_AFRelayTypesNames = new string[(int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT];
+            for (int i = 0; i < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT; i++)
+            {
+                m_AFRelayTypesNames[i] = afRelayTypes[i];
+            }
+        }
+
+        public void SetEnclosureGridComboColumnsItems()
+        {
+            m_EnclosureDataGridColumnEnclosureType.Items.Clear();
+            foreach (string enclosureType in m_EnclosureTypesNames)
+            {
+                m_EnclosureDataGridColumnEnclosureType.Items.Add(enclosureType);
+            }
+
+            m_EnclosureDataGridColumnRelayType.Items.Clear();
+            foreach (string arcFaultRelayType in m_AFRelayTypesNames)
+            {
+                m_EnclosureDataGridColumnRelayType.Items.Add(arcFaultRelayType);
+            }
+        }
+
+        public void SetBuses(List<LORDELINArcFaultEnclosureEditorBusData> busesList)
+        {
+            m_InSetBus = true;
+
+            m_BusDataBindingSource.RaiseListChangedEvents = false;
+            m_BusDataBindingSource.SuspendBinding();
+            m_EnclosureBindingSource.RaiseListChangedEvents = false;
+            m_EnclosureBindingSource.SuspendBinding();
+
+            ClearFilterForAllColumns(m_BusGrid);
+            m_BusGrid.ClearAllSortings();
+            m_BusDataTable.Rows.Clear();
+            m_BusDataTable.AcceptChanges();
+
+            ClearFilterForAllColumns(m_EnclosureGrid);
+            m_EnclosureGrid.ClearAllSortings();
+            m_EnclosureTable.Rows.Clear();
+            m_EnclosureTable.AcceptChanges();
+            for (int i = 0; i < busesList.Count; i++)
+            {
+                DataRow dataRow = m_BusDataTable.NewRow();
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_ID] = busesList[i].BusID;
+                if (busesList[i].BusType < (uint)ArcFaultBusSuggestRatingType.BUS_TYPE_COUNT)
                 {
-                    if (m_CurTab == ArcFaultEnclosureEditorTabPages.tab_Config)
-                    {
-                        m_EnclosureGrid.Columns[i].Visible = true;
-                    }
-                    else
-                    {
-                        m_EnclosureGrid.Columns[i].Visible = false;
-                    }
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_TYPE] = m_BusTypesName[busesList[i].BusType];
                 }
                 else
                 {
-                    if (m_CurTab == ArcFaultEnclosureEditorTabPages.tab_Parameter)
-                    {
-                        m_EnclosureGrid.Columns[i].Visible = true;
-                    }
-                    else
-                    {
-                        m_EnclosureGrid.Columns[i].Visible = false;
-                    }
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_TYPE] = string.Empty;
                 }
+                if (m_Callback != null)
+                {
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_KV] = m_Callback.FormatBusNominalkV(busesList[i].BusNominalkV);
+                }
+                else
+                {
+                    dataRow[(int)ArcFaultBusDataColumns.BUS_COL_KV] = string.Empty;
+                }
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_NODE] = busesList[i].IsNode;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_IID] = busesList[i].BusIID;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD] = busesList[i].BusEnclosureDataLoaded;
+                dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = busesList[i].BusEnclosureDataDirty;
+                m_BusDataTable.Rows.Add(dataRow);
             }
-        }
-
-        /// <summary>
-        /// Add an Enclosures
-        /// </summary>
-        private int AddEnclosures()
-        {
-            int iRet = 0;
-            if (m_Callback == null)
-            {
-                return iRet;
-            }
-            if(m_BusGrid.SelectedRows.Count != 1)
-            {
-                return iRet;
-            }
-            DataRowView dataRowView = m_BusGrid.SelectedRows[0].DataBoundItem as DataRowView;
-            if(dataRowView == null)
-            {
-                return iRet;
-            }
-            uint uiBusID = Convert.ToUInt32(dataRowView[4]);
-            iRet =  m_Callback.AddBusEnclosures(uiBusID);
-
-            if (iRet > 0 && Convert.ToBoolean(dataRowView[6]) == false)
-            {
-                //Update changed flag column in table
-                m_BusDataBindingSource.RaiseListChangedEvents = false;
-                dataRowView.BeginEdit();
-                dataRowView[6] = true;
-                dataRowView.EndEdit();
-                m_BusDataTable.AcceptChanges();
-                m_BusDataBindingSource.RaiseListChangedEvents = true;
-            }
-            return iRet;
-        }
-
-        #endregion Methods: UI - UI Updates
-
-        #region Method: UI - UI Events
-
-        /// <summary>
-        /// Handles the tab selection change event on the enclosure editor
-        /// </summary>
-        private void m_TabControl_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            m_CurTab = (ArcFaultEnclosureEditorTabPages)m_TabControl.SelectedIndex;
-
-            EnclosureGridColumnsDisplay();
-
-            PopulateEnclosureGridComboCellsItems();
-
-            SetEnclosureGridCellsUI();
-
-        }
-        private void m_SkipNodesCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            m_InSetBus = true;
-            BusGridFilteringHandle(true);
+            BusGridFilteringHandle(false);
+            m_EnclosureBindingSource.ResumeBinding();
+            m_EnclosureBindingSource.RaiseListChangedEvents = true;
+            m_BusDataBindingSource.ResumeBinding();
+            m_BusDataBindingSource.RaiseListChangedEvents = true;
+            m_BusDataTable.AcceptChanges();
             DoBusSelectionChange();
             m_InSetBus = false;
         }
-        /// <summary>
-        /// Handles enclosure selection combobox's selection change event
-        /// </summary>
-        private void m_EnclosureSelectionComboBox_SelectedIndexChanged(object sender, EventArgs e)
+
+        public void SetCurrentBus(string busID)
         {
-            if (m_EnclosureSelectionComboBox.SelectedIndex == 3)
-            {//customized, enter quantity
-                m_QtyLabel.Visible = true;
-                m_QtyUpDown.Visible = true;
-            }
-            else
+            if (m_BusGrid.RowCount <= 0)
             {
-                m_QtyLabel.Visible = false;
-                m_QtyUpDown.Visible = false;
-            }
-        }
-        private void m_AddButton_Click(object sender, EventArgs e)
-        {
-            ShowControlHelpline(m_AddButton);
-
-            AddEnclosures();
-        }
-
-        /// <summary>
-        /// Delete Selected Enclosures
-        /// </summary>
-        private void m_DeleteButton_Click(object sender, EventArgs e)
-        {
-            ShowControlHelpline(m_DeleteButton);
-
-            if(MessageBox.Show("Are you sure want to delete selected Enclosures?", "Enclosure Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
-            {//'no' will break
                 return;
             }
-
-            List<string> ids2Delete = new List<string>();
-            HashSet<uint> busIIDs = new HashSet<uint>();
-            foreach (DataGridViewRow row in m_EnclosureGrid.SelectedRows)
+            int rowIndex = 0;
+            for (int i = 0; i < m_BusGrid.RowCount; i++)
             {
-                DataRowView dataRowView = row.DataBoundItem as DataRowView;
-                if (dataRowView != null)
+                if (busID == m_BusGrid.Rows[i].Cells[(int)ArcFaultBusDataColumns.BUS_COL_ID].Value.ToString())
                 {
-                    string id = dataRowView[1] as string;
-                    ids2Delete.Add(id);
-
-                    uint uiBusID = Convert.ToUInt32(dataRowView[29]);
-                    busIIDs.Add(uiBusID);
+                    rowIndex = i;
+                    break;
                 }
             }
+            m_BusGrid.CurrentCell = m_BusGrid.Rows[rowIndex].Cells[(int)ArcFaultBusDataColumns.BUS_COL_ID];
+            m_BusGrid.Rows[rowIndex].Selected = true;
+        }
 
-            if(ids2Delete.Count == 0)
-            {
-                return;
-            }
-
-            //
-            //Disable filtering, changed etc while deleting
-            //
+        public void SetBusEnclosureData(List<LORDELINArcFaultEnclosureEditorEnclosureData> enclosureList)
+        {
             m_InSetEnclosure = true;
-
             m_EnclosureBindingSource.RaiseListChangedEvents = false;
             m_EnclosureBindingSource.SuspendBinding();
             ClearFilterForAllColumns(m_EnclosureGrid);
             m_EnclosureGrid.ClearAllSortings();
 
-            foreach (string id in ids2Delete)
+            for (int i = 0; i < enclosureList.Count; i++)
             {
-                DataRow enclosureRow = m_EnclosureTable.Rows.Find(id);
-                if(enclosureRow != null)
-                {
-                    enclosureRow.Delete();
-                    if (m_Callback != null)
-                    {
-                        m_Callback.RemoveEnclosureID(id);
-                    }
-                }
+                object[] rowArray = FormatEnclosureData(enclosureList[i]);
+                m_EnclosureTable.Rows.Add(rowArray);
             }
-
-            //not restore bus's changed flag, re-do filters
             EnclosureGridFilteringHandle(false);
-
             m_EnclosureBindingSource.RaiseListChangedEvents = true;
             m_EnclosureBindingSource.ResumeBinding();
-
-            //Acceptchanges on the table.
             m_EnclosureTable.AcceptChanges();
-
             PopulateEnclosureGridComboCellsItems();
-
             SetEnclosureGridCellsUI();
-
             DoEnclosureSelectionChange();
-
             m_InSetEnclosure = false;
+        }
 
-            m_InSetBus = true;
-            //
-            //Restore changed flag of Bus grid for disconnected enclosures
-            //
-            m_BusDataBindingSource.RaiseListChangedEvents = false;
-            m_BusDataBindingSource.SuspendBinding();
-
-            foreach (uint busIID in busIIDs)
+        public Hashtable GetBusEnclosureData(bool bGetModifiedBusOnly)
+        {
+            if (m_EnclosureGrid.IsCurrentCellInEditMode)
             {
-                DataRow busRow = m_BusDataTable.Rows.Find(busIID);
-                //
-                //Set changed flag on if not set
-                //
-                if (busRow != null && Convert.ToBoolean(busRow[6]) == false)
+                m_EnclosureGrid.EndEdit();
+            }
+
+            HashSet<uint> busIIdsSet = new HashSet<uint>();
+            HashSet<uint> buslIIdsAll = new HashSet<uint>();
+            foreach (DataRow busRow in m_BusDataTable.Rows)
+            {
+                uint busIId = Convert.ToUInt32(busRow[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
+                buslIIdsAll.Add(busIId);
+                if (Convert.ToBoolean(busRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
                 {
-                    busRow.BeginEdit();
-                    busRow[6] = true;
-                    busRow.EndEdit();
+                    busIIdsSet.Add(busIId);
                 }
             }
-            m_BusDataTable.AcceptChanges();
-            m_BusDataBindingSource.RaiseListChangedEvents = true;
-            m_BusDataBindingSource.ResumeBinding();
-            m_InSetBus = false;
-
-        }
-
-        /// <summary>
-        /// Handles export button click event
-        /// </summary>
-        private void m_ExportButton_Click(object sender, EventArgs e)
-        {
-            ShowControlHelpline(m_ExportButton);
-            if (m_Callback != null)
+            Hashtable allBusEnclosureData = new Hashtable();
+            for (int i = 0; i < m_EnclosureTable.Rows.Count; i++)
             {
-                m_Callback.OnExportButton();
-            }
-        }
-
-        private void m_ButtonFind_Click(object sender, EventArgs e)
-        {
-            ShowControlHelpline(m_ButtonFind);
-
-            uint busIID = 0;
-            if (m_BusGrid.SelectedRows.Count > 0)
-            {//find first one
-                DataRowView dataRowView = m_BusGrid.SelectedRows[0].DataBoundItem as DataRowView;
-                if (dataRowView == null)
+                DataRow curEnclosureRow = m_EnclosureTable.Rows[i];
+                if (curEnclosureRow != null)
                 {
-                    return;
-                }
-                busIID = Convert.ToUInt32(dataRowView[4]);
-                if (m_Callback != null)
-                {
-                    m_Callback.OnFindButton(busIID);
-                }
-            }
-        }
-        private void m_ButtonHelp_Click(object sender, EventArgs e)
-        {
-            if (m_Callback != null)
-            {
-                m_Callback.OnHelpButton();
-            }
-        }
-        private void m_ButtonOK_Click(object sender, EventArgs e)
-        {
-            if (m_Callback != null)
-            {
-                m_Callback.OnOK();
-            }
-        }
-        private void m_ButtonCancel_Click(object sender, EventArgs e)
-        {
-            if (m_Callback != null)
-            {
-                m_Callback.OnCancel();
-            }
-        }
-
-        private void m_BusGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-        }
-
-        private void m_BusGrid_SelectionChanged(object sender, EventArgs e)
-        {
-            if (m_InSetBus == true)
-            {
-                return;
-            }
-            DoBusSelectionChange();
-        }
-
-        private void m_BusGrid_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.Cancel = true;
-        }
-
-        private void m_BusGrid_NORRITIXFilteringCompletedEvent(object sender, EventArgs e)
-        {
-        }
-
-        private void m_BusGrid_CellEnter(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if ((e.ColumnIndex > -1) && (e.ColumnIndex < m_BusGrid.ColumnCount))
-                {
-                    if (m_Callback != null)
+                    LORDELINArcFaultEnclosureEditorEnclosureData enclosureData = CreateEnclosureDataFromDataRow(curEnclosureRow);
+                    uint busIId = enclosureData.BusIID;
+                    if (!bGetModifiedBusOnly || busIIdsSet.Contains(busIId))
                     {
-                        string status = m_Callback.GetBusGridHelpLine(e.ColumnIndex);
-                        if (String.IsNullOrEmpty(status))
+                        if (allBusEnclosureData[busIId] == null)
                         {
-                            status = String.Empty;
+                            allBusEnclosureData[busIId] = new List<LORDELINArcFaultEnclosureEditorEnclosureData>();
                         }
-                        m_Callback.UpdateStatusText(status);
+                        (allBusEnclosureData[busIId] as List<LORDELINArcFaultEnclosureEditorEnclosureData>).Add(enclosureData);
                     }
                 }
             }
-            catch (Exception)
+
+            foreach (uint busIId in buslIIdsAll)
             {
-            }
-        }
-        private void m_BusGrid_CellLeave(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if ((e.ColumnIndex > -1) && (e.ColumnIndex < m_BusGrid.ColumnCount))
+                if (!allBusEnclosureData.Contains(busIId))
                 {
-                    if (m_Callback != null)
+                    if (!bGetModifiedBusOnly || busIIdsSet.Contains(busIId))
                     {
-                        m_Callback.UpdateStatusText(String.Empty);
+                        allBusEnclosureData[busIId] = new List<LORDELINArcFaultEnclosureEditorEnclosureData>();
                     }
                 }
             }
-            catch (Exception)
-            {
-            }
+            return allBusEnclosureData;
         }
-        private void m_EnclosureGrid_SelectionChanged(object sender, EventArgs e)
+
+        public HashSet<string> GetUsedElements(uint IID, ArcFaultEnclosureTypes enclosureType)
         {
-            if (m_InSetEnclosure == true)
-            {
-                return;
-            }
-            DoEnclosureSelectionChange();
+            return GetUsedElements(IID, enclosureType, false);
         }
 
-        private void m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed(object sender, EventArgs e)
+        private HashSet<string> GetUsedElements(uint IID, ArcFaultEnclosureTypes enclosureType, bool bRecursive)
         {
-            if (m_EnclosureGrid.CurrentCell == null)
+            HashSet<string> usedElements = new HashSet<string>();
+            for (int i = 0; i < m_EnclosureTable.Rows.Count; i++)
             {
-                m_CurrentCpmboBoxEditCtrl = null;
-                return;
-            }
-            if (m_EnclosureGrid.CurrentCell.RowIndex < -1 || m_EnclosureGrid.CurrentCell.ColumnIndex != 28)
-            {
-                m_CurrentCpmboBoxEditCtrl = null;
-                return;
-            }
+                DataRow curEnclosureRow = m_EnclosureTable.Rows[i];
+                if (curEnclosureRow != null)
+                {
+                    uint busIID = Convert.ToUInt32(curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
 
-            if (m_CurrentCpmboBoxEditCtrl == null)
-            {
-                return;
-            }
+                    // if IID is 0, get those enclosures with type of PD or load side protecting devices.
+                    if (busIID == IID || (IID == 0 && (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD
+                        || enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)))
+                    {
+                        string curEncloseType = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
+                        if ((byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)enclosureType
+                            || (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD && (byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_SOURCE_SIDE)
+                            || (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE && (byte)Array.IndexOf(m_EnclosureTypesNames, curEncloseType) == (byte)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION))
+                        {
+                            string elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
+                            if (!string.IsNullOrEmpty(elementID))
+                            {
+                                usedElements.Add(elementID);
+                            }
 
-            DataRowView dataRowView = m_EnclosureGrid.Rows[m_EnclosureGrid.CurrentCell.RowIndex].DataBoundItem as DataRowView;
-            if (dataRowView == null)
-            {
-                m_CurrentCpmboBoxEditCtrl = null;
-                return;
+                            if (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD || enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)
+                            {
+                                if (m_Callback != null && !string.IsNullOrEmpty(elementID))
+                                {
+                                    List<string> connectedPDs = m_Callback.GetBusConnectedSeriedPDs(busIID, elementID);
+                                    if (connectedPDs != null && connectedPDs.Count > 0)
+                                    {
+                                        foreach (string pdID in connectedPDs)
+                                        {
+                                            if (pdID != elementID)
+                                            {
+                                                usedElements.Add(pdID);
+                                            }
+                                        }
+                                    }
+                                }
+                                elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2] as string;
+                                if (!string.IsNullOrEmpty(elementID) && !usedElements.Contains(elementID))
+                                {
+                                    usedElements.Add(elementID);
+                                }
+                                elementID = curEnclosureRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3] as string;
+                                if (!string.IsNullOrEmpty(elementID) && !usedElements.Contains(elementID))
+                                {
+                                    usedElements.Add(elementID);
+                                }
+                            }
+                            if (!bRecursive)
+                            {
+                                // get the downstream buses.
+                                if (enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD
+                                    || enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE
+                                    || enclosureType == ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
+                                {
+                                    HashSet<uint> downstreamBuses = null;
+                                    if (m_Callback != null)
+                                    {
+                                        downstreamBuses = m_Callback.GetBusConnectedBuses(IID);
+                                    }
+                                    if (downstreamBuses != null && downstreamBuses.Count > 0)
+                                    {
+                                        foreach (uint tempBusIID in downstreamBuses)
+                                        {
+                                            HashSet<string> downstreamBusTemplatedElements = GetUsedElements(tempBusIID, enclosureType, true);
+                                            if (downstreamBusTemplatedElements != null && downstreamBusTemplatedElements.Count > 0)
+                                            {
+                                                foreach (string templateElementID in downstreamBusTemplatedElements)
+                                                {
+                                                    if (!usedElements.Contains(templateElementID))
+                                                    {
+                                                        usedElements.Add(templateElementID);
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
             }
-            string strOrgValue = dataRowView[2] as string;
-            string strSelVal = m_CurrentCpmboBoxEditCtrl.SelectedItem as string;
-
-            if (m_Callback != null)
-            {
-                m_Callback.GoToElementHyperlinkURL(strOrgValue, strSelVal);
-            }
-            m_CurrentCpmboBoxEditCtrl = null;
+            return usedElements;
         }
-        #endregion Method: UI - Events
 
-    }//end class LORDELINArcFaultEnclosureEditorControl
-}//end namespace ZaltaNia
+        public bool BusEnclosureDataLoad(uint IID)
+        {
+            bool bLoaded = false;
+            DataRow row = m_BusDataTable.Rows.Find(IID);
+            if (row != null)
+            {
+                bLoaded = Convert.ToBoolean(row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD]);
+            }
+
+            return bLoaded;
+        }
+
+        public void SetBusEnclosureDataLoad(Dictionary<uint, bool> busesEnclosureDataLoad)
+        {
+            if (busesEnclosureDataLoad == null || busesEnclosureDataLoad.Count == 0)
+            {
+                return;
+            }
+
+            m_BusDataBindingSource.RaiseListChangedEvents = false;
+            bool bBusDataLoadChanged = false;
+            foreach (DataRow row in m_BusDataTable.Rows)
+            {
+                uint IID = Convert.ToUInt32(row[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
+                bool bLoaded = Convert.ToBoolean(row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD]);
+                if (!bLoaded && busesEnclosureDataLoad.ContainsKey(IID) && busesEnclosureDataLoad[IID])
+                {
+                    bBusDataLoadChanged = true;
+                    row.BeginEdit();
+                    row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD] = true;
+                    row.EndEdit();
+                }
+            }
+            if (bBusDataLoadChanged)
+            {
+                m_BusDataTable.AcceptChanges();
+            }
+            m_BusDataBindingSource.RaiseListChangedEvents = true;
+        }
+
+        public string GetEnclosureGridColumnHeader(int colIndex)
+        {
+            string hdrText = string.Empty;
+
+            if (colIndex > -1 && colIndex < m_EnclosureGrid.ColumnCount)
+            {
+                hdrText = m_EnclosureGrid.Columns[colIndex].HeaderText;
+            }
+
+            return hdrText;
+        }
+
+        public string NORRITIXProgramPath
+        {
+            get
+            {
+                return m_NORRITIXProgramPath;
+            }
+            set
+            {
+                m_NORRITIXProgramPath = value;
+                FillupTemplatesComboBox();
+            }
+        }
+
+        public ArcFaultEnclosureSelections EnclosureSelection
+        {
+            get
+            {
+                return (ArcFaultEnclosureSelections)m_EnclosureSelectionComboBox.SelectedIndex;
+            }
+        }
+
+        public int UDEnclosureQuality
+        {
+            get
+            {
+                return (int)m_QtyUpDown.Value;
+            }
+        }
+
+        public void EnclosureGridEndEdit()
+        {
+            if (m_EnclosureGrid.IsCurrentCellInEditMode)
+            {
+                m_EnclosureGrid.EndEdit();
+            }
+        }
+
+        public bool EnclosureDataModified
+        {
+            get
+            {
+                bool bRet = false;
+
+                for (int i = 0; i < m_BusDataTable.Rows.Count; i++)
+                {
+                    DataRow curBusRow = m_BusDataTable.Rows[i];
+                    if (curBusRow != null && Convert.ToBoolean(curBusRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
+                    {
+                        bRet = true;
+                        break;
+                    }
+                }
+
+                return bRet;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -2,14 +2,30 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
+using LORDELIN.Utility;
 using LordelinCommon;
 using LordelinGridView;
+using LORDELIN.Utility.CommandInterface.System;
 
 namespace ZaltaNia
 {
     public partial class LORDELINArcFaultEnclosureEditorControl : LORDELINGridUserControl
     {
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
