@@ -49,7 +49,7 @@ namespace ZaltaNia
             this.rodX1 = new LordelinGridView.ExDataGridViewTextBoxColumn();
             this.rodY1 = new LordelinGridView.ExDataGridViewTextBoxColumn();
             this.rodZ1 = new LordelinGridView.ExDataGridViewTextBoxColumn();
-            this.rodXx = new LordelinGridView.ExDataGridViewTextBoxColumn();
+            this.rodX2 = new LordelinGridView.ExDataGridViewTextBoxColumn();
             this.rodY2 = new LordelinGridView.ExDataGridViewTextBoxColumn();
             this.rodZ2 = new LordelinGridView.ExDataGridViewTextBoxColumn();
             this.rodDiameter = new LordelinGridView.ExDataGridViewTextBoxColumn();
@@ -81,7 +81,7 @@ namespace ZaltaNia
             this.rodX1,
             this.rodY1,
             this.rodZ1,
-            this.rodXx,
+            this.rodX2,
             this.rodY2,
             this.rodZ2,
             this.rodDiameter,
@@ -181,19 +181,19 @@ namespace ZaltaNia
             this.rodZ1.ToolTipText = "Z coordinate of one end of rod in feet/meters";
             this.rodZ1.Width = 46;
             // 
-            // rodXx
+            // rodX2
             // 
-            this.rodXx.AllowText = false;
-            this.rodXx.DecLen = ((byte)(2));
+            this.rodX2.AllowText = false;
+            this.rodX2.DecLen = ((byte)(2));
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle8.Format = "N2";
-            this.rodXx.DefaultCellStyle = dataGridViewCellStyle8;
-            this.rodXx.HeaderText = "X2";
-            this.rodXx.MaxValue = 5000F;
-            this.rodXx.Name = "rodXx";
-            this.rodXx.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.rodXx.ToolTipText = "X coordinate of the other end of rod in feet/meters";
-            this.rodXx.Width = 46;
+            this.rodX2.DefaultCellStyle = dataGridViewCellStyle8;
+            this.rodX2.HeaderText = "X2";
+            this.rodX2.MaxValue = 5000F;
+            this.rodX2.Name = "rodX2";
+            this.rodX2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.rodX2.ToolTipText = "X coordinate of the other end of rod in feet/meters";
+            this.rodX2.Width = 46;
             // 
             // rodY2
             // 
@@ -304,7 +304,7 @@ namespace ZaltaNia
         private LordelinGridView.ExDataGridViewTextBoxColumn rodX1;
         private LordelinGridView.ExDataGridViewTextBoxColumn rodY1;
         private LordelinGridView.ExDataGridViewTextBoxColumn rodZ1;
-        private LordelinGridView.ExDataGridViewTextBoxColumn rodXx;
+        private LordelinGridView.ExDataGridViewTextBoxColumn rodX2;
         private LordelinGridView.ExDataGridViewTextBoxColumn rodY2;
         private LordelinGridView.ExDataGridViewTextBoxColumn rodZ2;
         private LordelinGridView.ExDataGridViewTextBoxColumn rodDiameter;

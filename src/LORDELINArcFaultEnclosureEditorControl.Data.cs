@@ -161,7 +161,7 @@ namespace ZaltaNia
             return enclosureData;
         }
 
-        bool IsBasevision
+        bool IsBaseVersion
         {
             get
             {
@@ -177,7 +177,7 @@ namespace ZaltaNia
         {
             get
             {
-                return !IsBasevision;
+                return !IsBaseVersion;
             }
         }
 
@@ -354,7 +354,7 @@ namespace ZaltaNia
                 m_ButtonFind.Enabled = true;
             else
                 m_ButtonFind.Enabled = false;
-            if (IsBasevision)
+            if (IsBaseVersion)
             {
                 if (m_BusGrid.SelectedRows.Count == 1)
                     m_AddButton.Enabled = true;
@@ -367,7 +367,7 @@ namespace ZaltaNia
 
         void DoEnclosureSelectionChange()
         {
-            if (IsBasevision)
+            if (IsBaseVersion)
             {
                 if (m_EnclosureGrid.SelectedRows.Count > 0)
                 {

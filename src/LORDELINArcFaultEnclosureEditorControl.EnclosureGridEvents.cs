@@ -78,7 +78,7 @@ namespace ZaltaNia
                 
                 if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK)
                 {
-                    m_CurrentCpmboBoxEditCtrl = dataCombo;
+                    m_CurrentComboBoxEditCtrl = dataCombo;
                     dataCombo.DropDownClosed -= new EventHandler(m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed);
                     dataCombo.DropDownClosed += new EventHandler(m_EnclosureGrid_ComboBoxEditingControl_DropDownClosed);
                 }

@@ -530,8 +530,8 @@ namespace ZaltaNia
                         return;
                     }
 
-                    string pdQuickSelectString = dataRowView[30] as string;
-                    if (this.m_PDCellsFilledOut.Contains(pdQuickSelectString))
+                    string enclosureIID = dataRowView[30] as string;
+                    if (this.m_PDCellsFilledOut.Contains(enclosureIID))
                     {
                         return;
                     }
@@ -541,8 +541,8 @@ namespace ZaltaNia
                         return;
                     }
 
-                    int[] rowIndexes = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD };
-                    this.PopulateEnclosureGridRowComboCellsItems(e.RowIndex, rowIndexes);
+                    int[] columns = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD };
+                    this.PopulateEnclosureGridRowComboCellsItems(e.RowIndex, columns);
                 }
             }
             catch (Exception)

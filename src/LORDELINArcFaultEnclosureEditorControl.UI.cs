@@ -284,7 +284,7 @@ namespace ZaltaNia
                 {
                     if (i == 5)
                     {//enclosure type column
-                        if (IsBasevision)
+                        if (IsBaseVersion)
                         {
                             continue;
                         }
@@ -344,10 +344,10 @@ namespace ZaltaNia
                             //
                             //Add to filled-out PD list
                             //
-                            string strFolderIDInrecordView = rowView[30] as string;
-                            if (m_PDCellsFilledOut.Contains(strFolderIDInrecordView) == false)
+                            string enclosureIID = rowView[30] as string;
+                            if (m_PDCellsFilledOut.Contains(enclosureIID) == false)
                             {
-                                m_PDCellsFilledOut.Add(strFolderIDInrecordView);
+                                m_PDCellsFilledOut.Add(enclosureIID);
                             }
                         }
                     }
@@ -615,7 +615,7 @@ namespace ZaltaNia
                 {
                     bDisplay = true;
                 }
-                if (IsBasevision || bDisplay == false)
+                if (IsBaseVersion || bDisplay == false)
                 {
                     foreach (string enclosureType in m_EnclosureTypesNames)
                     {
@@ -994,16 +994,16 @@ namespace ZaltaNia
         {
             if (m_EnclosureGrid.CurrentCell == null)
             {
-                m_CurrentCpmboBoxEditCtrl = null;
+                m_CurrentComboBoxEditCtrl = null;
                 return;
             }
             if (m_EnclosureGrid.CurrentCell.RowIndex < -1 || m_EnclosureGrid.CurrentCell.ColumnIndex != 28)
             {
-                m_CurrentCpmboBoxEditCtrl = null;
+                m_CurrentComboBoxEditCtrl = null;
                 return;
             }
 
-            if (m_CurrentCpmboBoxEditCtrl == null)
+            if (m_CurrentComboBoxEditCtrl == null)
             {
                 return;
             }
@@ -1011,17 +1011,17 @@ namespace ZaltaNia
             DataRowView dataRowView = m_EnclosureGrid.Rows[m_EnclosureGrid.CurrentCell.RowIndex].DataBoundItem as DataRowView;
             if (dataRowView == null)
             {
-                m_CurrentCpmboBoxEditCtrl = null;
+                m_CurrentComboBoxEditCtrl = null;
                 return;
             }
             string strOrgValue = dataRowView[2] as string;
-            string strSelVal = m_CurrentCpmboBoxEditCtrl.SelectedItem as string;
+            string strSelVal = m_CurrentComboBoxEditCtrl.SelectedItem as string;
 
             if (m_Callback != null)
             {
                 m_Callback.GoToElementHyperlinkURL(strOrgValue, strSelVal);
             }
-            m_CurrentCpmboBoxEditCtrl = null;
+            m_CurrentComboBoxEditCtrl = null;
         }
         #endregion Method: UI - Events
 

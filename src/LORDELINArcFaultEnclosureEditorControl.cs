@@ -33,7 +33,7 @@ namespace ZaltaNia
         private bool m_EnclosureTypeChangeWithinPD;
 
         private Dictionary<uint, Dictionary<int, HashSet<string>>> m_BusesSourcePDs = new Dictionary<uint, Dictionary<int, HashSet<string>>>();
-        private DataGridViewComboBoxEditingControl m_CurrentCpmboBoxEditCtrl;
+        private DataGridViewComboBoxEditingControl m_CurrentComboBoxEditCtrl;
 
         private System.ComponentModel.IContainer components;
         private SplitContainer m_BaseSplitContainer;

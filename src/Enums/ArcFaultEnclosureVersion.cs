@@ -1,7 +1,7 @@
 namespace ZaltaNia
 {
     /// <summary>
-    /// The version numbers of the base (editable) program data, as IsBasevision compares them.
+    /// The version numbers of the base (editable) program data, as IsBaseVersion compares them.
     /// </summary>
     public enum ArcFaultEnclosureVersion : uint
     {
