@@ -14,149 +14,149 @@ namespace ZaltaNia
     {
         public object[] FormatEnclosureData(LORDELINArcFaultEnclosureEditorEnclosureData enclosure)
         {
-            object[] dataTableRow = new object[31];
+            object[] dataTableRow = new object[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_COUNT];
 
-            dataTableRow[0] = enclosure.BusID;
-            dataTableRow[1] = enclosure.EnclosureID;
-            dataTableRow[30] = enclosure.EnclosureIID;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID] = enclosure.BusID;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] = enclosure.EnclosureID;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_IID] = enclosure.EnclosureIID;
 
             if ((int)enclosure.EnclosureType < (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT &&
                 (int)enclosure.EnclosureType > -1)
-                dataTableRow[5] = m_EnclosureTypesNames[(int)enclosure.EnclosureType];
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] = m_EnclosureTypesNames[(int)enclosure.EnclosureType];
             else
-                dataTableRow[5] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] = String.Empty;
             if ((int)enclosure.ElectrodeConfig < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                 (int)enclosure.ElectrodeConfig > -1)
-                dataTableRow[6] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig];
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig];
             else
-                dataTableRow[6] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] = String.Empty;
             if ((int)enclosure.ElectrodeConfig2 < (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                 (int)enclosure.ElectrodeConfig2 > -1)
-                dataTableRow[7] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig2];
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] = m_ElectrodeConfigurationsNames[(int)enclosure.ElectrodeConfig2];
             else
-                dataTableRow[7] = String.Empty;
-            dataTableRow[2] = enclosure.Element1;
-            dataTableRow[3] = enclosure.Element2;
-            dataTableRow[4] = enclosure.Element3;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] = String.Empty;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] = enclosure.Element1;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2] = enclosure.Element2;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3] = enclosure.Element3;
             if (m_Callback != null)
             {
-                dataTableRow[8] = m_Callback.FormatInchMmValue(enclosure.Height);
-                dataTableRow[9] = m_Callback.FormatInchMmValue(enclosure.Width);
-                dataTableRow[10] = m_Callback.FormatInchMmValue(enclosure.Depth);
-                dataTableRow[11] = m_Callback.FormatCubicMeterValue(enclosure.Volume);
-                dataTableRow[13] = m_Callback.FormatBusNominalkV(enclosure.InstrumentationkV);
-                dataTableRow[14] = m_Callback.FormatInchCmValue(enclosure.WD1);
-                dataTableRow[15] = m_Callback.FormatInchCmValue(enclosure.WD2);
-                dataTableRow[16] = m_Callback.FormatInchCmValue(enclosure.WD3);
-                dataTableRow[17] = m_Callback.FormatInchMmValue(enclosure.Gap);
-                dataTableRow[18] = m_Callback.FormatPercentValue(enclosure.GapTol);
-                dataTableRow[20] = m_Callback.FormatTimeValue(enclosure.OpDelay);
-                dataTableRow[22] = m_Callback.FormatkAValue(enclosure.UDIbf);
-                dataTableRow[23] = m_Callback.FormatTimeValue(enclosure.UDFCT);
-                dataTableRow[25] = m_Callback.FormatAFIEValue(enclosure.UDIncidentEnergy);
-                dataTableRow[26] = m_Callback.FormatFtMtrsValue(enclosure.UDAFB);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT] = m_Callback.FormatInchMmValue(enclosure.Height);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH] = m_Callback.FormatInchMmValue(enclosure.Width);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH] = m_Callback.FormatInchMmValue(enclosure.Depth);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME] = m_Callback.FormatCubicMeterValue(enclosure.Volume);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV] = m_Callback.FormatBusNominalkV(enclosure.InstrumentationkV);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD1] = m_Callback.FormatInchCmValue(enclosure.WD1);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD2] = m_Callback.FormatInchCmValue(enclosure.WD2);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD3] = m_Callback.FormatInchCmValue(enclosure.WD3);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP] = m_Callback.FormatInchMmValue(enclosure.Gap);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP_TOL] = m_Callback.FormatPercentValue(enclosure.GapTol);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY] = m_Callback.FormatTimeValue(enclosure.OpDelay);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IBF] = m_Callback.FormatkAValue(enclosure.UDIbf);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_FCT] = m_Callback.FormatTimeValue(enclosure.UDFCT);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE] = m_Callback.FormatAFIEValue(enclosure.UDIncidentEnergy);
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB] = m_Callback.FormatFtMtrsValue(enclosure.UDAFB);
             }
             else
             {
-                dataTableRow[8] = String.Empty;
-                dataTableRow[9] = String.Empty;
-                dataTableRow[10] = String.Empty;
-                dataTableRow[11] = String.Empty;
-                dataTableRow[13] = String.Empty;
-                dataTableRow[14] = String.Empty;
-                dataTableRow[15] = String.Empty;
-                dataTableRow[16] = String.Empty;
-                dataTableRow[17] = String.Empty;
-                dataTableRow[18] = String.Empty;
-                dataTableRow[20] = String.Empty;
-                dataTableRow[22] = String.Empty;
-                dataTableRow[23] = String.Empty;
-                dataTableRow[25] = String.Empty;
-                dataTableRow[26] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD1] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD2] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD3] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP_TOL] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IBF] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_FCT] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE] = String.Empty;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB] = String.Empty;
             }
-            dataTableRow[12] = enclosure.EnclosureIsolation ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION] = enclosure.EnclosureIsolation ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
             if ((int)enclosure.AFRelayType < (int)ArcFaultRelayTypes.AF_RELAY_TYPE_COUNT &&
                 (int)enclosure.AFRelayType > -1)
-                dataTableRow[19] = m_AFRelayTypesNames[(int)enclosure.AFRelayType];
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE] = m_AFRelayTypesNames[(int)enclosure.AFRelayType];
             else
-                dataTableRow[19] = String.Empty;
-            dataTableRow[21] = enclosure.ProtectiveDevice;
-            dataTableRow[24] = enclosure.FixedFCT ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
-            dataTableRow[27] = enclosure.FixedIE ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
-            dataTableRow[28] = enclosure.HyperLink;
+                dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE] = String.Empty;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD] = enclosure.ProtectiveDevice;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT] = enclosure.FixedFCT ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE] = enclosure.FixedIE ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK] = enclosure.HyperLink;
 
-            dataTableRow[29] = enclosure.BusIID;
+            dataTableRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID] = enclosure.BusIID;
 
             return dataTableRow;
         }
 
         LORDELINArcFaultEnclosureEditorEnclosureData CreateEnclosureDataFromDataRow(DataRow row)
         {
-            uint busIID = Convert.ToUInt32(row[29]);
+            uint busIID = Convert.ToUInt32(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
 
             LORDELINArcFaultEnclosureEditorEnclosureData enclosureData = new LORDELINArcFaultEnclosureEditorEnclosureData();
 
             // Call Backs: combo box items; Decide your index from the value.
             enclosureData.BusIID = busIID;
-            enclosureData.BusID = row[0] as string;
-            enclosureData.EnclosureID = row[1] as string;
-            enclosureData.EnclosureIID = row[30] as string;
-            string itemValue = row[5] as string;
+            enclosureData.BusID = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID] as string;
+            enclosureData.EnclosureID = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;
+            enclosureData.EnclosureIID = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_IID] as string;
+            string itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
             enclosureData.EnclosureType = (ArcFaultEnclosureTypes)((Array.IndexOf(m_EnclosureTypesNames, itemValue) == -1) ? (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_COUNT : Array.IndexOf(m_EnclosureTypesNames, itemValue));
-            itemValue = row[6] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] as string;
             enclosureData.ElectrodeConfig = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
-            itemValue = row[7] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] as string;
             enclosureData.ElectrodeConfig2 = (ArcFaultElectrodeConfigurations)((Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue) == -1) ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, itemValue));
-            enclosureData.Element1 = row[2] as string;
-            enclosureData.Element2 = row[3] as string;
-            enclosureData.Element3 = row[4] as string;
-            enclosureData.Height = Convert.ToSingle(row[8]);
-            enclosureData.Width = Convert.ToSingle(row[9]);
-            enclosureData.Depth = Convert.ToSingle(row[10]);
-            enclosureData.Volume = Convert.ToSingle(row[11]);
+            enclosureData.Element1 = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
+            enclosureData.Element2 = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2] as string;
+            enclosureData.Element3 = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3] as string;
+            enclosureData.Height = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT]);
+            enclosureData.Width = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH]);
+            enclosureData.Depth = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH]);
+            enclosureData.Volume = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME]);
             // EnclosureIsolation is handled below
-            enclosureData.InstrumentationkV = Convert.ToSingle(row[13]);
-            enclosureData.WD1 = Convert.ToSingle(row[14]);
-            enclosureData.WD2 = Convert.ToSingle(row[15]);
-            enclosureData.WD3 = Convert.ToSingle(row[16]);
-            enclosureData.Gap = Convert.ToSingle(row[17]);
-            enclosureData.GapTol = Convert.ToSingle(row[18]);
+            enclosureData.InstrumentationkV = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV]);
+            enclosureData.WD1 = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD1]);
+            enclosureData.WD2 = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD2]);
+            enclosureData.WD3 = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD3]);
+            enclosureData.Gap = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP]);
+            enclosureData.GapTol = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP_TOL]);
             // Protective Device is handled below
-            enclosureData.OpDelay = Convert.ToSingle(row[20]);
+            enclosureData.OpDelay = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY]);
             // FixedFCT is handled below
-            enclosureData.UDIbf = Convert.ToSingle(row[22]);
-            enclosureData.UDFCT = Convert.ToSingle(row[23]);
+            enclosureData.UDIbf = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IBF]);
+            enclosureData.UDFCT = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_FCT]);
             // FixedIE is handled below
-            enclosureData.UDIncidentEnergy = Convert.ToSingle(row[25]);
-            enclosureData.UDAFB = Convert.ToSingle(row[26]);
+            enclosureData.UDIncidentEnergy = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE]);
+            enclosureData.UDAFB = Convert.ToSingle(row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB]);
             // AFRelayType is handled below
             // HyperLink is handled below
 
             // Handle one-off cases 
-            itemValue = row[12] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION] as string;
             if (itemValue == m_CheckboxYesNo[0])
                 enclosureData.EnclosureIsolation = true;
             else
                 enclosureData.EnclosureIsolation = false;
 
-            itemValue = row[24] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT] as string;
             if (itemValue == m_CheckboxYesNo[0])
                 enclosureData.FixedFCT = true;
             else
                 enclosureData.FixedFCT = false;
 
-            itemValue = row[27] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE] as string;
             if (itemValue == m_CheckboxYesNo[0])
                 enclosureData.FixedIE = true;
             else
                 enclosureData.FixedIE = false;
 
-            itemValue = row[19] as string;
+            itemValue = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE] as string;
             enclosureData.AFRelayType = (ArcFaultRelayTypes)((Array.IndexOf(m_AFRelayTypesNames, itemValue) == -1) ? (int)ArcFaultRelayTypes.FuseCB : Array.IndexOf(m_AFRelayTypesNames, itemValue));
 
-            enclosureData.ProtectiveDevice = row[21] as string;
+            enclosureData.ProtectiveDevice = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD] as string;
 
-            enclosureData.HyperLink = row[28] as string;
+            enclosureData.HyperLink = row[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK] as string;
 
             return enclosureData;
         }
@@ -165,8 +165,8 @@ namespace ZaltaNia
         {
             get
             {
-                if (m_VersionNumber == 0u ||
-                    m_VersionNumber == 32u)
+                if (m_VersionNumber == (uint)ArcFaultEnclosureVersion.LAST_PROGRAM_MODIFIED ||
+                    m_VersionNumber == (uint)ArcFaultEnclosureVersion.NEW_PROGRAM_MODIFIED)
                     return true;
                 else
                     return false;
@@ -308,14 +308,14 @@ namespace ZaltaNia
                 var row = selectedRow.DataBoundItem as DataRowView;
                 if (row == null)
                     continue;
-                uint busIID = Convert.ToUInt32(row[4]);
+                uint busIID = Convert.ToUInt32(row[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
                 selectedBuses.Add(busIID);
             }
             Dictionary<uint, bool> busEnclosureLoaded = new Dictionary<uint, bool>();
             foreach (DataRow row in m_BusDataTable.Rows)
             {
-                uint busIID = Convert.ToUInt32(row[4]);
-                bool loaded = Convert.ToBoolean(row[5]);
+                uint busIID = Convert.ToUInt32(row[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
+                bool loaded = Convert.ToBoolean(row[(int)ArcFaultBusDataColumns.BUS_COL_DATA_LOAD]);
                 busEnclosureLoaded[busIID] = loaded;
             }
             List<LORDELINArcFaultEnclosureEditorEnclosureData> additionalEnclosureData = new List<LORDELINArcFaultEnclosureEditorEnclosureData>();
@@ -347,9 +347,9 @@ namespace ZaltaNia
             SetBusEnclosureData(additionalEnclosureData);
             HandleEnclosureGridEvents(true);
             if (m_BusGrid.SelectedRows.Count > 1)
-                m_EnclosureGrid.Columns[0].Visible = true;  // Use Zero based index, Zero is First Column.
+                m_EnclosureGrid.Columns[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID].Visible = true;  // Use Zero based index, Zero is First Column.
             else
-                m_EnclosureGrid.Columns[0].Visible = false;
+                m_EnclosureGrid.Columns[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID].Visible = false;
             if (m_BusGrid.SelectedRows.Count > 0)
                 m_ButtonFind.Enabled = true;
             else
@@ -462,7 +462,7 @@ namespace ZaltaNia
                 var row = selectedRow.DataBoundItem as DataRowView;
                 if (row == null)
                     continue;
-                uint busIID = Convert.ToUInt32(row[4]);
+                uint busIID = Convert.ToUInt32(row[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
                 if (String.IsNullOrEmpty(selectBusesClause))
                     selectBusesClause = String.Format("{0}{1}", m_EnclosureClause, busIID);
                 else

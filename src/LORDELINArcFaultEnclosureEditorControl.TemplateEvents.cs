@@ -167,8 +167,8 @@ namespace ZaltaNia
                     DataRow dataRow = dataRowView.Row;
                     if (dataRow != null)
                     {
-                        uint busIID = System.Convert.ToUInt32(dataRow[4]);
-                        string busID = dataRow[0] as string;
+                        uint busIID = System.Convert.ToUInt32(dataRow[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
+                        string busID = dataRow[(int)ArcFaultBusDataColumns.BUS_COL_ID] as string;
 
                         List<LORDELINArcFaultEnclosureEditorEnclosureData> enclosures = new List<LORDELINArcFaultEnclosureEditorEnclosureData>();
                         foreach (LORDELINArcFaultEnclosureEditorEnclosureData importedEnclosure in enclosureTemplate.m_EnclosureData)
@@ -275,10 +275,10 @@ namespace ZaltaNia
 
                     // change bus as hasAFE is true
                     DataRow dataRow = this.m_BusDataTable.Rows.Find(busIID);
-                    if (dataRow != null && !System.Convert.ToBoolean(dataRow[6]))
+                    if (dataRow != null && !System.Convert.ToBoolean(dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
                     {
                         dataRow.BeginEdit();
-                        dataRow[6] = true;
+                        dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = true;
                         dataRow.EndEdit();
                     }
                 }
@@ -401,9 +401,9 @@ namespace ZaltaNia
                 DataRowView dataRowView = row.DataBoundItem as DataRowView;
                 if (dataRowView != null)
                 {
-                    string enclosureID = dataRowView[1] as string;
+                    string enclosureID = dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;
 
-                    uint busIID = System.Convert.ToUInt32(dataRowView[29]);
+                    uint busIID = System.Convert.ToUInt32(dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
                     enclosuresForBus.Add(enclosureID, busIID);
                     pendingBus.Add(busIID);
                 }
@@ -434,37 +434,37 @@ namespace ZaltaNia
                         if (enclosureTypicalData != null)
                         {
                             dataRow.BeginEdit();
-                            dataRow[8] = m_Callback.FormatInchMmValue(enclosureTypicalData.Height);
-                            dataRow[9] = m_Callback.FormatInchMmValue(enclosureTypicalData.Width);
-                            dataRow[10] = m_Callback.FormatInchMmValue(enclosureTypicalData.Depth);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT] = m_Callback.FormatInchMmValue(enclosureTypicalData.Height);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH] = m_Callback.FormatInchMmValue(enclosureTypicalData.Width);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH] = m_Callback.FormatInchMmValue(enclosureTypicalData.Depth);
 
                             float enclosureVolumn = enclosureTypicalData.Width * enclosureTypicalData.Height * enclosureTypicalData.Depth / (1000 * 1000 * 1000);
-                            dataRow[11] = m_Callback.FormatCubicMeterValue(enclosureVolumn);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME] = m_Callback.FormatCubicMeterValue(enclosureVolumn);
 
-                            dataRow[14] = this.m_Callback.FormatInchCmValue(enclosureTypicalData.WD);
-                            dataRow[17] = m_Callback.FormatInchMmValue(enclosureTypicalData.Gap);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WD1] = this.m_Callback.FormatInchCmValue(enclosureTypicalData.WD);
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_GAP] = m_Callback.FormatInchMmValue(enclosureTypicalData.Gap);
 
                             if (enclosureTypicalData.ElectrodeConfig < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                                 enclosureTypicalData.ElectrodeConfig > ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_UNSPECIFIED)
                             {
-                                dataRow[6] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig];
+                                dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig];
                             }
                             else
                             {
-                                dataRow[6] = string.Empty;
+                                dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] = string.Empty;
                             }
 
                             if (enclosureTypicalData.ElectrodeConfig2 < ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT &&
                                 enclosureTypicalData.ElectrodeConfig2 > ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_UNSPECIFIED)
                             {
-                                dataRow[7] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig2];
+                                dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] = this.m_ElectrodeConfigurationsNames[(int)enclosureTypicalData.ElectrodeConfig2];
                             }
                             else
                             {
-                                dataRow[7] = string.Empty;
+                                dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2] = string.Empty;
                             }
                             
-                            dataRow[12] = enclosureTypicalData.EnclosureIsolation ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
+                            dataRow[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION] = enclosureTypicalData.EnclosureIsolation ? m_CheckboxYesNo[0] : m_CheckboxYesNo[1];
                             
                             dataRow.EndEdit();
                         }
@@ -495,10 +495,10 @@ namespace ZaltaNia
 
                     // change bus as hasAFE is true
                     DataRow dataRow = this.m_BusDataTable.Rows.Find(busIID);
-                    if (dataRow != null && !System.Convert.ToBoolean(dataRow[6]))
+                    if (dataRow != null && !System.Convert.ToBoolean(dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]))
                     {
                         dataRow.BeginEdit();
-                        dataRow[6] = true;
+                        dataRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = true;
                         dataRow.EndEdit();
                     }
                 }
@@ -530,7 +530,7 @@ namespace ZaltaNia
                         return;
                     }
 
-                    string enclosureIID = dataRowView[30] as string;
+                    string enclosureIID = dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_IID] as string;
                     if (this.m_PDCellsFilledOut.Contains(enclosureIID))
                     {
                         return;

@@ -25,112 +25,112 @@ namespace ZaltaNia
                 DataRowView rowView = m_EnclosureGrid.Rows[j].DataBoundItem as DataRowView;
                 if (rowView != null)
                 {
-                    uint id = Convert.ToUInt32(rowView[29]);
+                    uint id = Convert.ToUInt32(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
                     if (id == busIID || busIID == 0)
                     {
-                        string encType = rowView[5] as string;
+                        string encType = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                         int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, encType);
 
-                        if (encTypeIdx == 4)//Other
+                        if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                         {
-                            if (Convert.ToString(rowView[12]) == m_CheckboxYesNo[0])
+                            if (Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION]) == m_CheckboxYesNo[0])
                             {
                                 rowView.BeginEdit();
-                                rowView[12] = m_CheckboxYesNo[1];
+                                rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION] = m_CheckboxYesNo[1];
                                 rowView.EndEdit();
                             }
-                            if (m_EnclosureGrid[12, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[12, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(12, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j);
                             }
 
-                            string strDevNamePD = rowView[2] as string;
+                            string strDevNamePD = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
                             if(String.IsNullOrEmpty(strDevNamePD))
                             {
-                                if(m_EnclosureGrid[13, j].ReadOnly == false)
+                                if(m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly == false)
                                 {
-                                    m_EnclosureGrid[13, j].ReadOnly = true;
-                                    m_EnclosureGrid.InvalidateCell(13, j);
+                                    m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly = true;
+                                    m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j);
                                 }
                             }
                             else
                             {
-                                if(m_EnclosureGrid[13, j].ReadOnly == true)
+                                if(m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly == true)
                                 {
-                                    m_EnclosureGrid[13, j].ReadOnly = false;
-                                    m_EnclosureGrid.InvalidateCell(13, j);
+                                    m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly = false;
+                                    m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j);
                                 }
                             }
                         }
                         else
                         {
-                            if (m_EnclosureGrid[12, j].ReadOnly == true)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j].ReadOnly == true)
                             {
-                                m_EnclosureGrid[12, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(12, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j].ReadOnly = false;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ISOLATION, j);
                             }
-                            if(m_EnclosureGrid[13, j].ReadOnly == false)
+                            if(m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[13, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(13, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV, j);
                             }
                         }
 
-                        if (encTypeIdx == 4 || Convert.ToString(rowView[24]) == m_CheckboxYesNo[0])
+                        if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION || Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT]) == m_CheckboxYesNo[0])
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(rowView[19])) == false)
+                            if (string.IsNullOrEmpty(Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE])) == false)
                             {
                                 rowView.BeginEdit();
-                                rowView[19] = m_AFRelayTypesNames[(int)(ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)];
+                                rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE] = m_AFRelayTypesNames[(int)(ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)];
                                 rowView.EndEdit();
                             }
-                            if (m_EnclosureGrid[19, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[19, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(19, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j);
                             }
                         }
-                        else if (m_EnclosureGrid[19, j].ReadOnly == true)
+                        else if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j].ReadOnly == true)
                         {
-                            m_EnclosureGrid[19, j].ReadOnly = false;
-                            m_EnclosureGrid.InvalidateCell(19, j);
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j].ReadOnly = false;
+                            m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE, j);
                         }
 
                         ArcFaultBusSuggestRatingType busRatingType;
-                        if (encTypeIdx == 4 || String.IsNullOrEmpty(Convert.ToString(rowView[19])) ||
-                            Convert.ToString(rowView[24]) == m_CheckboxYesNo[0])
+                        if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION || String.IsNullOrEmpty(Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE])) ||
+                            Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_FCT]) == m_CheckboxYesNo[0])
                         {
-                            if (String.IsNullOrEmpty(Convert.ToString(rowView[21])) == false)
+                            if (String.IsNullOrEmpty(Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD])) == false)
                             {
                                 rowView.BeginEdit();
-                                rowView[21] = String.Empty;
+                                rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD] = String.Empty;
                                 rowView.EndEdit();
-                                int[] columns = { 21 };
+                                int[] columns = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD };
                                 PopulateEnclosureGridComboCellsItems(id, columns);
                             }
-                            if (m_EnclosureGrid[21, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[21, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(21, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j);
                             }
-                            if (m_EnclosureGrid[20, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[20, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(20, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j);
                             }
                         }
                         else
                         {
-                            if (m_EnclosureGrid[21, j].ReadOnly == true)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j].ReadOnly == true)
                             {
-                                m_EnclosureGrid[21, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(21, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j].ReadOnly = false;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, j);
                             }
-                            if (m_EnclosureGrid[20, j].ReadOnly == true)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j].ReadOnly == true)
                             {
-                                m_EnclosureGrid[20, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(20, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j].ReadOnly = false;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY, j);
                             }
                         }
 
@@ -138,84 +138,84 @@ namespace ZaltaNia
 
                         if (busRatingType == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                         {
-                            m_EnclosureGrid[8, j].ReadOnly = true;
-                            m_EnclosureGrid[9, j].ReadOnly = true;
-                            m_EnclosureGrid[10, j].ReadOnly = true;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT, j].ReadOnly = true;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH, j].ReadOnly = true;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH, j].ReadOnly = true;
                         }
                         else
                         {
-                            m_EnclosureGrid[8, j].ReadOnly = false;
-                            m_EnclosureGrid[9, j].ReadOnly = false;
-                            m_EnclosureGrid[10, j].ReadOnly = false;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT, j].ReadOnly = false;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH, j].ReadOnly = false;
+                            m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH, j].ReadOnly = false;
                         }
 
-                        if (Convert.ToString(rowView[27]) == m_CheckboxYesNo[0])
+                        if (Convert.ToString(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE]) == m_CheckboxYesNo[0])
                         {
-                            if (m_EnclosureGrid[25, j].ReadOnly == true)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j].ReadOnly == true)
                             {
-                                m_EnclosureGrid[25, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(25, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j].ReadOnly = false;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j);
                             }
-                            if (m_EnclosureGrid[26, j].ReadOnly == true)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j].ReadOnly == true)
                             {
-                                m_EnclosureGrid[26, j].ReadOnly = false;
-                                m_EnclosureGrid.InvalidateCell(26, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j].ReadOnly = false;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j);
                             }
                         }
                         else
                         {
-                            if (m_EnclosureGrid[25, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[25, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(25, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE, j);
                             }
-                            if (m_EnclosureGrid[26, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[26, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(26, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB, j);
                             }
                         }
 
-                        if (encTypeIdx == 0 || encTypeIdx == 1)
+                        if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS || encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                         {
                             if (busRatingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                             {//for MCC and PanelBoard
-                                if (m_EnclosureGrid[7, j].ReadOnly == true)
+                                if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly == true)
                                 {
-                                    m_EnclosureGrid[7, j].ReadOnly = false;
-                                    m_EnclosureGrid.InvalidateCell(7, j);
+                                    m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly = false;
+                                    m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j);
                                 }
                             }
                             else
                             {
-                                if (m_EnclosureGrid[7, j].ReadOnly == false)
+                                if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly == false)
                                 {
-                                    m_EnclosureGrid[7, j].ReadOnly = true;
-                                    m_EnclosureGrid.InvalidateCell(7, j);
+                                    m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly = true;
+                                    m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j);
                                 }
                             }
                         }
                         else
                         {
-                            if (m_EnclosureGrid[7, j].ReadOnly == false)
+                            if (m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly == false)
                             {
-                                m_EnclosureGrid[7, j].ReadOnly = true;
-                                m_EnclosureGrid.InvalidateCell(7, j);
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j].ReadOnly = true;
+                                m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, j);
                             }
                         }
 
                         if (IsRevision)
                         {
-                            if(encTypeIdx == 1 || encTypeIdx == 2)
+                            if(encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD || encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)
                             {
-                                m_EnclosureGrid[5, j].ReadOnly = false;
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE, j].ReadOnly = false;
                             }
                             else 
                             {
-                                m_EnclosureGrid[5, j].ReadOnly = true;
+                                m_EnclosureGrid[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE, j].ReadOnly = true;
                             }
 
-                            m_EnclosureGrid.InvalidateCell(5, j);
+                            m_EnclosureGrid.InvalidateCell((int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE, j);
                         }
                     }
                 }
@@ -237,7 +237,7 @@ namespace ZaltaNia
             Cursor.Current = Cursors.WaitCursor;
             m_PDCellsFilledOut.Clear();
 
-            int[] columns = { 6, 7, 2, 28, 5 };
+            int[] columns = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE };
             PopulateEnclosureGridComboCellsItems(0, columns);
             Cursor.Current = savedCursor;
         }
@@ -258,7 +258,7 @@ namespace ZaltaNia
 
                 if (rowView != null)
                 {
-                    if (Convert.ToUInt32(rowView[29]) == busIID || busIID == 0)
+                    if (Convert.ToUInt32(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]) == busIID || busIID == 0)
                     {//all rows
                         //or do this bus's enclosures
                         PopulateEnclosureGridRowComboCellsItems(j, columns);
@@ -282,16 +282,16 @@ namespace ZaltaNia
             {
                 if (Array.IndexOf(m_FilledComboBoxColumns, i) >= 0 && m_EnclosureGrid.Columns[i].Visible == true)
                 {
-                    if (i == 5)
+                    if (i == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)
                     {//enclosure type column
                         if (IsBaseVersion)
                         {
                             continue;
                         }
 
-                        string encType = rowView[5] as string;
+                        string encType = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                         bool bDisplay = false;
-                        if (Array.IndexOf(m_EnclosureTypesNames, encType) == 2 || Array.IndexOf(m_EnclosureTypesNames, encType) == 1)
+                        if (Array.IndexOf(m_EnclosureTypesNames, encType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE || Array.IndexOf(m_EnclosureTypesNames, encType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                         {
                             bDisplay = true;
                         }
@@ -315,15 +315,15 @@ namespace ZaltaNia
                             }
                         }
 
-                        if (i == 2)
+                        if (i == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)
                         {
-                            string encType = rowView[5] as string;
-                            if (Array.IndexOf(m_EnclosureTypesNames, encType) == 4)
+                            string encType = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
+                            if (Array.IndexOf(m_EnclosureTypesNames, encType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                             {//insert empty at top
                                 cell.Items.Insert(0, String.Empty);
 
                                 //show existing value if it's not in combo item list
-                                string strCellItem = rowView[2] as string;
+                                string strCellItem = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
                                 if (strCellItem == null)
                                 {
                                     strCellItem = String.Empty;
@@ -339,12 +339,12 @@ namespace ZaltaNia
                             }
                         }
 
-                        if (i == 21)
+                        if (i == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD)
                         {
                             //
                             //Add to filled-out PD list
                             //
-                            string enclosureIID = rowView[30] as string;
+                            string enclosureIID = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_IID] as string;
                             if (m_PDCellsFilledOut.Contains(enclosureIID) == false)
                             {
                                 m_PDCellsFilledOut.Add(enclosureIID);
@@ -380,9 +380,9 @@ namespace ZaltaNia
                 return null;
             }
 
-            uint busIID = Convert.ToUInt32(rowView[29]);
+            uint busIID = Convert.ToUInt32(rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
 
-            if (columnIndex == 6)
+            if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG)
             {
                 ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
                 if (busRatingType == ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
@@ -397,17 +397,17 @@ namespace ZaltaNia
                     items.Add(m_ElectrodeConfigurationsNames[(int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_HCB]);
                 }
             }
-            else if (columnIndex == 7)
+            else if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2)
             {
                 ArcFaultBusSuggestRatingType busRatingType = GetBusRatingType(busIID);
-                string strEncOption = rowView[5] as string;
+                string strEncOption = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                 int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, strEncOption);
                 if (encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS || encTypeIdx == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                 {//only MCC and Panel Board
                     if (busRatingType != ArcFaultBusSuggestRatingType.BUS_TYPE_OPEN_AIR)
                     {//not for open air
                         items.Add(String.Empty);
-                        strEncOption = rowView[6] as string;
+                        strEncOption = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG] as string;
                         int curMountingIdx = Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption) == -1 ? (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT : Array.IndexOf(m_ElectrodeConfigurationsNames, strEncOption);
                         if (curMountingIdx !=  (int)ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_VCB)
                         {
@@ -432,7 +432,7 @@ namespace ZaltaNia
                     items.Add(String.Empty);
                 }
             }
-            else if (columnIndex == 2)
+            else if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)
             {
                 string strCellItem = String.Empty;
                 if (vcell.Value != null && !String.IsNullOrEmpty(vcell.Value.ToString()))
@@ -443,14 +443,14 @@ namespace ZaltaNia
                 HashSet<string> permitedValues = null;
                 HashSet<string> notPermitedValues = null;
 
-                string strEncOption = rowView[5] as string;
+                string strEncOption = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                 int encTypeIdx = Array.IndexOf(m_EnclosureTypesNames, strEncOption);
 
                 switch (encTypeIdx)
                 {
                     case (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_BUS:
                         {
-                            string strCurDevName = rowView[0] as string;
+                            string strCurDevName = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID] as string;
                             permitedValues = new HashSet<string>();
                             permitedValues.Add(strCurDevName);
                             notPermitedValues = GetUsedElements(busIID, (ArcFaultEnclosureTypes)encTypeIdx);
@@ -525,9 +525,9 @@ namespace ZaltaNia
                     }
                 }
             }
-            else if (columnIndex == 21)
+            else if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD)
             {
-                string strCurValue = rowView[19] as string;
+                string strCurValue = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE] as string;
                 int relayTypeIdx = Array.IndexOf(m_AFRelayTypesNames, strCurValue) == -1 ? (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK : Array.IndexOf(m_AFRelayTypesNames, strCurValue);
                 HashSet<string> devNames = null;
                 if (relayTypeIdx == (int)ArcFaultRelayTypes.AF_RELAY_TYPE_BLANK)//AF_RELAY_NONE
@@ -585,9 +585,9 @@ namespace ZaltaNia
                     items.Add(String.Empty);//at end
                 }
             }
-            else if (columnIndex == 28)
+            else if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK)
             {
-                string strCurEID = rowView[2] as string;
+                string strCurEID = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
                 List<string> hyperLinks = null;
                 if (m_Callback != null)
                 {
@@ -606,12 +606,12 @@ namespace ZaltaNia
                 }
                 items.Sort(new CEtapsLessThanGenericComparer());
             }
-            else if (columnIndex == 5)
+            else if (columnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)
             {
-                string encType = rowView[5] as string;
+                string encType = rowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
 
                 bool bDisplay = false;
-                if (Array.IndexOf(m_EnclosureTypesNames, encType) == 2 || Array.IndexOf(m_EnclosureTypesNames, encType) == 1)
+                if (Array.IndexOf(m_EnclosureTypesNames, encType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE || Array.IndexOf(m_EnclosureTypesNames, encType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD)
                 {
                     bDisplay = true;
                 }
@@ -639,7 +639,7 @@ namespace ZaltaNia
             DataRow busRow = m_BusDataTable.Rows.Find(IID);
             if (busRow != null)
             {
-                string ratingType = busRow[1] as string;
+                string ratingType = busRow[(int)ArcFaultBusDataColumns.BUS_COL_TYPE] as string;
                 busRatingType = (ArcFaultBusSuggestRatingType)Array.IndexOf(m_BusTypesName, ratingType);
             }
             return busRatingType;
@@ -654,15 +654,15 @@ namespace ZaltaNia
             m_EnclosureGrid.CurrentCell = null;
             if (m_BusGrid.SelectedRows.Count > 1)
             {
-                m_EnclosureGrid.Columns[0].Visible = true;
+                m_EnclosureGrid.Columns[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID].Visible = true;
             }
             else
             {
-                m_EnclosureGrid.Columns[0].Visible = false;
+                m_EnclosureGrid.Columns[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_ID].Visible = false;
             }
-            for (int i = 3; i < 29; i++)
+            for (int i = (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2; i < (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID; i++)
             {
-                if (i <= 13)
+                if (i <= (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV)
                 {
                     if (m_CurTab == ArcFaultEnclosureEditorTabPages.tab_Config)
                     {
@@ -706,15 +706,15 @@ namespace ZaltaNia
             {
                 return iRet;
             }
-            uint uiBusID = Convert.ToUInt32(dataRowView[4]);
+            uint uiBusID = Convert.ToUInt32(dataRowView[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
             iRet =  m_Callback.AddBusEnclosures(uiBusID);
 
-            if (iRet > 0 && Convert.ToBoolean(dataRowView[6]) == false)
+            if (iRet > 0 && Convert.ToBoolean(dataRowView[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]) == false)
             {
                 //Update changed flag column in table
                 m_BusDataBindingSource.RaiseListChangedEvents = false;
                 dataRowView.BeginEdit();
-                dataRowView[6] = true;
+                dataRowView[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = true;
                 dataRowView.EndEdit();
                 m_BusDataTable.AcceptChanges();
                 m_BusDataBindingSource.RaiseListChangedEvents = true;
@@ -752,7 +752,7 @@ namespace ZaltaNia
         /// </summary>
         private void m_EnclosureSelectionComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_EnclosureSelectionComboBox.SelectedIndex == 3)
+            if (m_EnclosureSelectionComboBox.SelectedIndex == (int)ArcFaultEnclosureSelections.ENCLOSURE_OPT_USER_DEFINED)
             {//customized, enter quantity
                 m_QtyLabel.Visible = true;
                 m_QtyUpDown.Visible = true;
@@ -789,10 +789,10 @@ namespace ZaltaNia
                 DataRowView dataRowView = row.DataBoundItem as DataRowView;
                 if (dataRowView != null)
                 {
-                    string id = dataRowView[1] as string;
+                    string id = dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID] as string;
                     ids2Delete.Add(id);
 
-                    uint uiBusID = Convert.ToUInt32(dataRowView[29]);
+                    uint uiBusID = Convert.ToUInt32(dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
                     busIIDs.Add(uiBusID);
                 }
             }
@@ -855,10 +855,10 @@ namespace ZaltaNia
                 //
                 //Set changed flag on if not set
                 //
-                if (busRow != null && Convert.ToBoolean(busRow[6]) == false)
+                if (busRow != null && Convert.ToBoolean(busRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY]) == false)
                 {
                     busRow.BeginEdit();
-                    busRow[6] = true;
+                    busRow[(int)ArcFaultBusDataColumns.BUS_COL_DATA_DIRTY] = true;
                     busRow.EndEdit();
                 }
             }
@@ -893,7 +893,7 @@ namespace ZaltaNia
                 {
                     return;
                 }
-                busIID = Convert.ToUInt32(dataRowView[4]);
+                busIID = Convert.ToUInt32(dataRowView[(int)ArcFaultBusDataColumns.BUS_COL_IID]);
                 if (m_Callback != null)
                 {
                     m_Callback.OnFindButton(busIID);
@@ -997,7 +997,7 @@ namespace ZaltaNia
                 m_CurrentComboBoxEditCtrl = null;
                 return;
             }
-            if (m_EnclosureGrid.CurrentCell.RowIndex < -1 || m_EnclosureGrid.CurrentCell.ColumnIndex != 28)
+            if (m_EnclosureGrid.CurrentCell.RowIndex < -1 || m_EnclosureGrid.CurrentCell.ColumnIndex != (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK)
             {
                 m_CurrentComboBoxEditCtrl = null;
                 return;
@@ -1014,7 +1014,7 @@ namespace ZaltaNia
                 m_CurrentComboBoxEditCtrl = null;
                 return;
             }
-            string strOrgValue = dataRowView[2] as string;
+            string strOrgValue = dataRowView[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1] as string;
             string strSelVal = m_CurrentComboBoxEditCtrl.SelectedItem as string;
 
             if (m_Callback != null)

@@ -19,7 +19,7 @@ namespace ZaltaNia
         private string[] m_EnclosureTypesNames;
         private string[] m_ElectrodeConfigurationsNames;
         private string[] m_AFRelayTypesNames;
-        private int[] m_FilledComboBoxColumns = { 6, 7, 2, 21, 28, 5 };
+        private int[] m_FilledComboBoxColumns = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK, (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE };
         private string comboxEditingValue = string.Empty;
         private bool m_InSetBus;
         private bool m_InSetEnclosure;

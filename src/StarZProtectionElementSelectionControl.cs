@@ -36,10 +36,6 @@ namespace ZaltaNia
                 ProtectEleDgvPlotImpCol.ReadOnly = false;
                 ProtectEleDgvPlotTimeCol.ReadOnly = false;
 
-                int index_col_6 = 6;
-                int index_col_3 = 3; // state column
-                int index_col_4 = 4; // time column
-
                 for (int i = 0; i < m_Data.Count; i++)
                 {
                     if (i >= ProtectEleDGV.RowCount)
@@ -47,9 +43,9 @@ namespace ZaltaNia
                         break;
                     }
 
-                    ProtectEleDGV[index_col_6, i].Value = (ReportSelected && m_Data[i].PlotImpedance);
+                    ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_PLOT_IMPEDANCE, i].Value = (ReportSelected && m_Data[i].PlotImpedance);
 
-                    DataGridViewCell cellState = ProtectEleDGV[index_col_3, i];
+                    DataGridViewCell cellState = ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_STATE, i];
                     if (true == ReportSelected)
                     {
                         cellState.Value = m_Data[i].State;
@@ -61,14 +57,14 @@ namespace ZaltaNia
 
                     if (m_Data[i].State == ProtectionElementSelectionData.StateType.On)
                     {
-                        ProtectEleDGV.Rows[i].Cells[index_col_3].Style.BackColor = Color.Green;
+                        ProtectEleDGV.Rows[i].Cells[(int)ProtectEleDgvCols.COLUMN_STATE].Style.BackColor = Color.Green;
                     }
                     else
                     {
-                        ProtectEleDGV.Rows[i].Cells[index_col_3].Style.BackColor = Color.Red;
+                        ProtectEleDGV.Rows[i].Cells[(int)ProtectEleDgvCols.COLUMN_STATE].Style.BackColor = Color.Red;
                     }
 
-                    DataGridViewCell cellTime = ProtectEleDGV[index_col_4, i];
+                    DataGridViewCell cellTime = ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TIME, i];
                     if (true == ReportSelected)
                     {
                         if (1000.0 <= m_Data[i].Time)
@@ -133,49 +129,49 @@ namespace ZaltaNia
                 if (true == Data[i].TypeHasComboBox)
                 {
                     ExDataGridViewComboBoxCell comboxCell = null;
-                    if (ProtectEleDGV[0, i].GetType() != typeof(ExDataGridViewComboBoxCell))
+                    if (ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i].GetType() != typeof(ExDataGridViewComboBoxCell))
                     {
                         comboxCell = new ExDataGridViewComboBoxCell();
-                        ProtectEleDGV[0, i] = comboxCell;
-                        ProtectEleDGV.SetComboxBoxCellItems(i, 0, fullList);
+                        ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i] = comboxCell;
+                        ProtectEleDGV.SetComboxBoxCellItems(i, (int)ProtectEleDgvCols.COLUMN_TYPE, fullList);
                         comboxCell.ReadOnly = false;
                         comboxCell.DropDownWidth = 70;
                     }
                     else
                     {
-                        comboxCell = ((ExDataGridViewComboBoxCell)ProtectEleDGV[0, i]);
+                        comboxCell = ((ExDataGridViewComboBoxCell)ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i]);
                     }
                     comboxCell.Value = comboxCell.Items[(int)Data[i].SelectedType];
                 }
                 else
                 {
-                    if (ProtectEleDGV[0, i].GetType() != typeof(ExDataGridViewTextBoxCell))
+                    if (ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i].GetType() != typeof(ExDataGridViewTextBoxCell))
                     {
-                        ProtectEleDGV[0, i] = new ExDataGridViewTextBoxCell();
+                        ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i] = new ExDataGridViewTextBoxCell();
                     }
-                    ProtectEleDGV[0, i].Value = Data[i].Type;
-                    ProtectEleDGV[0, i].ReadOnly = true;
+                    ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i].Value = Data[i].Type;
+                    ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, i].ReadOnly = true;
                 }
-                ProtectEleDGV[1, i].Value = Data[i].ZoneFunction;
-                ProtectEleDGV[2, i].Value = Data[i].ElementID;
-                ProtectEleDGV[3, i].Value = Data[i].State;
+                ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_ZONE_FUNCTION, i].Value = Data[i].ZoneFunction;
+                ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_ELEMENT_ID, i].Value = Data[i].ElementID;
+                ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_STATE, i].Value = Data[i].State;
                 if (m_OutputReportSelected == true)
                 {
                     if (1000.0 <= m_Data[i].Time)
                     {
-                        ProtectEleDGV[4, i].Value = m_Data[i].Time.ToString("n0").Replace(",", "");
+                        ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TIME, i].Value = m_Data[i].Time.ToString("n0").Replace(",", "");
                     }
                     else
                     {
-                        ProtectEleDGV[4, i].Value = m_Data[i].Time.ToString("n2");
+                        ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TIME, i].Value = m_Data[i].Time.ToString("n2");
                     }
                 }
                 else
                 {
-                    ProtectEleDGV[4, i].Value = string.Empty;
+                    ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TIME, i].Value = string.Empty;
                 }
-                ProtectEleDGV[5, i].Value = Data[i].PlotCharacteristic;
-                ProtectEleDGV[6, i].Value = Data[i].PlotImpedance;
+                ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_PLOT_CHARACTERISTIC, i].Value = Data[i].PlotCharacteristic;
+                ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_PLOT_IMPEDANCE, i].Value = Data[i].PlotImpedance;
             }
 
             SetOutputReportSelected(m_OutputReportSelected);
@@ -194,18 +190,18 @@ namespace ZaltaNia
                 return;
             }
 
-            if (e.ColumnIndex == 5) // plot characteristics
+            if (e.ColumnIndex == (int)ProtectEleDgvCols.COLUMN_PLOT_CHARACTERISTIC) // plot characteristics
             {
                 bool value = (bool)ProtectEleDGV[e.ColumnIndex, e.RowIndex].EditedFormattedValue;
-                string idx_elementID = ProtectEleDGV[2, e.RowIndex].Value.ToString();
-                m_Callback.PlotCharacteristicChanged(idx_elementID, value);
+                string elementID = ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_ELEMENT_ID, e.RowIndex].Value.ToString();
+                m_Callback.PlotCharacteristicChanged(elementID, value);
                 m_Data[e.RowIndex].PlotCharacteristic = value;
             }
-            else if (e.ColumnIndex == 6 && m_OutputReportSelected == true) // plot impedance
+            else if (e.ColumnIndex == (int)ProtectEleDgvCols.COLUMN_PLOT_IMPEDANCE && m_OutputReportSelected == true) // plot impedance
             {
                 bool value = (bool)ProtectEleDGV[e.ColumnIndex, e.RowIndex].EditedFormattedValue;
-                string idx_elementID = ProtectEleDGV[2, e.RowIndex].Value.ToString();
-                m_Callback.PlotImpedanceChanged(idx_elementID, value);
+                string elementID = ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_ELEMENT_ID, e.RowIndex].Value.ToString();
+                m_Callback.PlotImpedanceChanged(elementID, value);
                 m_Data[e.RowIndex].PlotImpedance = value;
             }
         }
@@ -222,9 +218,9 @@ namespace ZaltaNia
                 return;
             }
 
-            int ChrPlotColIdx = 5;
-            int ImpPlotColIdx = 6;
-            int IDColIdx = 2;
+            int ChrPlotColIdx = (int)ProtectEleDgvCols.COLUMN_PLOT_CHARACTERISTIC;
+            int ImpPlotColIdx = (int)ProtectEleDgvCols.COLUMN_PLOT_IMPEDANCE;
+            int IDColIdx = (int)ProtectEleDgvCols.COLUMN_ELEMENT_ID;
             for (int i = 0; i < ProtectEleDGV.RowCount; i++)
             {
                 string ID = string.Empty;
@@ -268,7 +264,7 @@ namespace ZaltaNia
         {
             if (0 <= rowIndex && ProtectEleDGV.RowCount > rowIndex)
             {
-                int ColIdx = 5;
+                int ColIdx = (int)ProtectEleDgvCols.COLUMN_PLOT_CHARACTERISTIC;
                 ProtectEleDGV.SetCellValue(ColIdx, rowIndex, Enabled);
             }
         }
@@ -277,7 +273,7 @@ namespace ZaltaNia
         {
             if (m_OutputReportSelected && 0 <= rowIndex && ProtectEleDGV.RowCount > rowIndex)
             {
-                int ColIdx = 6;
+                int ColIdx = (int)ProtectEleDgvCols.COLUMN_PLOT_IMPEDANCE;
                 ProtectEleDGV.SetCellValue(ColIdx, rowIndex, Enabled);
             }
         }
@@ -286,7 +282,7 @@ namespace ZaltaNia
         {
             if (0 <= e.RowIndex)
             {
-                if (3 == e.ColumnIndex) // The state column
+                if ((int)ProtectEleDgvCols.COLUMN_STATE == e.ColumnIndex) // The state column
                 {
                     DataGridViewCell cell = ProtectEleDGV.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     if (false == m_OutputReportSelected)
@@ -326,7 +322,7 @@ namespace ZaltaNia
 
         private void ProtectEleDGV_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (ProtectEleDGV.CurrentCell.ColumnIndex == 0)
+            if (ProtectEleDGV.CurrentCell.ColumnIndex == (int)ProtectEleDgvCols.COLUMN_TYPE)
             {
                 if (null != CurrentEditTypeCombo)
                 {
@@ -343,7 +339,7 @@ namespace ZaltaNia
 
         private void ProtectEleDGVTypeComboSelectedIndexChanged(object sender, EventArgs e)
         {
-            string item_text = ProtectEleDGV[0, ProtectEleDGV.CurrentRow.Index].EditedFormattedValue.ToString();
+            string item_text = ProtectEleDGV[(int)ProtectEleDgvCols.COLUMN_TYPE, ProtectEleDGV.CurrentRow.Index].EditedFormattedValue.ToString();
             ProtectionElementSelectionData.PhaseType selectedType = ProtectionElementSelectionData.PhaseType.Phase;
             Enum.TryParse<ProtectionElementSelectionData.PhaseType>(item_text, out selectedType);
             if (m_Data[ProtectEleDGV.CurrentRow.Index].SelectedType != selectedType)

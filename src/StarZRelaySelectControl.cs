@@ -45,8 +45,8 @@ namespace ZaltaNia
             {
                 for (int i = 0; i < Data.Count; i++)
                 {
-                    const int BranchColumnIndex = 4;
-                    const int BusColumnIndex = 5;
+                    const int BranchColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID;
+                    const int BusColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID;
                     this.PopulateDgvComboCellFromList(Data[i].AssociatedBranchIds, this.gridViewRelaySelection, i, BranchColumnIndex);
                     this.PopulateDgvComboCellFromList(Data[i].RefBusId, this.gridViewRelaySelection, i, BusColumnIndex);
                 }
@@ -85,17 +85,17 @@ namespace ZaltaNia
                 return string.Empty;
             }
 
-            return gridViewRelaySelection[1, nRow].Value.ToString();
+            return gridViewRelaySelection[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID, nRow].Value.ToString();
         }
 
         protected void SetRelayRow(ref object[] Row, RelaySelectionData Relay)
         {
-            Row[0] = Relay.Checked;
-            Row[1] = Relay.RelayId;
-            Row[2] = Relay.Manufacturer;
-            Row[3] = Relay.Model;
-            Row[4] = Relay.AssociatedBranchIds;
-            Row[5] = Relay.RefBusId;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_CHECKED] = Relay.Checked;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID] = Relay.RelayId;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_MANUFACTURER] = Relay.Manufacturer;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_MODEL] = Relay.Model;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID] = Relay.AssociatedBranchIds;
+            Row[(int)StarZRelaySelectDataColumns.COLUMN_BUS_ID] = Relay.RefBusId;
         }
 
         // This function is made to populate the Dgv combo cells with the corresponding data
@@ -235,8 +235,8 @@ namespace ZaltaNia
                     gridViewRelaySelection.Rows.Add(row);
                 }
 
-                const int BranchColumnIndex = 4;
-                const int BusColumnIndex = 5;
+                const int BranchColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID;
+                const int BusColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID;
 
                 for (int i = 0; i < m_Data.Count; i++)
                 {
@@ -282,7 +282,7 @@ namespace ZaltaNia
                 return;
             }
 
-            if (nCol != 4 && nCol != 5)
+            if (nCol != (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID && nCol != (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID)
             {
                 return;
             }
@@ -305,7 +305,7 @@ namespace ZaltaNia
             
             DBID branchId = ((List<DBID>)cell.Tag)[nItem];
 
-            string relayId = gridViewRelaySelection[1, nRow].Value.ToString();
+            string relayId = gridViewRelaySelection[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID, nRow].Value.ToString();
 
             this.m_Callback.RelaySelectionChanged(relayId, false, nCol, branchId);
 
@@ -318,7 +318,7 @@ namespace ZaltaNia
                 }
             }
             
-            if (nCol == 4)
+            if (nCol == (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID)
             {
                 DbidAndName branches = this.m_Data[nItem].AssociatedBranchIds;
                 branches.comboSel = branchId;
@@ -347,8 +347,8 @@ namespace ZaltaNia
 
             for (int i = 0; i < gridData.RowCount; i++)
             {
-                const int AssociatedBranchIdColumn = 4;
-                const int RefBusIdColumn = 5;
+                const int AssociatedBranchIdColumn = (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID;
+                const int RefBusIdColumn = (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID;
 
                 DataGridViewRow row = gridData.Rows[i];
                 DataRowView rowView = gridData.Rows[i].DataBoundItem as DataRowView;
@@ -357,7 +357,7 @@ namespace ZaltaNia
                 int idx;
                 for (idx = 0; this.m_Data != null && idx < this.m_Data.Count; idx++)
                 {
-                    if (this.m_Data[idx].RelayId == gridData[1, i].Value.ToString())
+                    if (this.m_Data[idx].RelayId == gridData[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID, i].Value.ToString())
                     {
                         break;
                     }
@@ -376,7 +376,7 @@ namespace ZaltaNia
         private void gridViewRelaySelection_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // do not report errors for columns where the return type is unknown.
-            if (e.ColumnIndex == 4 || e.ColumnIndex == 5)
+            if (e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID || e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID)
             {
                 e.ThrowException = false;
             }
@@ -386,20 +386,20 @@ namespace ZaltaNia
  
         private void gridViewRelaySelection_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 4 || e.ColumnIndex == 5)
+            if (e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID || e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID)
             {
                 return;
             }
 
             this.CellContentClickCount++;
 
-            if (e.ColumnIndex == 0
+            if (e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_CHECKED
                 && (0 <= e.RowIndex)
                 && (e.RowIndex < gridViewRelaySelection.RowCount))
             {
                 bool bChecked = false;
                 bChecked = (bool)gridViewRelaySelection[e.ColumnIndex, e.RowIndex].EditedFormattedValue;
-                string strRelayID = gridViewRelaySelection[1, e.RowIndex].Value.ToString();
+                string strRelayID = gridViewRelaySelection[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID, e.RowIndex].Value.ToString();
                 if (m_Callback != null)
                 {
                     m_Callback.RelaySelectionChanged(strRelayID, bChecked, e.ColumnIndex, null);
@@ -428,7 +428,7 @@ namespace ZaltaNia
             if (0 <= e.RowIndex
                 && (e.RowIndex < gridViewRelaySelection.RowCount))
             {
-                string strRelayID = gridViewRelaySelection[1, e.RowIndex].Value.ToString();
+                string strRelayID = gridViewRelaySelection[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID, e.RowIndex].Value.ToString();
                 m_Callback.RelaySelectionChanged(strRelayID);
             }
 
@@ -441,7 +441,7 @@ namespace ZaltaNia
                 return;
             }
 
-            if (e.ColumnIndex == 0
+            if (e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_CHECKED
                 && (0 <= e.RowIndex)
                 && (e.RowIndex < gridViewRelaySelection.RowCount))
             {
@@ -465,7 +465,7 @@ namespace ZaltaNia
         private void gridViewRelaySelection_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             this.gridViewRelaySelection_CellContentClick(sender, e);
-            if (e.ColumnIndex == 1
+            if (e.ColumnIndex == (int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID
                 && (0 <= e.RowIndex)
                 && (e.RowIndex < gridViewRelaySelection.RowCount))
             {
@@ -485,7 +485,7 @@ namespace ZaltaNia
         {
             if (0 <= rowIndex && this.gridViewRelaySelection.RowCount > rowIndex)
             {
-                int column = 0;
+                int column = (int)StarZRelaySelectDataColumns.COLUMN_CHECKED;
                 gridViewRelaySelection.SetCellValue(column, rowIndex, enabled);
             }
         }
@@ -493,8 +493,8 @@ namespace ZaltaNia
         public List<string> getSelectedRelays()
         {
             List<string> result = new List<string>();
-            int colIndex = 0;
-            int relayIDIndex = 1;
+            int colIndex = (int)StarZRelaySelectDataColumns.COLUMN_CHECKED;
+            int relayIDIndex = (int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID;
             for (int i = 0; i < this.gridViewRelaySelection.RowCount; i++)
             {
                 if (Convert.ToBoolean(this.gridViewRelaySelection[colIndex, i].Value))
@@ -511,10 +511,10 @@ namespace ZaltaNia
             for (int i = 0; i < Data.Count; i++)
             {
                 object[] row = new object[6];
-                row[0] = true;
-                row[1] = Data[i][0];
-                row[2] = Data[i][1];
-                row[3] = Data[i][2];
+                row[(int)StarZRelaySelectDataColumns.COLUMN_CHECKED] = true;
+                row[(int)StarZRelaySelectDataColumns.COLUMN_RELAY_ID] = Data[i][0];
+                row[(int)StarZRelaySelectDataColumns.COLUMN_MANUFACTURER] = Data[i][1];
+                row[(int)StarZRelaySelectDataColumns.COLUMN_MODEL] = Data[i][2];
                 DbidAndName branchTagAndList = new DbidAndName();
                 DbidAndName busTagAndList = new DbidAndName();
                 branchTagAndList.idName = new List<IdName>();
@@ -532,8 +532,8 @@ namespace ZaltaNia
                     busTagAndList.idName.Add(idName);
                 }
 
-                const int BranchColumnIndex = 4;
-                const int BusColumnIndex = 5;
+                const int BranchColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID;
+                const int BusColumnIndex = (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID;
 
                 gridViewRelaySelection.Rows.Add(row);
                 PopulateDgvComboCellFromList(branchTagAndList, this.gridViewRelaySelection, i, BranchColumnIndex);
@@ -543,7 +543,7 @@ namespace ZaltaNia
 
         public void checkAllReportBtn(bool btnChecked)
         {
-            int column = 0;
+            int column = (int)StarZRelaySelectDataColumns.COLUMN_CHECKED;
             for (int i = 0; i < this.gridViewRelaySelection.RowCount; i++)
             {
                 this.gridViewRelaySelection.SetCellValue(column, i, btnChecked);
