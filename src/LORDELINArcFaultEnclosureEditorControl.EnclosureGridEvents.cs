@@ -17,7 +17,7 @@ namespace ZaltaNia
         {
             if (e.RowIndex > -1 && e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)
             {
-                DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView rdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (rdv == null)
                 {
                     return;
@@ -26,7 +26,7 @@ namespace ZaltaNia
                 int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
                 if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                 {
-                    DataGridViewComboBoxCell enclosureIDCell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+                    DataGridViewComboBoxCell enclosureIDCell = m_EnclosureGrid[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
                     if (null != enclosureIDCell)
                     {
                         if (!String.IsNullOrEmpty(comboxEditingValue))
@@ -45,22 +45,22 @@ namespace ZaltaNia
 
         private void m_EnclosureGrid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null)
+            if (m_EnclosureGrid.CurrentCell == null)
             {
                 return;
             }
-            int iCol = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex;
-            int iRow = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex;
+            int iCol = m_EnclosureGrid.CurrentCell.ColumnIndex;
+            int iRow = m_EnclosureGrid.CurrentCell.RowIndex;
             if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 ||
                 iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HYPERLINK ||
                 iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_PD)
             {
-                if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.GetType() != typeof(ExDataGridViewComboBoxCell))
+                if (m_EnclosureGrid.CurrentCell.GetType() != typeof(ExDataGridViewComboBoxCell))
                 {
                     return;
                 }
                 
-                DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[iRow].DataBoundItem as DataRowView;
+                DataRowView rdv = m_EnclosureGrid.Rows[iRow].DataBoundItem as DataRowView;
                 if (rdv == null)
                 {
                     return;
@@ -126,15 +126,15 @@ namespace ZaltaNia
                     }
                 }
 
-                if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 && (dataCombo as DataGridViewComboBoxEditingControl) != null)
+                if (iCol == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1 && dataCombo != null)
                 {
                     string sType = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
                     if (Array.IndexOf(m_EnclosureTypesNames, sType) == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
-                        (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDown;
-                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged -= m_EnclosureGrid_ComboTextChanged;    // the grid may hand the same editing control again
-                        (dataCombo as DataGridViewComboBoxEditingControl).TextChanged += m_EnclosureGrid_ComboTextChanged;
-                        comboxEditingValue = (dataCombo as DataGridViewComboBoxEditingControl).Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no TextChanged handler with it
+                        dataCombo.DropDownStyle = ComboBoxStyle.DropDown;
+                        dataCombo.TextChanged -= m_EnclosureGrid_ComboTextChanged;    // the grid may hand the same editing control again
+                        dataCombo.TextChanged += m_EnclosureGrid_ComboTextChanged;
+                        comboxEditingValue = dataCombo.Text;    // this cell's value: a new editing control (Mono makes one each edit) fired no TextChanged handler with it
 
                         if (!dataCombo.Items.Contains(string.Empty))
                         {
@@ -155,7 +155,7 @@ namespace ZaltaNia
                     }
                     else
                     {
-                       (dataCombo as DataGridViewComboBoxEditingControl).DropDownStyle = ComboBoxStyle.DropDownList;
+                       dataCombo.DropDownStyle = ComboBoxStyle.DropDownList;
                     }
                 }
             }
@@ -183,25 +183,25 @@ namespace ZaltaNia
 
         private void m_EnclosureGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null ||
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).IsCurrentCellInEditMode == false ||
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).IsCurrentCellDirty == false)
+            if (m_EnclosureGrid.CurrentCell == null ||
+                m_EnclosureGrid.IsCurrentCellInEditMode == false ||
+                m_EnclosureGrid.IsCurrentCellDirty == false)
             {
                 return;
             }
 
-            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex > -1 &&
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount &&
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex > -1 &&
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).ColumnCount)
+            if (m_EnclosureGrid.CurrentCell.RowIndex > -1 &&
+                m_EnclosureGrid.CurrentCell.RowIndex < m_EnclosureGrid.RowCount &&
+                m_EnclosureGrid.CurrentCell.ColumnIndex > -1 &&
+                m_EnclosureGrid.CurrentCell.ColumnIndex < m_EnclosureGrid.ColumnCount)
             {
-                if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewComboBoxColumn ||
-                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex] is ExDataGridViewCheckBoxColumn)
+                if (m_EnclosureGrid.Columns[m_EnclosureGrid.CurrentCell.ColumnIndex] is ExDataGridViewComboBoxColumn ||
+                    m_EnclosureGrid.Columns[m_EnclosureGrid.CurrentCell.ColumnIndex] is ExDataGridViewCheckBoxColumn)
                 {
-                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
+                    if (m_EnclosureGrid.CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
                     {
                         
-                        DataRowView rdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.RowIndex].DataBoundItem as DataRowView;
+                        DataRowView rdv = m_EnclosureGrid.Rows[m_EnclosureGrid.CurrentCell.RowIndex].DataBoundItem as DataRowView;
                         if (rdv != null)
                         {
                             string sEnclosureType = rdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
@@ -212,14 +212,14 @@ namespace ZaltaNia
                             }
                         }
                     }
-                    else if ( ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)
+                    else if ( m_EnclosureGrid.CurrentCell.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE)
                     {
                         m_EnclosureTypeChangeWithinPD = false;
-                        string oldValue = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
+                        string oldValue = m_EnclosureGrid.CurrentCell.FormattedValue.ToString();
                         string newValue = null;
-                        if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                        if (m_EnclosureGrid.CurrentCell.EditedFormattedValue != null)
                         {
-                            newValue = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                            newValue = m_EnclosureGrid.CurrentCell.EditedFormattedValue.ToString();
                         }
                         if (!string.IsNullOrEmpty(oldValue) && !string.IsNullOrEmpty(newValue) )
                         {
@@ -230,7 +230,7 @@ namespace ZaltaNia
                             }
                         }
                     }
-                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    m_EnclosureGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             }
         }
@@ -247,14 +247,14 @@ namespace ZaltaNia
             e.Cancel = this.m_EnclosureGridCellValidating(sender, e.RowIndex, e.ColumnIndex);
             if (e.Cancel)
             {
-                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CancelEdit();
+                m_EnclosureGrid.CancelEdit();
             }
         }
         
 
         private bool m_EnclosureGridCellValidating(object sender, int RowIndex, int ColumnIndex)
         {
-            if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell == null || ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.IsInEditMode == false)
+            if (m_EnclosureGrid.CurrentCell == null || m_EnclosureGrid.CurrentCell.IsInEditMode == false)
             {
                 return false;
             }
@@ -262,11 +262,11 @@ namespace ZaltaNia
             {
                 if ( ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ENCLOSURE_ID)   // FacilityID
                 {
-                    string oldID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.FormattedValue.ToString();
+                    string oldID = m_EnclosureGrid.CurrentCell.FormattedValue.ToString();
                     string newID = null;
-                    if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                    if (m_EnclosureGrid.CurrentCell.EditedFormattedValue != null)
                     {
-                        newID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                        newID = m_EnclosureGrid.CurrentCell.EditedFormattedValue.ToString();
                     }
                     if (string.IsNullOrEmpty(newID))
                     {
@@ -288,19 +288,19 @@ namespace ZaltaNia
                     }
                 } else if (ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1)  // AFSEnclosureID
                 {
-                    ExDataGridViewComboBoxCell cell = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid)[ColumnIndex, RowIndex] as ExDataGridViewComboBoxCell;
+                    ExDataGridViewComboBoxCell cell = m_EnclosureGrid[ColumnIndex, RowIndex] as ExDataGridViewComboBoxCell;
                     if (null == cell)
                     {
                         return false;
                     }
-                    string sEnclosureType = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE].Value as string;
+                    string sEnclosureType = m_EnclosureGrid.Rows[RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE].Value as string;
                     int nIndex = Array.IndexOf(m_EnclosureTypesNames, sEnclosureType);
                     if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
                         string newEnclosureID = null;
-                        if (((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue != null)
+                        if (m_EnclosureGrid.CurrentCell.EditedFormattedValue != null)
                         {
-                            newEnclosureID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).CurrentCell.EditedFormattedValue.ToString();
+                            newEnclosureID = m_EnclosureGrid.CurrentCell.EditedFormattedValue.ToString();
                         }
                         if (!string.IsNullOrEmpty(newEnclosureID) && !cell.Items.Contains(newEnclosureID))
                         {
@@ -338,9 +338,9 @@ namespace ZaltaNia
                 return;
             }
 
-            if (e.RowIndex > -1 && e.RowIndex < ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount)
+            if (e.RowIndex > -1 && e.RowIndex < m_EnclosureGrid.RowCount)
             {
-                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView enclosuresdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if ( enclosuresdv == null)
                 {
                     return;
@@ -352,11 +352,11 @@ namespace ZaltaNia
                 {
                     if (! m_EnclosureTypeChangeWithinPD )
                     {
-                        if (!string.IsNullOrEmpty(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string))
+                        if (!string.IsNullOrEmpty(m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string))
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                         }
                     }
                     else
@@ -379,17 +379,17 @@ namespace ZaltaNia
                         {
                             if (openConfig == config)
                             {
-                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
+                                m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                             }
                         }
                         else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                         }
                     }
                     else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
+                        m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                     }
 
                     int[] cols = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1, 
@@ -415,17 +415,17 @@ namespace ZaltaNia
                         {
                             if (openConfig == config)
                             {
-                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
+                                m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
                             }
                         }
                         else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = string.Empty;
                         }
                     }
                     else if (openConfig != ArcFaultElectrodeConfigurations.ELECTRODE_CONFIG_COUNT)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
+                        m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2].Value = String.Empty;
                     }
 
                     int[] cols = { (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_CONFIG2 };
@@ -435,17 +435,17 @@ namespace ZaltaNia
                     e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH ||
                     e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT )   // Enclosure Width, Height and Gap to Conductors
                 {
-                    float volume = Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH].Value) *
-                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT].Value) *
-                                   Convert.ToSingle(((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH].Value) /
+                    float volume = Convert.ToSingle(m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH].Value) *
+                                   Convert.ToSingle(m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_HEIGHT].Value) *
+                                   Convert.ToSingle(m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_WIDTH].Value) /
                                    1000000000.0f;
                     if (null != m_Callback)
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = m_Callback.FormatCubicMeterValue(volume);
+                        m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = m_Callback.FormatCubicMeterValue(volume);
                     }
                     else
                     {
-                        ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = String.Empty;
+                        m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME].Value = String.Empty;
                     }
                 }
                 else if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_RELAY_TYPE ||
@@ -467,11 +467,11 @@ namespace ZaltaNia
                     if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_PD ||
                         nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_LOAD_SIDE)
                     {
-                        String facilityID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
+                        String facilityID = m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
                         if (string.IsNullOrEmpty(facilityID))
                         {
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                         }
                         else
                         {
@@ -488,11 +488,11 @@ namespace ZaltaNia
                                             nCount = nCount + 1;
                                             if (nCount == 1)
                                             {
-                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = pd;
+                                                m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = pd;
                                             }
                                             else if (nCount == 2)
                                             {
-                                                ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = pd;
+                                                m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = pd;
                                             }
                                             else
                                             {
@@ -503,22 +503,22 @@ namespace ZaltaNia
                                 }
                                 if (nCount == 0)
                                 {
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
+                                    m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT2].Value = string.Empty;
+                                    m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                                 }
                                 else if (nCount == 1)
                                 {
-                                    ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
+                                    m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT3].Value = string.Empty;
                                 }
                             }
                         }
                     } if (nIndex == (int)ArcFaultEnclosureTypes.ENCLOSURE_TYPE_INSTRUMENTATION)
                     {
-                        String partID = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
+                        String partID = m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_ELEMENT1].Value as string;
                         if ( ! string.IsNullOrEmpty(partID) && m_Callback != null)
                         {
                             float nominalVoltage = m_Callback.InstrumentationkVDefaultValue(busID, partID);
-                            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV].Value = m_Callback.FormatBusNominalkV(nominalVoltage);
+                            m_EnclosureGrid.Rows[e.RowIndex].Cells[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV].Value = m_Callback.FormatBusNominalkV(nominalVoltage);
                         }
                     }
 
@@ -560,13 +560,13 @@ namespace ZaltaNia
                     return;
                 }
 
-                if (e.ColumnIndex < 0 || e.ColumnIndex >= ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).ColumnCount ||
-                    e.RowIndex < 0 || e.RowIndex >= ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).RowCount)
+                if (e.ColumnIndex < 0 || e.ColumnIndex >= m_EnclosureGrid.ColumnCount ||
+                    e.RowIndex < 0 || e.RowIndex >= m_EnclosureGrid.RowCount)
                 {
                     return;
                 }
 
-                ExDataGridViewTextBoxColumn col = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Columns[e.ColumnIndex] as ExDataGridViewTextBoxColumn;
+                ExDataGridViewTextBoxColumn col = m_EnclosureGrid.Columns[e.ColumnIndex] as ExDataGridViewTextBoxColumn;
                 if (null == col || col.AllowText == true)
                 {
                     return;
@@ -586,7 +586,7 @@ namespace ZaltaNia
 
                 if (Double.IsNaN(dblValue))
                 {
-                    e.Value = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    e.Value = m_EnclosureGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                     e.ParsingApplied = true;
                     return;
                 }
@@ -674,7 +674,7 @@ namespace ZaltaNia
 
             this.PopulateEnclosureGridComboCellsItems();
             this.SetEnclosureGridCellsUI();
-            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Refresh();
+            m_EnclosureGrid.Refresh();
         }
 
 
@@ -682,7 +682,7 @@ namespace ZaltaNia
         {
             this.PopulateEnclosureGridComboCellsItems();
             this.SetEnclosureGridCellsUI();
-            ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Refresh();
+            m_EnclosureGrid.Refresh();
         }
 
 
@@ -703,7 +703,7 @@ namespace ZaltaNia
                 e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_DEPTH ||
                 e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_VOLUME)
             {
-                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView enclosuresdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
                     UInt32 busID = Convert.ToUInt32(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_BUS_IID]);
@@ -723,7 +723,7 @@ namespace ZaltaNia
             }
             if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_INSTRUMENTATION_KV)
             {
-                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView enclosuresdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
                     string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
@@ -740,7 +740,7 @@ namespace ZaltaNia
             
             if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_OP_DELAY)
             {
-                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView enclosuresdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
                     string sType = enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_TYPE] as string;
@@ -759,7 +759,7 @@ namespace ZaltaNia
             if (e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_IE ||
                 e.ColumnIndex == (int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_UD_AFB)
             {
-                DataRowView enclosuresdv = ((System.Windows.Forms.DataGridView)this.m_EnclosureGrid).Rows[e.RowIndex].DataBoundItem as DataRowView;
+                DataRowView enclosuresdv = m_EnclosureGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (enclosuresdv != null)
                 {
                     if (Convert.ToString(enclosuresdv[(int)ArcFaultEnclosureDataColumns.ENCLOSURE_COL_FIXED_IE]) == m_CheckboxYesNo[1])
