@@ -350,10 +350,6 @@ namespace ZaltaNia
                 const int AssociatedBranchIdColumn = (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID;
                 const int RefBusIdColumn = (int)StarZRelaySelectDataColumns.COLUMN_BUS_ID;
 
-                DataGridViewRow row = gridData.Rows[i];
-                DataRowView rowView = gridData.Rows[i].DataBoundItem as DataRowView;
-                string assocBranchid = Convert.ToString(row.Cells[AssociatedBranchIdColumn].Value);    // rows are added unbound: no DataRowView
-                string refBusId = Convert.ToString(row.Cells[RefBusIdColumn].Value);
                 int idx;
                 for (idx = 0; this.m_Data != null && idx < this.m_Data.Count; idx++)
                 {
