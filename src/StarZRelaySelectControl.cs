@@ -310,12 +310,17 @@ namespace ZaltaNia
             this.m_Callback.RelaySelectionChanged(relayId, false, nCol, branchId);
 
             // Update the internal data store
-            for (nItem = 0; nItem < this.m_Data.Count; ++nItem)
+            for (nItem = 0; this.m_Data != null && nItem < this.m_Data.Count; ++nItem)
             {
                 if (this.m_Data[nItem].RelayId == relayId)
                 {
                     break;
                 }
+            }
+
+            if (this.m_Data == null || nItem == this.m_Data.Count)    // a relay of the report loader is not in the stored list
+            {
+                return;
             }
             
             if (nCol == (int)StarZRelaySelectDataColumns.COLUMN_BRANCH_ID)

@@ -70,6 +70,8 @@ namespace ZaltaNia.Tests
                 control.SetReportSelectedRelays(new List<List<string>> { new List<string> { "R-99", "SEL", "311", "Line7,Line8", "Bus7" } });
                 grid.ClearAllFilters();    // a filter's end re-fills the combo cells: R-99 is in no stored list
                 Assert.IsType<ExDataGridViewComboBoxCell>(grid[4, 0]);
+                Ui.Pick(grid, 4, 0, "Line8");
+                Assert.Contains("RelaySelectionChanged(R-99, False, 4, )", calls);
             }
             StarZRelaySelectControl loaded = new StarZRelaySelectControl();    // filled by the report loader alone: no stored list
             loaded.SetReportSelectedRelays(new List<List<string>> { new List<string> { "R-99", "SEL", "311", "Line7", "Bus7" } });
